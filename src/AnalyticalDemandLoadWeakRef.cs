@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit
+{
+    /// <summary>
+    /// Weak link to demand-load calculation data. getValidPtr validates the link and the result
+    /// before returning.
+    /// </summary>
+    internal class AnalyticalDemandLoadWeakRef : IDisposable
+    {
+        internal unsafe AnalyticalDemandLoadCalculationDetailsData* getValidPtr()
+        {
+            // Checks the managed link before resolving it, so a released link is rejected instead
+            // of being dereferenced.
+            Module1.validateManagedInstance(m_weakPtr);
+            var pRefNativePtr = (AnalyticalDemandLoadCalculationDetailsData*)Module1.smw((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance(pRefNativePtr);
+            GC.KeepAlive(this);
+            return pRefNativePtr;
+        }
+
+        private unsafe void deleteWeakPointer()
+        {
+            try
+            {
+                var weakPtr = m_weakPtr;
+                if (weakPtr != null)
+                {
+                    Module1.ooc(weakPtr, 1u);
+                }
+            }
+            finally
+            {
+                // Cleared in the finally block, so a throwing release still leaves no pointer to
+                // release again.
+                m_weakPtr = null;
+            }
+        }
+
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            this.deleteWeakPointer();
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+
+        private unsafe AnalyticalDemandLoadLink* m_weakPtr;
+    }
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit
+{
+    /// <summary>
+    /// Weak handle to a native ConduitSizeSet. It does not own the set and only releases its link
+    /// object.
+    /// </summary>
+    internal class ConduitSizeSetWeakRef : System.IDisposable
+    {
+        private unsafe ConduitSizeSetWeakHandle* m_weakPtr;
+
+        // destructors
+        private void ReleaseOnDispose()
+        {
+            deleteWeakPointer();
+        }
+
+        private void ReleaseOnFinalize()
+        {
+            deleteWeakPointer();
+        }
+
+        // Obtain a valid native object from this weak pointer, throwing an exception
+        // if the native object is no longer valid.
+        unsafe internal ConduitSizeSet* getValidPtr()
+        {
+            // Throws if the handle was already released, for example after Dispose.
+            ProxyUtility.validateManagedInstance(((void*)(m_weakPtr)));
+            ConduitSizeSet* h = (ConduitSizeSet*)(ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))));
+            // Throws when the native set has been deleted and the link now yields nothing.
+            ProxyUtility.validateNativeInstance(((void*)(h)));
+            System.GC.KeepAlive(this);
+            return h;
+        }
+
+        private unsafe void deleteWeakPointer()
+        {
+            try
+            {
+                ConduitSizeSetWeakHandle* h = m_weakPtr;
+                if ((h != null))
+                {
+                    // Releases only the link; the referenced ConduitSizeSet itself is not
+                    // destroyed here.
+                    void* i = ProxyUtility.releaseObject(h, 1u);
+                }
+            }
+            finally
+            {
+                // Cleared in finally, so a failed release still leaves the handle marked as
+                // released and is not retried.
+                m_weakPtr = null;
+            }
+        }
+
+        // Cleanup both the unmanaged and managed resources.
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                // Standard dispose() call.
+
+                // Release both unmanaged and managed resources.
+                deleteWeakPointer();
+            }
+            else
+            {
+                // GC.Finalize() is calling this method. Release unmanaged resources only.
+                deleteWeakPointer();
+            }
+        }
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+            System.GC.KeepAlive(this);
+        }
+    }
+}

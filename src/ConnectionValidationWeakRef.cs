@@ -1,0 +1,132 @@
+using System;
+
+namespace Autodesk.Revit
+{
+    /// <summary>
+    /// Weak handle to a ConnectionValidationWarning. The handle starts empty and is filled by
+    /// assign.
+    /// </summary>
+    internal class ConnectionValidationWeakRef : System.IDisposable
+    {
+        private unsafe ConnectionValidationWeakHandle* m_weakPtr;
+
+        // constructors
+        unsafe internal ConnectionValidationWeakRef()
+        {
+            m_weakPtr = null;
+        }
+
+        // destructors
+        private void ReleaseOnDispose()
+        {
+            deleteWeakPointer();
+        }
+
+        private void ReleaseOnFinalize()
+        {
+            deleteWeakPointer();
+        }
+
+        // Assign a native object to this weak pointer.
+        unsafe internal void assign(ConnectionValidationWarning* pObject)
+        {
+            // Any earlier link is released first, so reassigning never leaks a handle.
+            deleteWeakPointer();
+            // Allocates the 8-byte link; it is freed with the same size on failure below.
+            ConnectionValidationWeakHandle* h = (ConnectionValidationWeakHandle*)(ProxyUtility.@new(((ulong)(8))));
+            bool i = false;
+            ConnectionValidationWeakHandle* j;
+            try
+            {
+                if ((h != null))
+                {
+                    ReferenceableClass* k;
+                    if ((pObject != null))
+                    {
+                        // The link stores the object's ReferenceableClass base, so getValidPtr
+                        // later casts back from that base.
+                        k = (ReferenceableClass*)(ReferenceableClass.AsAcDb(((ReferenceableClass*)(pObject))));
+                    }
+                    else
+                    {
+                        k = null;
+                    }
+                    // A null pObject still produces a link, one that points to nothing.
+                    ProxyUtility.setObject(((ProxyLink*)(h)), k);
+                    j = h;
+                    i = true;
+                }
+                else
+                {
+                    // If allocation returns null, the field ends up null; i is set so the finally
+                    // block does not free anything.
+                    j = null;
+                    i = true;
+                }
+            }
+            finally
+            {
+                if ((!i))
+                {
+                    // Reached only if setObject or AsAcDb threw, and frees the link that was never
+                    // stored.
+                    ProxyUtility.delete(((void*)(h)), ((ulong)(8)));
+                }
+            }
+            // Stored only after setup finishes, so the field never holds a half-built link.
+            m_weakPtr = j;
+            System.GC.KeepAlive(this);
+        }
+
+        // Obtain a valid native object from this weak pointer, throwing an exception
+        // if the native object is no longer valid.
+        unsafe internal ConnectionValidationWarning* getValidPtr()
+        {
+            ProxyUtility.validateManagedInstance(((void*)(m_weakPtr)));
+            ConnectionValidationWarning* h = (ConnectionValidationWarning*)(ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))));
+            // Throws if the warning has been deleted or the link was assigned a null pointer.
+            ProxyUtility.validateNativeInstance(((void*)(h)));
+            System.GC.KeepAlive(this);
+            return h;
+        }
+
+        private unsafe void deleteWeakPointer()
+        {
+            try
+            {
+                ConnectionValidationWeakHandle* h = m_weakPtr;
+                if ((h != null))
+                {
+                    void* i = ProxyUtility.releaseObject(h, 1u);
+                }
+            }
+            finally
+            {
+                m_weakPtr = null;
+            }
+        }
+
+        // Cleanup both the unmanaged and managed resources.
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                // Standard dispose() call.
+
+                // Release both unmanaged and managed resources.
+                deleteWeakPointer();
+            }
+            else
+            {
+                // GC.Finalize() is calling this method. Release unmanaged resources only.
+                deleteWeakPointer();
+            }
+        }
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+            System.GC.KeepAlive(this);
+        }
+    }
+}

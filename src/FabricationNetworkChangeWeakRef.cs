@@ -1,0 +1,138 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.Revit;
+using Autodesk.Revit.Proxy.Exceptions;
+using Autodesk.Revit.Proxy.Internals;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.Fabrication;
+
+namespace Autodesk.Revit
+{
+#pragma warning disable 1591
+	/// <summary>
+	/// Holds a native weak pointer to a FabricationNetworkChangeService and can be re-pointed with
+	/// assign.
+	/// </summary>
+	internal class FabricationNetworkChangeWeakRef : IDisposable
+	{
+		#region Class Members
+        unsafe private NetworkChangeWeakPointer * m_weakPtr;
+		internal unsafe FabricationNetworkChangeWeakRef()
+		{
+			m_weakPtr = null;
+		}
+		#endregion
+
+		#region Member Functions
+		private void DestroyInstance()
+		{
+			// Destructor
+			deleteWeakPointer();
+		}
+		
+		private void FinalizeInstance()
+		{
+			// Finalizer
+			deleteWeakPointer();
+		}
+
+		/// <summary>
+		/// Replaces any previous weak pointer with a new 8-byte link to pObject; a null pObject
+		/// gives a link with no target.
+		/// </summary>
+		internal unsafe void assign(FabricationNetworkChangeService * pObject)
+		{
+			// The old link is freed first so re-assigning does not leak it.
+			deleteWeakPointer();
+
+			// If allocation returns null, the field stays null and later lookups yield no object.
+			NetworkChangeWeakPointer * pNewWP = ((NetworkChangeWeakPointer *)(Module1.@new(8)));
+			bool returnedNormally = false;
+			try
+			{
+				if (pNewWP != null) {
+					ReferenceableClass * tmp;
+					if (pObject != null) {
+						tmp = Module1.smx(((ReferenceableClass *)(pObject)));
+					} else {
+						tmp = null;
+					}
+					Module1.smy(((ProxyLink *)(pNewWP)), tmp);
+					m_weakPtr = pNewWP;
+				} else {
+					m_weakPtr = null;
+				}
+				returnedNormally = true;
+			}
+			finally
+			{
+				// If linking throws, the new block is freed here so it is neither leaked nor left
+				// half-set in the field.
+				if (! returnedNormally) {
+					Module1.delete(((void *)(pNewWP)), 8);
+				} 
+			} 
+
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Returns the linked object, or null when the target is gone.
+		/// </summary>
+		internal unsafe FabricationNetworkChangeService * getValidPtr()
+		{
+			Module1.validateManagedInstance(((void *)(m_weakPtr)));
+			FabricationNetworkChangeService * pRetVal = ((FabricationNetworkChangeService *)(Module1.smw(((ProxyLink *)(m_weakPtr)))));
+			Module1.validateNativeInstance(((void *)(pRetVal)));
+			GC.KeepAlive(this);
+			return pRetVal;
+		}
+        
+		/// <summary>
+		/// The field is cleared in the finally block so a failing delete still leaves no dangling
+		/// pointer and a second call is a no-op.
+		/// </summary>
+		private unsafe void deleteWeakPointer()
+		{
+			try
+			{
+				NetworkChangeWeakPointer * pWeakPtr = m_weakPtr;
+				if (pWeakPtr != null)
+				{
+					void* retVal = Module1.ong(pWeakPtr, 1);
+				}
+			}
+			finally
+			{
+				m_weakPtr = null;
+			}
+		}
+		#endregion
+
+		#region IDisposable Members
+		/// <summary>
+		/// Both paths do the same thing, since the weak pointer may be freed from the finalizer as
+		/// well.
+		/// </summary>
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				deleteWeakPointer();
+			}
+			else
+			{
+				deleteWeakPointer();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+        }
+        #endregion IDisposable Members
+    }
+#pragma warning restore 1591
+}

@@ -1,0 +1,316 @@
+using System;
+
+namespace Autodesk.Revit.Proxy.DB.Electrical
+{
+    /// <summary>
+    /// A ConduitSizeSet is reached either through an owned pointer or through a weak reference to a
+    /// set owned elsewhere. The owned pointer takes precedence.
+    /// </summary>
+    internal class ConduitSizesProxy : System.IDisposable
+    {
+        protected readonly Autodesk.Revit.ConduitSizeSetWeakRef m_wpRefObject;
+        protected unsafe global::ConduitSizeSet* m_pOwnedObject;
+
+        // destructors
+        private void ReleaseOnDispose()
+        {
+            ReleaseUnmanagedResources(true);
+        }
+
+        private void ReleaseOnFinalize()
+        {
+            ReleaseUnmanagedResources(false);
+        }
+
+        internal virtual unsafe void ReleaseUnmanagedResources([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        {
+            // Only the owned copy is destroyed here; a set reached through the weak reference
+            // stays with its owner.
+            global::ConduitSizeSet* h = m_pOwnedObject;
+            if ((h != null))
+            {
+                if (disposing)
+                {
+                    // Call native destructor directly
+                    global::ConduitSizeSet* i = h;
+                    global::ConduitSizeSet.Delete(i);
+                    global::ConduitSizeSet.Free(((System.IntPtr)(i)));
+                }
+                else
+                {
+                    if ((Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null))
+                    {
+                        global::DiscardedObjectsHospice* j = (global::DiscardedObjectsHospice*)(global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext()));
+                        h = m_pOwnedObject;
+                        // While a platform context exists, the finalizer hands the set to the
+                        // hospice instead of deleting it on the GC thread.
+                        global::DiscardedObjectsHospice.DiscardConduitSizeSet(j, h);
+                    }
+                    else
+                    {
+                        bool k = (Autodesk.Revit.Internal.Globals.IsShuttingDown());
+                        if (k)
+                        {
+                            global::ConduitSizeSet* l = m_pOwnedObject;
+                            global::ConduitSizeSet* m = l;
+                            if (m != null)
+                            {
+                                global::ConduitSizeSet.Delete(m);
+                                global::ConduitSizeSet.Free(((System.IntPtr)(m)));
+                            }
+                        }
+                    }
+                }
+                m_pOwnedObject = null;
+            }
+        }
+
+        public unsafe bool IsValidObject
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+            get
+            {
+                bool h;
+                if ((m_pOwnedObject != null))
+                {
+                    h = true;
+                }
+                else
+                {
+                    // Without an owned copy, the object is valid only while the weakly referenced
+                    // native set still exists.
+                    h = m_wpRefObject.isValid();
+                }
+                System.GC.KeepAlive(this);
+                return h;
+            }
+        }
+
+        protected unsafe global::ConduitSizeSet* getValidObject()
+        {
+            global::ConduitSizeSet* p;
+            global::ConduitSizeSet* q = m_pOwnedObject;
+            if ((q != null))
+            {
+                p = q;
+            }
+            else
+            {
+                // Throws itself when the weak target is gone, so the null check below mainly
+                // covers a null returned by the link.
+                p = m_wpRefObject.getValidPtr();
+            }
+            if ((p == null))
+            {
+                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", (int)463, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizesProxy::getValidObject"), @"Cannot access disposed object of type ConduitSizeSet.");
+            }
+            System.GC.KeepAlive(this);
+            return p;
+        }
+
+        unsafe internal global::ConduitSizeSet* getNativeObjectAsConduitSizeSet()
+        {
+            return getValidObject();
+        }
+
+        // Cleanup both the unmanaged and managed resources.
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                // Standard dispose() call.
+
+                try
+                {
+                    // Release both unmanaged and managed resources.
+                    ReleaseUnmanagedResources(true);
+                }
+                finally
+                {
+                    // In finally so the weak handle is released even if native deletion throws.
+                    // The finalizer path skips this because the weak reference object may already
+                    // be finalized.
+                    m_wpRefObject.Dispose();
+                }
+            }
+            else
+            {
+                // GC.Finalize() is calling this method. Release unmanaged resources only.
+                ReleaseUnmanagedResources(false);
+            }
+        }
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+            System.GC.KeepAlive(this);
+        }
+    }
+
+    /// <summary>
+    /// Owns a native ConduitSizeSettingIterator and follows the same release rules as the other
+    /// owning proxies.
+    /// </summary>
+    internal class ConduitSizeSettingIteratorProxy : System.IDisposable
+    {
+        protected unsafe global::ConduitSizeSettingIterator* m_pOwnedObject;
+
+        // constructors
+        unsafe internal ConduitSizeSettingIteratorProxy(global::ConduitSizeSettingIterator* @object)
+        {
+            // Create managed object to access unmanaged native object.
+            m_pOwnedObject = (((global::ConduitSizeSettingIterator*)(@object)));
+            // Do not handle throwing an exception in the constructor, because a half-constructed managed object will not be handled.
+            if ((@object == null))
+            {
+                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesElemProxy.cpp", (int)32, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeSettingIteratorProxy::ConduitSizeSettingIteratorProxy"), @"object");
+            }
+        }
+
+        // destructors
+        private void ReleaseOnDispose()
+        {
+            ReleaseUnmanagedResources(true);
+        }
+
+        private void ReleaseOnFinalize()
+        {
+            ReleaseUnmanagedResources(false);
+        }
+
+        internal virtual unsafe void ReleaseUnmanagedResources([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        {
+            global::ConduitSizeSettingIterator* h = m_pOwnedObject;
+            if ((h != null))
+            {
+                if (disposing)
+                {
+                    // Call native destructor directly
+                    global::ConduitSizeSettingIterator* i = h;
+                    global::ConduitSizeSettingIterator.Delete(i);
+                    // The 32-byte size must match how the iterator was allocated.
+                    Autodesk.Revit.ProxyUtility.delete(((void*)(i)), ((ulong)(32)));
+                }
+                else
+                {
+                    if ((Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null))
+                    {
+                        global::DiscardedObjectsHospice* j = (global::DiscardedObjectsHospice*)(global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext()));
+                        h = m_pOwnedObject;
+                        global::DiscardedObjectsHospice.DiscardConduitSizeSettingIterator(j, h);
+                    }
+                    else
+                    {
+                        bool k = (Autodesk.Revit.Internal.Globals.IsShuttingDown());
+                        // Without a platform context, the native object is freed only during
+                        // shutdown; otherwise it is left alone.
+                        if (k)
+                        {
+                            global::ConduitSizeSettingIterator* l = m_pOwnedObject;
+                            global::ConduitSizeSettingIterator* m = l;
+                            if (m != null)
+                            {
+                                global::ConduitSizeSettingIterator.Delete(m);
+                                Autodesk.Revit.ProxyUtility.delete(((void*)(m)), ((ulong)(32)));
+                            }
+                        }
+                    }
+                }
+                m_pOwnedObject = null;
+            }
+        }
+
+        protected unsafe global::ConduitSizeSettingIterator* getValidObject()
+        {
+            global::ConduitSizeSettingIterator* p = m_pOwnedObject;
+            if ((p == null))
+            {
+                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesElemProxy.cpp", (int)176, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeSettingIteratorProxy::getValidObject"), @"Cannot access disposed object of type ConduitSizeSettingIterator.");
+            }
+            return p;
+        }
+
+        unsafe internal global::ConduitSizeSettingIterator* getNativeObjectAsConduitSizeSettingIterator()
+        {
+            return getValidObject();
+        }
+
+        // Cleanup both the unmanaged and managed resources.
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                // Standard dispose() call.
+
+                // Release both unmanaged and managed resources.
+                ReleaseUnmanagedResources(true);
+            }
+            else
+            {
+                // GC.Finalize() is calling this method. Release unmanaged resources only.
+                ReleaseUnmanagedResources(false);
+            }
+        }
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+            System.GC.KeepAlive(this);
+        }
+    }
+
+    /// <summary>
+    /// Proxy for the conduit size settings element; ElementProxy owns the native element.
+    /// </summary>
+    internal class ConduitSizeSettingsProxy : Autodesk.Revit.Proxy.DB.ElementProxy
+    {
+        // destructors
+        private void ReleaseOnDispose()
+        {
+            ReleaseUnmanagedResources(true);
+        }
+
+        private void ReleaseOnFinalize()
+        {
+            ReleaseUnmanagedResources(false);
+        }
+
+        /// <summary>
+        /// Empty hook, run before base.Dispose in both the dispose and finalize paths.
+        /// </summary>
+        internal virtual void ReleaseUnmanagedResources([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        {
+        }
+
+        // Cleanup the unmanaged and managed resources.
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                // Standard dispose() call. Release both unmanaged and managed resources.
+                try
+                {
+                    ReleaseOnDispose();
+                }
+                finally
+                {
+                    // Call the actual dispose method of base class, which will release its own resources as well.
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                // GC.Finalize() is calling this method. Release unmanaged resources only.
+                try
+                {
+                    ReleaseOnFinalize();
+                }
+                finally
+                {
+                    // Call the real Finalize() of our base class, GC.Finalize(), following the Microsoft Pattern.
+                    base.Dispose(false);
+                }
+            }
+        }
+    }
+}

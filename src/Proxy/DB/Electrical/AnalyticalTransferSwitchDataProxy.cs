@@ -1,0 +1,42 @@
+using System.Runtime.InteropServices;
+namespace Autodesk.Revit.Proxy.DB.Electrical
+{
+	/// <summary>
+	/// Holds no native state of its own; disposal is delegated to the node base class.
+	/// </summary>
+	internal class AnalyticalTransferSwitchDataProxy : AnalyticalPowerDistributableNodeDataProxy
+	{
+		internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+
+		/// <summary>
+		/// Base disposal sits in a finally so it runs whether or not this level throws.
+		/// </summary>
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					ReleaseUnmanagedResources(disposing: true);
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				try
+				{
+					ReleaseUnmanagedResources(disposing: false);
+				}
+				finally
+				{
+					base.Dispose(false);
+				}
+			}
+		}
+	}
+}

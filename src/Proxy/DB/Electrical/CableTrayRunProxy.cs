@@ -1,0 +1,58 @@
+using System.Runtime.InteropServices;
+using Autodesk.Revit.Proxy;
+using Autodesk.Revit.Proxy.DB;
+namespace Autodesk.Revit.Proxy.DB.Electrical
+{
+	/// <summary>
+	/// Wraps a native CableTrayRun via its CableTrayConduitRunBase view; the pointer and owned flag
+	/// are forwarded unchanged.
+	/// </summary>
+	internal class CableTrayRunProxy : CableTrayConduitRunBaseProxy
+	{
+		/// <summary>
+		/// When owned is true the base class takes responsibility for freeing the object.
+		/// </summary>
+		internal unsafe CableTrayRunProxy(CableTrayRun* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((CableTrayConduitRunBase*)@object, owned)
+		{
+		}
+
+		internal unsafe CableTrayRunProxy(CableTrayRun* @object)
+			: base((CableTrayConduitRunBase*)@object)
+		{
+		}
+
+		internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+
+		/// <summary>
+		/// Base disposal sits in a finally so it runs whether or not this level throws.
+		/// </summary>
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					ReleaseUnmanagedResources(disposing: true);
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				try
+				{
+					ReleaseUnmanagedResources(disposing: false);
+				}
+				finally
+				{
+					base.Dispose(false);
+				}
+			}
+		}
+	}
+}

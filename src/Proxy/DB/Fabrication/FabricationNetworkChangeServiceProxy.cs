@@ -1,0 +1,148 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.Revit;
+using Autodesk.Revit.Proxy.Exceptions;
+using Autodesk.Revit.Proxy.Internals;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.Fabrication;
+
+namespace Autodesk.Revit.Proxy.DB.Fabrication
+{
+	/// <summary>
+	/// Wraps a native FabricationNetworkChangeService that is either owned by this wrapper or
+	/// reached through a weak reference.
+	/// </summary>
+	internal class FabricationNetworkChangeServiceProxy : IDisposable
+	{
+		protected readonly Autodesk.Revit.FabricationNetworkChangeWeakRef m_wpRefObject; // weak reference to the object owned by another client
+		unsafe protected global::FabricationNetworkChangeService * m_pOwnedObject; // native pointer to the object
+		private void DestroyInstance()
+		{
+			ReleaseUnmanagedResources(true); // destructor
+		}
+		private void FinalizeInstance()
+		{
+			ReleaseUnmanagedResources(false); // finalizer
+		}
+		/// <summary>
+		/// Releases the owned object at most once; the field is cleared afterwards, so repeated
+		/// calls do nothing.
+		/// </summary>
+		unsafe internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			global::FabricationNetworkChangeService * pOwnedObject = m_pOwnedObject;
+			if (pOwnedObject != null)
+			{
+				// On explicit dispose the object is destroyed, then its 320-byte block is freed;
+				// that size must match the native allocation.
+				if (disposing)
+				{
+					global::FabricationNetworkChangeService * toDelete_1 = pOwnedObject;
+					Module1.unl(toDelete_1);
+					Module1.delete(((void *)(toDelete_1)), 320);
+				} else if (Module1.vgu() != null) {
+					DiscardedObjectsHospice * hospice = Module1.sqg(Module1.vgu());
+					pOwnedObject = m_pOwnedObject;
+					Module1.peu(hospice, pOwnedObject);
+				} else if (Module1.vgt()) {
+					pOwnedObject = m_pOwnedObject;
+					global::FabricationNetworkChangeService * toDelete_2 = pOwnedObject;
+					if (toDelete_2 != null) {
+						Module1.unl(toDelete_2);
+						Module1.delete(((void *)(toDelete_2)), 320);
+					}
+				}
+
+				// Cleared on every branch so IsValidObject and getValidObject stop using the owned
+				// pointer.
+				m_pOwnedObject = null;
+
+			}
+		}
+		
+		public unsafe bool IsValidObject
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get 
+			{
+				bool retVal;
+				if (m_pOwnedObject != null) 
+				{
+					retVal = true;
+				}
+				else
+				{
+					retVal = m_wpRefObject.isValid();
+				}
+
+				GC.KeepAlive(this);
+				return retVal;
+			}
+        }
+		unsafe protected global::FabricationNetworkChangeService * getValidObject()
+		{
+			global::FabricationNetworkChangeService * pRetVal;
+
+			if(m_pOwnedObject != null) 
+			{
+				pRetVal = m_pOwnedObject;
+			}
+			else
+			{
+				pRetVal = m_wpRefObject.getValidPtr();
+			}
+
+			// Both sources are empty or expired, so the wrapper is treated as disposed.
+			if (pRetVal == null)
+			{
+				throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIFabricationNetworkChangeServiceProxy.cpp", 363, "Autodesk::Revit::Proxy::DB::Fabrication::FabricationNetworkChangeServiceProxy::getValidObject"), "Cannot access disposed object of type FabricationNetworkChangeService.");
+			}
+
+			GC.KeepAlive(this);
+
+			return pRetVal;
+		}
+
+		
+
+		unsafe internal global::FabricationNetworkChangeService * getNativeObjectAsFabricationNetworkChangeService()
+		{
+			return getValidObject();
+		}
+
+		#region IDisposable Members
+		/// <summary>
+		/// The owned object is released before the weak reference, and the weak reference is only
+		/// disposed on the explicit path.
+		/// </summary>
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			try
+			{
+				if (disposing)
+				{
+					ReleaseUnmanagedResources(true);
+				}
+				else
+				{
+					ReleaseUnmanagedResources(false);
+				}
+			}
+			finally
+			{
+				if (disposing)
+				{
+					this.m_wpRefObject.Dispose();
+				}
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+        }
+        #endregion IDisposable Members
+    }
+}

@@ -1,0 +1,146 @@
+using System;
+
+namespace Autodesk.Revit.Proxy.DB
+{
+    /// <summary>
+    /// Wraps FabricationConfigurationInfo through an owned pointer or, failing that, through a weak
+    /// reference to a native object owned elsewhere.
+    /// </summary>
+    internal class FabricationConfigurationInfoProxy : System.IDisposable
+    {
+        protected readonly Autodesk.Revit.FabricationConfigurationWeakRef m_wpRefObject;
+        protected unsafe global::FabricationConfigurationInfo* m_pOwnedObject;
+
+        // destructors
+        private void ReleaseOnDispose()
+        {
+            ReleaseUnmanagedResources(true);
+        }
+
+        private void ReleaseOnFinalize()
+        {
+            ReleaseUnmanagedResources(false);
+        }
+
+        internal virtual unsafe void ReleaseUnmanagedResources([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        {
+            // Only an owned copy is released; a weakly referenced object is not destroyed.
+            global::FabricationConfigurationInfo* h = m_pOwnedObject;
+            if ((h != null))
+            {
+                if (disposing)
+                {
+                    // Call native destructor directly
+                    global::FabricationConfigurationInfo* i = h;
+                    global::FabricationConfigurationInfo.Delete(i);
+                    global::FabricationConfigurationInfo.Free(((System.IntPtr)(i)));
+                }
+                else
+                {
+                    if ((Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null))
+                    {
+                        global::DiscardedObjectsHospice* j = (global::DiscardedObjectsHospice*)(global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext()));
+                        h = m_pOwnedObject;
+                        // While a platform context exists, the owned info is handed to the hospice
+                        // for later destruction.
+                        global::DiscardedObjectsHospice.DiscardFabricationConfigurationInfo(j, h);
+                    }
+                    else
+                    {
+                        bool k = (Autodesk.Revit.Internal.Globals.IsShuttingDown());
+                        if (k)
+                        {
+                            global::FabricationConfigurationInfo* l = m_pOwnedObject;
+                            global::FabricationConfigurationInfo* m = l;
+                            if (m != null)
+                            {
+                                global::FabricationConfigurationInfo.Delete(m);
+                                global::FabricationConfigurationInfo.Free(((System.IntPtr)(m)));
+                            }
+                        }
+                    }
+                }
+                m_pOwnedObject = null;
+            }
+        }
+
+        public unsafe bool IsValidObject
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+            get
+            {
+                bool h;
+                if ((m_pOwnedObject != null))
+                {
+                    h = true;
+                }
+                else
+                {
+                    // Reports whether the weakly referenced native object still exists when there
+                    // is no owned copy.
+                    h = m_wpRefObject.isValid();
+                }
+                System.GC.KeepAlive(this);
+                return h;
+            }
+        }
+
+        protected unsafe global::FabricationConfigurationInfo* getValidObject()
+        {
+            global::FabricationConfigurationInfo* p;
+            global::FabricationConfigurationInfo* q = m_pOwnedObject;
+            if ((q != null))
+            {
+                p = q;
+            }
+            else
+            {
+                // The weak reference throws by itself if its target is gone.
+                p = m_wpRefObject.getValidPtr();
+            }
+            if ((p == null))
+            {
+                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIFabricationConfigurationProxy.cpp", (int)475, @"Autodesk::Revit::Proxy::DB::FabricationConfigurationInfoProxy::getValidObject"), @"Cannot access disposed object of type FabricationConfigurationInfo.");
+            }
+            System.GC.KeepAlive(this);
+            return p;
+        }
+
+        unsafe internal global::FabricationConfigurationInfo* getNativeObjectAsFabricationConfigurationInfo()
+        {
+            return getValidObject();
+        }
+
+        // Cleanup both the unmanaged and managed resources.
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                // Standard dispose() call.
+
+                try
+                {
+                    // Release both unmanaged and managed resources.
+                    ReleaseUnmanagedResources(true);
+                }
+                finally
+                {
+                    // Runs even if native release throws. It is left out of the finalizer path
+                    // because the weak reference object may already be finalized.
+                    m_wpRefObject.Dispose();
+                }
+            }
+            else
+            {
+                // GC.Finalize() is calling this method. Release unmanaged resources only.
+                ReleaseUnmanagedResources(false);
+            }
+        }
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+            System.GC.KeepAlive(this);
+        }
+    }
+}

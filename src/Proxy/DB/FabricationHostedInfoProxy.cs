@@ -1,0 +1,147 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.Revit;
+using Autodesk.Revit.Proxy.Exceptions;
+using Autodesk.Revit.Proxy.Internals;
+using Autodesk.Revit.Proxy.DB;
+
+namespace Autodesk.Revit.Proxy.DB
+{
+	/// <summary>
+	/// Wraps a native FabricationHostedInfo that is either owned by this wrapper or reached through
+	/// a weak reference.
+	/// </summary>
+	internal class FabricationHostedInfoProxy : IDisposable
+	{
+		protected readonly Autodesk.Revit.FabricationHostedInfoWeakRef m_wpRefObject; // weak reference to the object owned by another client
+		unsafe protected global::FabricationHostedInfo * m_pOwnedObject; // native pointer to the object
+		private void DestroyInstance()
+		{
+			ReleaseUnmanagedResources(true); // destructor
+		}
+		private void FinalizeInstance()
+		{
+			ReleaseUnmanagedResources(false); // finalizer
+		}
+		/// <summary>
+		/// Releases the owned object at most once; the field is cleared afterwards, so repeated
+		/// calls do nothing.
+		/// </summary>
+		unsafe internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			global::FabricationHostedInfo * pOwnedObject = m_pOwnedObject;
+			if (pOwnedObject != null)
+			{
+				// On explicit dispose the native object is destroyed and freed at once, on the
+				// calling thread.
+				if (disposing)
+				{
+					global::FabricationHostedInfo * toDelete_1 = pOwnedObject;
+					Module1.swv(toDelete_1);
+					Module1.swu(((void *)(toDelete_1)));
+				} else if (Module1.vgu() != null) {
+					DiscardedObjectsHospice * hospice = Module1.sqg(Module1.vgu());
+					pOwnedObject = m_pOwnedObject;
+					Module1.pem(hospice, pOwnedObject);
+				} else if (Module1.vgt()) {
+					pOwnedObject = m_pOwnedObject;
+					global::FabricationHostedInfo * toDelete_2 = pOwnedObject;
+					if (toDelete_2 != null) {
+						Module1.swv(toDelete_2);
+						Module1.swu(((void *)(toDelete_2)));
+					}
+				}
+
+				// Cleared on every branch so IsValidObject and getValidObject stop using the owned
+				// pointer.
+				m_pOwnedObject = null;
+
+			}
+		}
+		
+		public unsafe bool IsValidObject
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get 
+			{
+				bool retVal;
+				if (m_pOwnedObject != null) 
+				{
+					retVal = true;
+				}
+				else
+				{
+					retVal = m_wpRefObject.isValid();
+				}
+
+				GC.KeepAlive(this);
+				return retVal;
+			}
+        }
+		unsafe protected global::FabricationHostedInfo * getValidObject()
+		{
+			global::FabricationHostedInfo * pRetVal;
+
+			if(m_pOwnedObject != null) 
+			{
+				pRetVal = m_pOwnedObject;
+			}
+			else
+			{
+				pRetVal = m_wpRefObject.getValidPtr();
+			}
+
+			// Both sources are empty or expired, so the wrapper is treated as disposed.
+			if (pRetVal == null)
+			{
+				throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIFabricationHostedInfoProxy.cpp", 174, "Autodesk::Revit::Proxy::DB::FabricationHostedInfoProxy::getValidObject"), "Cannot access disposed object of type FabricationHostedInfo.");
+			}
+
+			GC.KeepAlive(this);
+
+			return pRetVal;
+		}
+
+		
+
+		unsafe internal global::FabricationHostedInfo * getNativeObjectAsFabricationHostedInfo()
+		{
+			return getValidObject();
+		}
+
+		#region IDisposable Members
+		/// <summary>
+		/// The owned object is released before the weak reference, and the weak reference is only
+		/// disposed on the explicit path.
+		/// </summary>
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			try
+			{
+				if (disposing)
+				{
+					ReleaseUnmanagedResources(true);
+				}
+				else
+				{
+					ReleaseUnmanagedResources(false);
+				}
+			}
+			finally
+			{
+				if (disposing)
+				{
+					this.m_wpRefObject.Dispose();
+				}
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+        }
+        #endregion IDisposable Members
+    }
+}

@@ -1,0 +1,136 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.Revit;
+using Autodesk.Revit.Proxy.Exceptions;
+using Autodesk.Revit.Proxy.Internals;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.ExternalService;
+
+namespace Autodesk.Revit.Proxy.DB
+{
+	/// <summary>
+	/// Always owns its native object; there is no weak-reference path, so validity depends only on
+	/// the owned pointer.
+	/// </summary>
+	internal class MEPCalculationServerInfoProxy : IDisposable
+	{
+		unsafe protected global::MEPCalculationServerInfo * m_pOwnedObject; // native pointer to the object
+		/// <summary>
+		/// Takes ownership of the given pointer; null is rejected with an exception.
+		/// </summary>
+		unsafe internal MEPCalculationServerInfoProxy(global::MEPCalculationServerInfo * @object)
+		{
+			m_pOwnedObject = @object;
+			if (@object == null)
+			{
+				throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIMEPCalculationEnumsProxy.cpp", 30, "Autodesk::Revit::Proxy::DB::MEPCalculationServerInfoProxy::MEPCalculationServerInfoProxy"), "object");
+			}
+		}
+		/// <summary>
+		/// Builds a new native object from another wrapper, so each wrapper owns and frees its own
+		/// object.
+		/// </summary>
+		unsafe internal MEPCalculationServerInfoProxy(MEPCalculationServerInfoProxy other)
+		{
+			m_pOwnedObject = Module1.nnw(other);
+			GC.KeepAlive(this);
+		}
+		unsafe internal MEPCalculationServerInfoProxy(Autodesk.Revit.Proxy.DB.ExternalService.IExternalServerBase server)
+		{
+			m_pOwnedObject = Module1.nnw(server);
+			GC.KeepAlive(this);
+		}
+		unsafe internal MEPCalculationServerInfoProxy()
+		{
+			m_pOwnedObject = Module1.nnw();
+			GC.KeepAlive(this);
+		}
+		private void DestroyInstance()
+		{
+			ReleaseUnmanagedResources(true); // destructor
+		}
+		private void FinalizeInstance()
+		{
+			ReleaseUnmanagedResources(false); // finalizer
+		}
+		/// <summary>
+		/// Releases the owned object at most once; the field is cleared afterwards, so repeated
+		/// calls do nothing.
+		/// </summary>
+		unsafe internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			global::MEPCalculationServerInfo * pOwnedObject = m_pOwnedObject;
+			if (pOwnedObject != null)
+			{
+				// On explicit dispose the native object is destroyed and freed at once, on the
+				// calling thread.
+				if (disposing)
+				{
+					global::MEPCalculationServerInfo * toDelete_1 = pOwnedObject;
+					Module1.ubq(toDelete_1);
+					Module1.sxa(((void *)(toDelete_1)));
+				} else if (Module1.vgu() != null) {
+					DiscardedObjectsHospice * hospice = Module1.sqg(Module1.vgu());
+					pOwnedObject = m_pOwnedObject;
+					Module1.pin(hospice, pOwnedObject);
+				} else if (Module1.vgt()) {
+					pOwnedObject = m_pOwnedObject;
+					global::MEPCalculationServerInfo * toDelete_2 = pOwnedObject;
+					if (toDelete_2 != null) {
+						Module1.ubq(toDelete_2);
+						Module1.sxa(((void *)(toDelete_2)));
+					}
+				}
+
+				m_pOwnedObject = null;
+
+			}
+		}
+		
+		unsafe protected global::MEPCalculationServerInfo * getValidObject()
+		{
+			global::MEPCalculationServerInfo * pRetVal;
+
+			pRetVal = m_pOwnedObject;
+
+			// A null pointer here means the wrapper has already been released.
+			if (pRetVal == null)
+			{
+				throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIMEPCalculationEnumsProxy.cpp", 254, "Autodesk::Revit::Proxy::DB::MEPCalculationServerInfoProxy::getValidObject"), "Cannot access disposed object of type MEPCalculationServerInfo.");
+			}
+
+			return pRetVal;
+		}
+
+		
+
+		unsafe internal global::MEPCalculationServerInfo * getNativeObjectAsMEPCalculationServerInfo()
+		{
+			return getValidObject();
+		}
+
+		#region IDisposable Members
+		/// <summary>
+		/// Only the owned object is released; there is no weak reference to dispose.
+		/// </summary>
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				ReleaseUnmanagedResources(true);
+			}
+			else
+			{
+				ReleaseUnmanagedResources(false);
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+        }
+        #endregion IDisposable Members
+    }
+}
