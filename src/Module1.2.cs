@@ -12,7 +12,7 @@ unsafe partial class Module1
 /// <summary>
 /// Writes the proxy's native pointer into *nativeObj. A null managedObj is handled three ways. With
 /// no convParam, the method returns without writing, so *nativeObj keeps whatever it held before.
-/// With the AcceptNull option, a zero pointer is written. Otherwise an ArgumentNullExceptionProxy
+/// With the InsertNullPtr option, a zero pointer is written. Otherwise an ArgumentNullExceptionProxy
 /// is thrown, naming convParam.ArgName. Every ToNative converter in this class follows this same
 /// contract.
 /// </summary>
@@ -26,7 +26,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -86,7 +86,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -117,7 +117,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -194,7 +194,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -252,7 +252,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -297,7 +297,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -342,7 +342,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -410,7 +410,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -427,7 +427,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -444,7 +444,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -465,7 +465,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -572,7 +572,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -665,7 +665,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -689,7 +689,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;
@@ -710,7 +710,7 @@ if (convParam == null)
 {
 return;
 }
-if (convParam.Option == ManagedProxyToNativeOption.AcceptNull)
+if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
 *(long*)(nativeObj) = 0;
 return;

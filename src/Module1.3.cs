@@ -264,9 +264,9 @@ internal partial class Module1
             }
             else
             {
-                // The DEFAULT option accepts a null argument and passes a null pointer on. Any
+                // The InsertNullPtr option accepts a null argument and passes a null pointer on. Any
                 // other option treats null as an error.
-                if ((convParam.Option == ManagedProxyToNativeOption.DEFAULT))
+                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
                 {
                     (*nativeObj) = null;
                 }
@@ -340,7 +340,7 @@ internal partial class Module1
 
     /// <summary>
     /// Null handling follows the other Marshal helpers: no parameter leaves *nativeObj untouched,
-    /// DEFAULT writes null, and any other option throws.
+    /// InsertNullPtr writes null, and any other option throws.
     /// </summary>
     internal static unsafe void MarshalFluidTemperatureToNative(Autodesk.Revit.Proxy.DB.Plumbing.FluidTemperatureProxy managedObj, RbsFluidTemperature** nativeObj, ManagedProxyToNativeParameter convParam)
     {
@@ -351,7 +351,7 @@ internal partial class Module1
             }
             else
             {
-                if ((convParam.Option == ManagedProxyToNativeOption.DEFAULT))
+                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
                 {
                     (*nativeObj) = null;
                 }
@@ -379,7 +379,7 @@ internal partial class Module1
             }
             else
             {
-                if ((convParam.Option == ManagedProxyToNativeOption.DEFAULT))
+                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
                 {
                     (*nativeObj) = null;
                 }
@@ -583,7 +583,7 @@ internal partial class Module1
             }
             else
             {
-                if ((convParam.Option == ManagedProxyToNativeOption.DEFAULT))
+                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
                 {
                     (*nativeObj) = null;
                 }
@@ -614,7 +614,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// A null collection proxy is passed on as null only under DEFAULT. With no conversion
+    /// A null collection proxy is passed on as null only under InsertNullPtr. With no conversion
     /// parameter, the output pointer is left unchanged.
     /// </summary>
     internal static unsafe void MarshalRoutingConditionsToNative(Autodesk.Revit.Proxy.DB.RoutingConditionsProxy managedObj, RoutingConditions** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -626,7 +626,7 @@ internal partial class Module1
             }
             else
             {
-                if ((convParam.Option == ManagedProxyToNativeOption.DEFAULT))
+                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
                 {
                     (*nativeObj) = null;
                 }
@@ -654,7 +654,7 @@ internal partial class Module1
             }
             else
             {
-                if ((convParam.Option == ManagedProxyToNativeOption.DEFAULT))
+                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
                 {
                     (*nativeObj) = null;
                 }
@@ -687,7 +687,7 @@ internal partial class Module1
             }
             else
             {
-                if ((convParam.Option == ManagedProxyToNativeOption.DEFAULT))
+                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
                 {
                     (*nativeObj) = null;
                 }

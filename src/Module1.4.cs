@@ -1,0 +1,38 @@
+using Autodesk.Revit.Proxy.Exceptions;
+
+/// <summary>
+/// The proxy layer's own guards, and the borrowing wrap that WrapFabricationPartSizeMap hands its
+/// work to.
+/// </summary>
+internal partial class Module1
+{
+    /// <summary>
+    /// A proxy's link to its native object must exist before it is followed.
+    /// </summary>
+    internal static unsafe void validateManagedInstance(void* pLink)
+    {
+        if (pLink == null)
+            throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Foundation\\UtilityAPI\\inc\\ProxyUtility.h", 41, "ProxyUtility::validateManagedInstance"), "The managed object is not linked to a native object.");
+    }
+
+    /// <summary>
+    /// The object a link leads to must still be alive; a torn down target reads as null.
+    /// </summary>
+    internal static unsafe void validateNativeInstance(void* pObject)
+    {
+        if (pObject == null)
+            throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Foundation\\UtilityAPI\\inc\\ProxyUtility.h", 52, "ProxyUtility::validateNativeInstance"), "The native object referenced by the managed object is no longer valid.");
+    }
+
+    internal static unsafe void ngx(FabricationPartSizeMap* nativeObj, ref Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy managedObj)
+    {
+        FabricationPartSizeMap* p = nativeObj;
+        if (p == null)
+            managedObj = null;
+        else
+        {
+            // Like the other Wrap routines, the proxy only borrows the size map.
+            managedObj = new global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy(p, false);
+        }
+    }
+}
