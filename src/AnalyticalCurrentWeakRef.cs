@@ -5,6 +5,53 @@ namespace Autodesk.Revit
 {
     internal class AnalyticalCurrentWeakRef : IDisposable
     {
+        internal unsafe AnalyticalCurrentWeakRef()
+        {
+            m_weakPtr = null;
+        }
+
+        /// <summary>
+        /// Replaces any previous link with a new 8-byte link to pObject; a null pObject gives a
+        /// link with no target.
+        /// </summary>
+        internal unsafe void assign(AnalyticalCurrentCalculationData* pObject)
+        {
+            this.deleteWeakPointer();
+            var pNewWP = (AnalyticalCurrentLink*)Module1.@new(8u);
+            bool returnedNormally = false;
+            try
+            {
+                if (pNewWP != null)
+                {
+                    ReferenceableClass* referenceable = pObject != null ? Module1.smx((ReferenceableClass*)pObject) : null;
+                    Module1.smy((ProxyLink*)pNewWP, referenceable);
+                }
+                m_weakPtr = pNewWP;
+                returnedNormally = true;
+            }
+            finally
+            {
+                // If linking throws, the new block is freed here and never stored.
+                if (!returnedNormally)
+                {
+                    Module1.delete(pNewWP, 8u);
+                }
+            }
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// True while a link exists and its target lives; a torn-down target reads null, so this
+        /// never throws.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return retVal;
+        }
+
         /// <summary>
         /// Validates both the managed link and the resolved native pointer before returning it, so
         /// a stale link fails here instead of at the caller.

@@ -11,6 +11,12 @@ namespace Autodesk.Revit
     {
         private unsafe ConduitSizeSetWeakHandle* m_weakPtr;
 
+        // constructors
+        unsafe internal ConduitSizeSetWeakRef()
+        {
+            m_weakPtr = null;
+        }
+
         // destructors
         private void ReleaseOnDispose()
         {
@@ -31,6 +37,60 @@ namespace Autodesk.Revit
             ConduitSizeSet* h = (ConduitSizeSet*)(ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))));
             // Throws when the native set has been deleted and the link now yields nothing.
             ProxyUtility.validateNativeInstance(((void*)(h)));
+            System.GC.KeepAlive(this);
+            return h;
+        }
+
+        // Assign a native object to this weak pointer.
+        unsafe internal void assign(ConduitSizeSet* pObject)
+        {
+            // Any earlier link is released first, so reassigning never leaks a handle.
+            deleteWeakPointer();
+            ConduitSizeSetWeakHandle* h = (ConduitSizeSetWeakHandle*)(ProxyUtility.@new(((ulong)(8))));
+            bool i = false;
+            ConduitSizeSetWeakHandle* j;
+            try
+            {
+                if ((h != null))
+                {
+                    ReferenceableClass* k;
+                    if ((pObject != null))
+                    {
+                        k = (ReferenceableClass*)(ReferenceableClass.AsAcDb(((ReferenceableClass*)(pObject))));
+                    }
+                    else
+                    {
+                        k = null;
+                    }
+                    ProxyUtility.setObject(((ProxyLink*)(h)), k);
+                    j = h;
+                    i = true;
+                }
+                else
+                {
+                    j = null;
+                    i = true;
+                }
+            }
+            finally
+            {
+                if ((!i))
+                {
+                    // Reached only if setObject or AsAcDb threw: frees the link that was never
+                    // stored.
+                    ProxyUtility.delete(((void*)(h)), ((ulong)(8)));
+                }
+            }
+            m_weakPtr = j;
+            System.GC.KeepAlive(this);
+        }
+
+        // True while a link exists and its target lives; a deleted target reads null, so this
+        // never throws.
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        unsafe internal bool isValid()
+        {
+            bool h = (m_weakPtr != null) && (ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))) != null);
             System.GC.KeepAlive(this);
             return h;
         }

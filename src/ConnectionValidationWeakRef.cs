@@ -90,6 +90,16 @@ namespace Autodesk.Revit
             return h;
         }
 
+        // True while a link exists and its target lives; a deleted target reads null, so this
+        // never throws.
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        unsafe internal bool isValid()
+        {
+            bool h = (m_weakPtr != null) && (ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))) != null);
+            System.GC.KeepAlive(this);
+            return h;
+        }
+
         private unsafe void deleteWeakPointer()
         {
             try

@@ -9,6 +9,12 @@ namespace Autodesk.Revit
     {
         private unsafe FabricationConfigurationWeakHandle* m_weakPtr;
 
+        // constructors
+        unsafe internal FabricationConfigurationWeakRef()
+        {
+            m_weakPtr = null;
+        }
+
         // destructors
         private void ReleaseOnDispose()
         {
@@ -18,6 +24,71 @@ namespace Autodesk.Revit
         private void ReleaseOnFinalize()
         {
             deleteWeakPointer();
+        }
+
+        // Assign a native object to this weak pointer.
+        unsafe internal void assign(FabricationConfigurationInfo* pObject)
+        {
+            // Any earlier link is released first, so reassigning never leaks a handle.
+            deleteWeakPointer();
+            FabricationConfigurationWeakHandle* h = (FabricationConfigurationWeakHandle*)(ProxyUtility.@new(((ulong)(8))));
+            bool i = false;
+            FabricationConfigurationWeakHandle* j;
+            try
+            {
+                if ((h != null))
+                {
+                    ReferenceableClass* k;
+                    if ((pObject != null))
+                    {
+                        k = (ReferenceableClass*)(ReferenceableClass.AsAcDb(((ReferenceableClass*)(pObject))));
+                    }
+                    else
+                    {
+                        k = null;
+                    }
+                    ProxyUtility.setObject(((ProxyLink*)(h)), k);
+                    j = h;
+                    i = true;
+                }
+                else
+                {
+                    j = null;
+                    i = true;
+                }
+            }
+            finally
+            {
+                if ((!i))
+                {
+                    // Reached only if setObject or AsAcDb threw: frees the link that was never
+                    // stored.
+                    ProxyUtility.delete(((void*)(h)), ((ulong)(8)));
+                }
+            }
+            m_weakPtr = j;
+            System.GC.KeepAlive(this);
+        }
+
+        // Obtain a valid native object from this weak pointer, throwing an exception
+        // if the native object is no longer valid.
+        unsafe internal FabricationConfigurationInfo* getValidPtr()
+        {
+            ProxyUtility.validateManagedInstance(((void*)(m_weakPtr)));
+            FabricationConfigurationInfo* h = (FabricationConfigurationInfo*)(ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))));
+            ProxyUtility.validateNativeInstance(((void*)(h)));
+            System.GC.KeepAlive(this);
+            return h;
+        }
+
+        // True while a link exists and its target lives; a deleted target reads null, so this
+        // never throws.
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        unsafe internal bool isValid()
+        {
+            bool h = (m_weakPtr != null) && (ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))) != null);
+            System.GC.KeepAlive(this);
+            return h;
         }
 
         private unsafe void deleteWeakPointer()

@@ -16,6 +16,10 @@ namespace Autodesk.Revit
 	{
 		#region Class Members
         unsafe private DimensionWeakPointer * m_weakPtr;
+		internal unsafe FabricationDimensionWeakRef()
+		{
+			m_weakPtr = null;
+		}
 		#endregion
 
 		#region Member Functions
@@ -29,6 +33,67 @@ namespace Autodesk.Revit
 		{
 			// Finalizer
 			deleteWeakPointer();
+		}
+
+		/// <summary>
+		/// Replaces any previous weak pointer with a new 8-byte link to pObject; a null pObject
+		/// gives a link with no target.
+		/// </summary>
+		internal unsafe void assign(FabricationDim * pObject)
+		{
+			deleteWeakPointer();
+
+			DimensionWeakPointer * pNewWP = ((DimensionWeakPointer *)(Module1.@new(8)));
+			bool returnedNormally = false;
+			try
+			{
+				if (pNewWP != null) {
+					ReferenceableClass * tmp;
+					if (pObject != null) {
+						tmp = Module1.smx(((ReferenceableClass *)(pObject)));
+					} else {
+						tmp = null;
+					}
+					Module1.smy(((ProxyLink *)(pNewWP)), tmp);
+					m_weakPtr = pNewWP;
+				} else {
+					m_weakPtr = null;
+				}
+				returnedNormally = true;
+			}
+			finally
+			{
+				// If linking throws, the new block is freed here and never stored.
+				if (! returnedNormally) {
+					Module1.delete(((void *)(pNewWP)), 8);
+				} 
+			} 
+
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Returns the linked object; throws when no link is held or the target is gone.
+		/// </summary>
+		internal unsafe FabricationDim * getValidPtr()
+		{
+			Module1.validateManagedInstance(((void *)(m_weakPtr)));
+			FabricationDim * pRetVal = ((FabricationDim *)(Module1.smw(((ProxyLink *)(m_weakPtr)))));
+			Module1.validateNativeInstance(((void *)(pRetVal)));
+			GC.KeepAlive(this);
+			return pRetVal;
+		}
+
+		/// <summary>
+		/// True while a link exists and its target lives; a torn-down target reads null, so this
+		/// never throws.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal unsafe bool isValid()
+		{
+			bool retVal = m_weakPtr != null && Module1.smw(((ProxyLink *)(m_weakPtr))) != null;
+			GC.KeepAlive(this);
+			return retVal;
 		}
 
         

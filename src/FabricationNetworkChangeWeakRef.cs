@@ -87,6 +87,18 @@ namespace Autodesk.Revit
 			GC.KeepAlive(this);
 			return pRetVal;
 		}
+
+		/// <summary>
+		/// True while a link exists and its target lives; a torn-down target reads null, so this
+		/// never throws.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal unsafe bool isValid()
+		{
+			bool retVal = m_weakPtr != null && Module1.smw(((ProxyLink *)(m_weakPtr))) != null;
+			GC.KeepAlive(this);
+			return retVal;
+		}
         
 		/// <summary>
 		/// The field is cleared in the finally block so a failing delete still leaves no dangling

@@ -86,6 +86,18 @@ internal unsafe class PipeFittingDataHandle : IDisposable
         return retVal;
     }
 
+	/// <summary>
+	/// True while a weak pointer is held and its object lives; a torn-down object reads null,
+	/// so this never throws.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal bool isValid()
+	{
+		bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+		GC.KeepAlive(this);
+		return retVal;
+	}
+
 	private void deleteWeakPointer()
 	{
 		try
@@ -119,14 +131,7 @@ internal unsafe class PipeFittingDataHandle : IDisposable
 		}
 		else
 		{
-			try
-			{
-				deleteWeakPointer();
-			}
-			finally
-			{
-				base.Finalize();
-			}
+			deleteWeakPointer();
 		}
 	}
 

@@ -34,6 +34,58 @@ internal unsafe class PipeFittingItemHandle : IDisposable
 
 	private unsafe PipeFittingItemWeakPointer* m_weakPtr;
 
+	internal PipeFittingItemHandle()
+	{
+		// Starts unassigned until assign is called.
+		m_weakPtr = null;
+	}
+
+	/// <summary>
+	/// Makes this handle weakly reference the given unmanaged object,
+	/// releasing any previously held weak pointer.
+	/// </summary>
+	internal void assign(PipeFittingAndAccessoryPressureDropItem* pObject)
+	{
+		deleteWeakPointer();
+
+		PipeFittingItemWeakPointer* allocatedWeakPtr = (PipeFittingItemWeakPointer*)Module1.@new(8UL);
+		bool constructed = false;
+		PipeFittingItemWeakPointer* newWeakPtr;
+		try
+		{
+			if (allocatedWeakPtr != null)
+			{
+				ReferenceableClass* referenceable;
+				if (pObject != null)
+				{
+					referenceable = Module1.smx((ReferenceableClass*)pObject);
+				}
+				else
+				{
+					referenceable = null;
+				}
+				Module1.smy((ProxyLink*)allocatedWeakPtr, referenceable);
+				newWeakPtr = allocatedWeakPtr;
+			}
+			else
+			{
+				newWeakPtr = null;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			// If linking throws, the raw allocation is freed and the field stays null.
+			if (!constructed)
+			{
+				Module1.delete(allocatedWeakPtr, 8UL);
+			}
+		}
+
+		m_weakPtr = newWeakPtr;
+		GC.KeepAlive(this);
+	}
+
 	/// <summary>
 	/// Represents the value of the internal pointer to the unmanaged object as a valid pointer
 	/// i.e. the pointer is non-null and the referenced object is valid and available for use.
@@ -50,6 +102,18 @@ internal unsafe class PipeFittingItemHandle : IDisposable
         GC.KeepAlive(this);
         return retVal;
     }
+
+	/// <summary>
+	/// True while a weak pointer is held and its object lives; a torn-down object reads null,
+	/// so this never throws.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal bool isValid()
+	{
+		bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+		GC.KeepAlive(this);
+		return retVal;
+	}
 
 	/// <summary>
 	/// Releases all the resources owned by this module.
@@ -75,14 +139,7 @@ internal unsafe class PipeFittingItemHandle : IDisposable
 		}
 		else
 		{
-			try
-			{
-				deleteWeakPointer();
-			}
-			finally
-			{
-				base.Finalize();
-			}
+			deleteWeakPointer();
 		}
 	}
 

@@ -32,6 +32,58 @@ internal unsafe class PipePlumbingFlowHandle : IDisposable
 
 	private unsafe PipePlumbingFlowWeakPointer* m_weakPtr;
 
+	internal PipePlumbingFlowHandle()
+	{
+		// Starts unassigned until assign is called.
+		m_weakPtr = null;
+	}
+
+	/// <summary>
+	/// Makes this handle weakly reference the given unmanaged object,
+	/// releasing any previously held weak pointer.
+	/// </summary>
+	internal void assign(PipePlumbingFixtureFlowData* pObject)
+	{
+		deleteWeakPointer();
+
+		PipePlumbingFlowWeakPointer* allocatedWeakPtr = (PipePlumbingFlowWeakPointer*)Module1.@new(8UL);
+		bool constructed = false;
+		PipePlumbingFlowWeakPointer* newWeakPtr;
+		try
+		{
+			if (allocatedWeakPtr != null)
+			{
+				ReferenceableClass* referenceable;
+				if (pObject != null)
+				{
+					referenceable = Module1.smx((ReferenceableClass*)pObject);
+				}
+				else
+				{
+					referenceable = null;
+				}
+				Module1.smy((ProxyLink*)allocatedWeakPtr, referenceable);
+				newWeakPtr = allocatedWeakPtr;
+			}
+			else
+			{
+				newWeakPtr = null;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			// If linking throws, the raw allocation is freed and the field stays null.
+			if (!constructed)
+			{
+				Module1.delete(allocatedWeakPtr, 8UL);
+			}
+		}
+
+		m_weakPtr = newWeakPtr;
+		GC.KeepAlive(this);
+	}
+
 	/// <summary>
 	/// Represents the value of the internal pointer to the unmanaged object as a valid pointer
 	/// i.e. the pointer is non-null and the referenced object is valid and available for use.
@@ -47,6 +99,18 @@ internal unsafe class PipePlumbingFlowHandle : IDisposable
         GC.KeepAlive(this);
         return retVal;
     }
+
+	/// <summary>
+	/// True while a weak pointer is held and its object lives; a torn-down object reads null,
+	/// so this never throws.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal bool isValid()
+	{
+		bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+		GC.KeepAlive(this);
+		return retVal;
+	}
 
 	/// <summary>
 	/// Releases all the resources owned by this module.
@@ -71,14 +135,7 @@ internal unsafe class PipePlumbingFlowHandle : IDisposable
 		}
 		else
 		{
-			try
-			{
-				deleteWeakPointer();
-			}
-			finally
-			{
-				base.Finalize();
-			}
+			deleteWeakPointer();
 		}
 	}
 

@@ -8,6 +8,62 @@ namespace Autodesk.Revit
     /// </summary>
     internal class ProxyWeakRef : IDisposable
     {
+        internal unsafe ProxyWeakRef()
+        {
+            m_weakPtr = null;
+        }
+
+        /// <summary>
+        /// Replaces any previous link with a new 8-byte link to pObject; a null pObject gives a
+        /// link with no target.
+        /// </summary>
+        internal unsafe void assign(AnalyticalLoadClassificationData* pObject)
+        {
+            this.deleteWeakPointer();
+            var pNewWP = (ProxyWeakLink*)Module1.@new(8u);
+            bool returnedNormally = false;
+            try
+            {
+                if (pNewWP != null)
+                {
+                    ReferenceableClass* referenceable = pObject != null ? Module1.smx((ReferenceableClass*)pObject) : null;
+                    Module1.smy((ProxyLink*)pNewWP, referenceable);
+                }
+                m_weakPtr = pNewWP;
+                returnedNormally = true;
+            }
+            finally
+            {
+                // If linking throws, the new block is freed here and never stored.
+                if (!returnedNormally)
+                {
+                    Module1.delete(pNewWP, 8u);
+                }
+            }
+            GC.KeepAlive(this);
+        }
+
+        internal unsafe AnalyticalLoadClassificationData* getValidPtr()
+        {
+            Module1.validateManagedInstance(m_weakPtr);
+            var pRefNativePtr = (AnalyticalLoadClassificationData*)Module1.smw((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance(pRefNativePtr);
+            GC.KeepAlive(this);
+            return pRefNativePtr;
+        }
+
+        /// <summary>
+        /// True while a link exists and its target lives; a torn-down target reads null, so this
+        /// never throws.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal unsafe bool isValid()
+        {
+            bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+            GC.KeepAlive(this);
+            return retVal;
+        }
+
         private unsafe void deleteWeakPointer()
         {
             try

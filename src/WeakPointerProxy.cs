@@ -9,6 +9,11 @@ namespace Autodesk.Revit
 	{
 		private unsafe WeakPointerBlock* m_weakPtr;
 
+		internal unsafe WeakPointerProxy()
+		{
+			m_weakPtr = null;
+		}
+
 		~WeakPointerProxy()
 		{
 			Dispose(disposing: false);
@@ -32,6 +37,56 @@ namespace Autodesk.Revit
 			{
 				m_weakPtr = null;
 			}
+		}
+
+		/// <summary>
+		/// Replaces any previous block with a new 8-byte link to pObject; a null pObject gives a
+		/// link with no target. If linking throws, the new block is freed and never stored.
+		/// </summary>
+		internal unsafe void assign(AnalyticalLoadCombinationData* pObject)
+		{
+			deleteWeakPointer();
+			WeakPointerBlock* pNewWP = (WeakPointerBlock*)Module1.@new(8u);
+			bool returnedNormally = false;
+			try
+			{
+				if (pNewWP != null)
+				{
+					ReferenceableClass* referenceable = pObject != null ? Module1.smx((ReferenceableClass*)pObject) : null;
+					Module1.smy((ProxyLink*)pNewWP, referenceable);
+				}
+				m_weakPtr = pNewWP;
+				returnedNormally = true;
+			}
+			finally
+			{
+				if (!returnedNormally)
+				{
+					Module1.delete(pNewWP, 8u);
+				}
+			}
+			GC.KeepAlive(this);
+		}
+
+		internal unsafe AnalyticalLoadCombinationData* getValidPtr()
+		{
+			Module1.validateManagedInstance(m_weakPtr);
+			AnalyticalLoadCombinationData* pRetVal = (AnalyticalLoadCombinationData*)Module1.smw((ProxyLink*)m_weakPtr);
+			Module1.validateNativeInstance(pRetVal);
+			GC.KeepAlive(this);
+			return pRetVal;
+		}
+
+		/// <summary>
+		/// True while a link exists and its target lives; a torn-down target reads null, so this
+		/// never throws.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal unsafe bool isValid()
+		{
+			bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+			GC.KeepAlive(this);
+			return retVal;
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

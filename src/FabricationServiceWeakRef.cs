@@ -1,0 +1,149 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.Revit;
+using Autodesk.Revit.Proxy.Exceptions;
+using Autodesk.Revit.Proxy.Internals;
+using Autodesk.Revit.Proxy.DB;
+
+namespace Autodesk.Revit
+{
+#pragma warning disable 1591
+	/// <summary>
+	/// Holds a native weak pointer to a FabricationService; deleting it never deletes the
+	/// target object.
+	/// </summary>
+	internal class FabricationServiceWeakRef : IDisposable
+	{
+		#region Class Members
+        unsafe private ProxyLink * m_weakPtr;
+		internal unsafe FabricationServiceWeakRef()
+		{
+			m_weakPtr = null;
+		}
+		#endregion
+
+		#region Member Functions
+		private void DestroyInstance()
+		{
+			// Destructor
+			deleteWeakPointer();
+		}
+		
+		private void FinalizeInstance()
+		{
+			// Finalizer
+			deleteWeakPointer();
+		}
+
+		/// <summary>
+		/// Replaces any previous weak pointer with a new 8-byte link to pObject; a null pObject
+		/// gives a link with no target.
+		/// </summary>
+		internal unsafe void assign(FabricationService * pObject)
+		{
+			deleteWeakPointer();
+
+			ProxyLink * pNewWP = ((ProxyLink *)(Module1.@new(8)));
+			bool returnedNormally = false;
+			try
+			{
+				if (pNewWP != null) {
+					ReferenceableClass * tmp;
+					if (pObject != null) {
+						tmp = Module1.smx(((ReferenceableClass *)(pObject)));
+					} else {
+						tmp = null;
+					}
+					Module1.smy(((ProxyLink *)(pNewWP)), tmp);
+					m_weakPtr = pNewWP;
+				} else {
+					m_weakPtr = null;
+				}
+				returnedNormally = true;
+			}
+			finally
+			{
+				// If linking throws, the new block is freed here and never stored.
+				if (! returnedNormally) {
+					Module1.delete(((void *)(pNewWP)), 8);
+				} 
+			} 
+
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// True while a link exists and its target lives; a torn-down target reads null, so this
+		/// never throws.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal unsafe bool isValid()
+		{
+			bool retVal = m_weakPtr != null && Module1.smw(((ProxyLink *)(m_weakPtr))) != null;
+			GC.KeepAlive(this);
+			return retVal;
+		}
+
+		/// <summary>
+		/// The weak pointer is validated before it is dereferenced and the result after; a null
+		/// result means the service is gone, which the proxy reports as a disposed object.
+		/// </summary>
+		internal unsafe FabricationService * getValidPtr()
+		{
+			Module1.validateManagedInstance(((void *)(m_weakPtr)));
+			FabricationService * pRetVal = ((FabricationService *)(Module1.smw(((ProxyLink *)(m_weakPtr)))));
+			Module1.validateNativeInstance(((void *)(pRetVal)));
+			GC.KeepAlive(this);
+			return pRetVal;
+		}
+        
+		/// <summary>
+		/// The field is cleared in the finally block so a failing delete still leaves no dangling
+		/// pointer and a second call is a no-op.
+		/// </summary>
+		private unsafe void deleteWeakPointer()
+		{
+			try
+			{
+				ProxyLink * pWeakPtr = m_weakPtr;
+				if (pWeakPtr != null)
+				{
+					// No link destructor of its own: drop the link, then free the block @new gave.
+					Module1.snc(pWeakPtr);
+					Module1.delete(((void *)(pWeakPtr)), 8);
+				}
+			}
+			finally
+			{
+				m_weakPtr = null;
+			}
+		}
+		#endregion
+
+		#region IDisposable Members
+		/// <summary>
+		/// Both paths do the same thing, since the weak pointer may be freed from the finalizer as
+		/// well.
+		/// </summary>
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				deleteWeakPointer();
+			}
+			else
+			{
+				deleteWeakPointer();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+        }
+        #endregion IDisposable Members
+    }
+#pragma warning restore 1591
+}
