@@ -24,6 +24,11 @@ namespace Autodesk.Revit.Proxy.DB
         }
 
         // destructors
+        ~FabricationAncillaryUsageProxy()
+        {
+            Dispose(false);
+        }
+
         private void ReleaseOnDispose()
         {
             ReleaseUnmanagedResources(true);

@@ -11,7 +11,30 @@ namespace Autodesk.Revit.Proxy.DB
         protected readonly Autodesk.Revit.FabricationConfigurationWeakRef m_wpRefObject;
         protected unsafe global::FabricationConfigurationInfo* m_pOwnedObject;
 
+        // constructors
+        internal unsafe FabricationConfigurationInfoProxy(global::FabricationConfigurationInfo* @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
+        {
+            if ((@object == null))
+            {
+                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIFabricationConfigurationProxy.cpp", (int)421, @"Autodesk::Revit::Proxy::DB::FabricationConfigurationInfoProxy::FabricationConfigurationInfoProxy"), @"object");
+            }
+            m_wpRefObject = new Autodesk.Revit.FabricationConfigurationWeakRef();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
         // destructors
+        ~FabricationConfigurationInfoProxy()
+        {
+            Dispose(false);
+        }
+
         private void ReleaseOnDispose()
         {
             ReleaseUnmanagedResources(true);

@@ -15,6 +15,29 @@ namespace Autodesk.Revit.Proxy.DB
 	{
 		protected readonly Autodesk.Revit.FabricationHostedInfoWeakRef m_wpRefObject; // weak reference to the object owned by another client
 		unsafe protected global::FabricationHostedInfo * m_pOwnedObject; // native pointer to the object
+		/// <summary>
+		/// Owns the object when owned is true; otherwise reaches it through the weak reference.
+		/// </summary>
+		unsafe internal FabricationHostedInfoProxy(global::FabricationHostedInfo * @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+		{
+			if (@object == null)
+			{
+				throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIFabricationHostedInfoProxy.cpp", 120, "Autodesk::Revit::Proxy::DB::FabricationHostedInfoProxy::FabricationHostedInfoProxy"), "object");
+			}
+			m_wpRefObject = new Autodesk.Revit.FabricationHostedInfoWeakRef();
+			if (owned)
+			{
+				m_pOwnedObject = @object;
+			}
+			else
+			{
+				m_wpRefObject.assign(@object);
+			}
+		}
+		~FabricationHostedInfoProxy()
+		{
+			Dispose(false);
+		}
 		private void DestroyInstance()
 		{
 			ReleaseUnmanagedResources(true); // destructor

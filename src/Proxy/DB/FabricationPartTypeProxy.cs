@@ -12,6 +12,13 @@ namespace Autodesk.Revit.Proxy.DB
 	/// </summary>
 	internal class FabricationPartTypeProxy : ElementTypeProxy
 	{
+		internal unsafe FabricationPartTypeProxy(FabricationPartType* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((Element*)@object, owned)
+		{
+		}
+
+		internal unsafe FabricationPartType* getNativeObjectAsFabricationPartType() => (FabricationPartType*)getNativeObjectAsElement();
+
 		void DestroyInstance()
 		{
 			// Destructor

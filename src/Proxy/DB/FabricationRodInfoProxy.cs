@@ -15,6 +15,29 @@ namespace Autodesk.Revit.Proxy.DB
 	{
 		protected readonly Autodesk.Revit.FabricationRodInfoWeakRef m_wpRefObject; // weak reference to the object owned by another client
 		unsafe protected global::FabricationRodInfo * m_pOwnedObject; // native pointer to the object
+		/// <summary>
+		/// Owns the object when owned is true; otherwise reaches it through the weak reference.
+		/// </summary>
+		unsafe internal FabricationRodInfoProxy(global::FabricationRodInfo * @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+		{
+			if (@object == null)
+			{
+				throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIFabricationRodInfoProxy.cpp", 352, "Autodesk::Revit::Proxy::DB::FabricationRodInfoProxy::FabricationRodInfoProxy"), "object");
+			}
+			m_wpRefObject = new Autodesk.Revit.FabricationRodInfoWeakRef();
+			if (owned)
+			{
+				m_pOwnedObject = @object;
+			}
+			else
+			{
+				m_wpRefObject.assign(@object);
+			}
+		}
+		~FabricationRodInfoProxy()
+		{
+			Dispose(false);
+		}
 		private void DestroyInstance()
 		{
 			ReleaseUnmanagedResources(true); // destructor

@@ -12,6 +12,11 @@ namespace Autodesk.Revit.Proxy.DB
 	/// </summary>
 	internal class FabricationServiceSettingsProxy : ElementProxy
 	{
+		internal unsafe FabricationServiceSettingsProxy(FabricationServiceSettings* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((Element*)@object, owned)
+		{
+		}
+
 		void DestroyInstance()
 		{
 			// Destructor

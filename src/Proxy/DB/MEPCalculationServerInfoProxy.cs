@@ -45,6 +45,10 @@ namespace Autodesk.Revit.Proxy.DB
 			m_pOwnedObject = Module1.nnw();
 			GC.KeepAlive(this);
 		}
+		~MEPCalculationServerInfoProxy()
+		{
+			Dispose(false);
+		}
 		private void DestroyInstance()
 		{
 			ReleaseUnmanagedResources(true); // destructor

@@ -11,7 +11,30 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         protected readonly Autodesk.Revit.ConduitSizeSetWeakRef m_wpRefObject;
         protected unsafe global::ConduitSizeSet* m_pOwnedObject;
 
+        // constructors
+        unsafe internal ConduitSizesProxy(global::ConduitSizeSet* @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
+        {
+            if ((@object == null))
+            {
+                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", (int)409, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizesProxy::ConduitSizesProxy"), @"object");
+            }
+            m_wpRefObject = new Autodesk.Revit.ConduitSizeSetWeakRef();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
         // destructors
+        ~ConduitSizesProxy()
+        {
+            Dispose(false);
+        }
+
         private void ReleaseOnDispose()
         {
             ReleaseUnmanagedResources(true);
@@ -168,6 +191,11 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         }
 
         // destructors
+        ~ConduitSizeSettingIteratorProxy()
+        {
+            Dispose(false);
+        }
+
         private void ReleaseOnDispose()
         {
             ReleaseUnmanagedResources(true);

@@ -36,6 +36,11 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         }
 
         // destructors
+        ~ConduitSizeProxy()
+        {
+            Dispose(false);
+        }
+
         private void ReleaseOnDispose()
         {
             ReleaseUnmanagedResources(true);
@@ -161,6 +166,11 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         }
 
         // destructors
+        ~ConduitSizeIteratorProxy()
+        {
+            Dispose(false);
+        }
+
         private void ReleaseOnDispose()
         {
             ReleaseUnmanagedResources(true);

@@ -87,6 +87,10 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
     {
         internal WireMaterialTypeProxy m_pMaterialBelongTo;
         internal unsafe RbsWireTemperatureRatingInfo* m_pTemperatureRatingMap;
+        internal unsafe TemperatureRatingTypeProxy(RbsWireTemperatureRatingType* @object, [MarshalAs(UnmanagedType.U1)] bool owned) :
+            base((Element*)@object, owned)
+        {
+        }
         /// <summary>
         /// Returns null when there is no native element or when the runtime type check rejects it,
         /// so callers must test for null.

@@ -13,6 +13,28 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
     /// </summary>
     internal class AnalyticalCurrentCalculationDataProxy : IExternalDataBase, IDisposable
     {
+        internal unsafe AnalyticalCurrentCalculationDataProxy(AnalyticalCurrentCalculationData* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            if (@object == null)
+            {
+                throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIAnalyticalCurrentCalculationDataProxy.cpp", 231, "Autodesk::Revit::Proxy::DB::Electrical::AnalyticalCurrentCalculationDataProxy::AnalyticalCurrentCalculationDataProxy"), "object");
+            }
+            m_wpRefObject = new AnalyticalCurrentWeakRef();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
+        ~AnalyticalCurrentCalculationDataProxy()
+        {
+            Dispose(false);
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             var ownedObject = m_pOwnedObject;

@@ -12,6 +12,28 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
     /// </summary>
     internal class AnalyticalDemandLoadCalculationDetailsDataProxy : IDisposable
     {
+        internal unsafe AnalyticalDemandLoadCalculationDetailsDataProxy(AnalyticalDemandLoadCalculationDetailsData* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            if (@object == null)
+            {
+                throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIAnalyticalDemandLoadCalculationDetailsDataProxy.cpp", 109, "Autodesk::Revit::Proxy::DB::Electrical::AnalyticalDemandLoadCalculationDetailsDataProxy::AnalyticalDemandLoadCalculationDetailsDataProxy"), "object");
+            }
+            m_wpRefObject = new AnalyticalDemandLoadWeakRef();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
+        ~AnalyticalDemandLoadCalculationDetailsDataProxy()
+        {
+            Dispose(false);
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             var ownedObject = m_pOwnedObject;

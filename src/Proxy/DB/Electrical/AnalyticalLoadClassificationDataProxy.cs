@@ -13,6 +13,23 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 		protected readonly Autodesk.Revit.ProxyWeakRef m_wpRefObject;
 		protected unsafe AnalyticalLoadClassificationData* m_pOwnedObject;
 
+		internal unsafe AnalyticalLoadClassificationDataProxy(AnalyticalLoadClassificationData* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+		{
+			if (@object == null)
+			{
+				throw new ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIAnalyticalLoadClassificationDataProxy.cpp", 317, "Autodesk::Revit::Proxy::DB::Electrical::AnalyticalLoadClassificationDataProxy::AnalyticalLoadClassificationDataProxy"), "object");
+			}
+			m_wpRefObject = new Autodesk.Revit.ProxyWeakRef();
+			if (owned)
+			{
+				m_pOwnedObject = @object;
+			}
+			else
+			{
+				m_wpRefObject.assign(@object);
+			}
+		}
+
 		~AnalyticalLoadClassificationDataProxy()
 		{
 			Dispose(disposing: false);

@@ -13,6 +13,23 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 		protected readonly Autodesk.Revit.WeakPointerProxy m_wpRefObject;
 		protected unsafe AnalyticalLoadCombinationData* m_pOwnedObject;
 
+		internal unsafe AnalyticalLoadScenariosDataProxy(AnalyticalLoadCombinationData* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+		{
+			if (@object == null)
+			{
+				throw new ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIAnalyticalLoadCombinationDataProxy.cpp", 59, "Autodesk::Revit::Proxy::DB::Electrical::AnalyticalLoadScenariosDataProxy::AnalyticalLoadScenariosDataProxy"), "object");
+			}
+			m_wpRefObject = new Autodesk.Revit.WeakPointerProxy();
+			if (owned)
+			{
+				m_pOwnedObject = @object;
+			}
+			else
+			{
+				m_wpRefObject.assign(@object);
+			}
+		}
+
 		~AnalyticalLoadScenariosDataProxy()
 		{
 			Dispose(disposing: false);

@@ -8,6 +8,10 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
     /// </summary>
     internal class AnalyticalPowerDistributableNodeDataProxy : AnalyticalDistributionNodePropertyDataProxy
     {
+        internal AnalyticalPowerDistributableNodeDataProxy()
+        {
+        }
+
         internal unsafe AnalyticalPowerDistributableNodeDataProxy(AnalyticalPowerDistributableNodeData* @object, [MarshalAs(UnmanagedType.U1)] bool owned) :
             base((AnalyticalDistributionNodePropertyData*)@object, owned)
         {

@@ -7,6 +7,16 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 	/// </summary>
 	internal class CableTrayConduitRunBaseProxy : ElementProxy
 	{
+		internal unsafe CableTrayConduitRunBaseProxy(CableTrayConduitRunBase* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((Element*)@object, owned)
+		{
+		}
+
+		internal unsafe CableTrayConduitRunBaseProxy(CableTrayConduitRunBase* @object)
+			: base((Element*)@object)
+		{
+		}
+
 		internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 		}

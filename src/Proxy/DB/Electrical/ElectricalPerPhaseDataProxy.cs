@@ -10,6 +10,20 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
     /// </summary>
     internal class ElectricalPerPhaseDataProxy : IDisposable
     {
+        internal unsafe ElectricalPerPhaseDataProxy(ElectricalPerPhaseData* @object)
+        {
+            if (@object == null)
+            {
+                throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIElectricalPerPhaseDataProxy.cpp", 70, "Autodesk::Revit::Proxy::DB::Electrical::ElectricalPerPhaseDataProxy::ElectricalPerPhaseDataProxy"), "object");
+            }
+            m_pOwnedObject = @object;
+        }
+
+        ~ElectricalPerPhaseDataProxy()
+        {
+            Dispose(false);
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             var ownedObject = m_pOwnedObject;

@@ -7,6 +7,11 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 	/// </summary>
 	internal class ElectricalSettingProxy : ElementProxy
 	{
+		internal unsafe ElectricalSettingProxy(ElectricalSetting* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((Element*)@object, owned)
+		{
+		}
+
 		internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 		}

@@ -16,6 +16,29 @@ namespace Autodesk.Revit.Proxy.DB.Fabrication
 	{
 		protected readonly Autodesk.Revit.FabricationNetworkChangeWeakRef m_wpRefObject; // weak reference to the object owned by another client
 		unsafe protected global::FabricationNetworkChangeService * m_pOwnedObject; // native pointer to the object
+		/// <summary>
+		/// Owns the object when owned is true; otherwise reaches it through the weak reference.
+		/// </summary>
+		unsafe internal FabricationNetworkChangeServiceProxy(global::FabricationNetworkChangeService * @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+		{
+			if (@object == null)
+			{
+				throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIFabricationNetworkChangeServiceProxy.cpp", 309, "Autodesk::Revit::Proxy::DB::Fabrication::FabricationNetworkChangeServiceProxy::FabricationNetworkChangeServiceProxy"), "object");
+			}
+			m_wpRefObject = new Autodesk.Revit.FabricationNetworkChangeWeakRef();
+			if (owned)
+			{
+				m_pOwnedObject = @object;
+			}
+			else
+			{
+				m_wpRefObject.assign(@object);
+			}
+		}
+		~FabricationNetworkChangeServiceProxy()
+		{
+			Dispose(false);
+		}
 		private void DestroyInstance()
 		{
 			ReleaseUnmanagedResources(true); // destructor

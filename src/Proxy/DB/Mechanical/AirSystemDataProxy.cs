@@ -11,6 +11,28 @@ namespace Autodesk.Revit.Proxy.DB.Mechanical
     /// </summary>
     internal class AirSystemDataProxy : IDisposable
     {
+        internal unsafe AirSystemDataProxy(AirLoopData* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            if (@object == null)
+            {
+                throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIAirLoopDataProxy.cpp", 306, "Autodesk::Revit::Proxy::DB::Mechanical::AirSystemDataProxy::AirSystemDataProxy"), "object");
+            }
+            m_wpRefObject = new AirLoopWeakRef();
+            if (owned)
+            {
+                m_pOwnedObject = @object;
+            }
+            else
+            {
+                m_wpRefObject.assign(@object);
+            }
+        }
+
+        ~AirSystemDataProxy()
+        {
+            Dispose(false);
+        }
+
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             var ownedObject = m_pOwnedObject;

@@ -66,6 +66,11 @@ internal unsafe class FluidTemperatureProxy : IDisposable
          
         #endregion
 
+        ~FluidTemperatureProxy()
+        {
+            Dispose(false);
+        }
+
 	#endregion
 
 	/// <summary>
@@ -111,14 +116,7 @@ internal unsafe class FluidTemperatureProxy : IDisposable
 			ReleaseUnmanagedResources(true);
 		else
 		{
-			try
-			{
-				ReleaseUnmanagedResources(false);
-			}
-			finally
-			{
-				base.Finalize();
-			}
+			ReleaseUnmanagedResources(false);
 		}
 	}
 

@@ -47,6 +47,11 @@ internal unsafe class FluidTemperatureSetIteratorProxy : IDisposable
         
         #endregion
 
+        ~FluidTemperatureSetIteratorProxy()
+        {
+            Dispose(false);
+        }
+
 	#endregion
 
 	/// <summary>
@@ -95,14 +100,7 @@ internal unsafe class FluidTemperatureSetIteratorProxy : IDisposable
 			ReleaseUnmanagedResources(true);
 		else
 		{
-			try
-			{
-				ReleaseUnmanagedResources(false);
-			}
-			finally
-			{
-				base.Finalize();
-			}
+			ReleaseUnmanagedResources(false);
 		}
 	}
 

@@ -10,6 +10,13 @@ namespace Autodesk.Revit.Proxy.DB.Plumbing {
 /// </summary>
 internal unsafe class FluidTypeProxy : Autodesk.Revit.Proxy.DB.ElementTypeProxy
 {
+	internal FluidTypeProxy(global::RbsFluidType* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+		: base((global::Element*)@object, owned)
+	{
+	}
+
+	internal global::RbsFluidType* getNativeObjectAsRbsFluidType() => (global::RbsFluidType*)getNativeObjectAsElement();
+
 	/// <summary>
 	/// Releases all resources owned by this object. 
 	/// This method is called by Dispose to destroy the object.

@@ -22,6 +22,33 @@ internal unsafe class PipeFittingAndAccessoryPressureDropDataProxy : IDisposable
 	protected global::PipeFittingAndAccessoryPressureDropData* m_pOwnedObject;
 
 	/// <summary>
+	/// Owns the native object when owned is true; otherwise refers to it through the weak handle.
+	/// </summary>
+	internal PipeFittingAndAccessoryPressureDropDataProxy(global::PipeFittingAndAccessoryPressureDropData* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+	{
+		if (@object == null)
+		{
+			throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(
+			    new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIPipeFittingAndAccessoryPressureDropDataProxy.cpp", 301, "Autodesk::Revit::Proxy::DB::Plumbing::PipeFittingAndAccessoryPressureDropDataProxy::PipeFittingAndAccessoryPressureDropDataProxy"),
+			    "object");
+		}
+		m_wpRefObject = new Autodesk.Revit.PipeFittingDataHandle();
+		if (owned)
+		{
+			m_pOwnedObject = @object;
+		}
+		else
+		{
+			m_wpRefObject.assign(@object);
+		}
+	}
+
+	~PipeFittingAndAccessoryPressureDropDataProxy()
+	{
+		Dispose(false);
+	}
+
+	/// <summary>
 	/// Releases all resources owned by this object. 
 	/// This method is called by Dispose to destroy the object.
 	/// </summary>
@@ -206,14 +233,7 @@ internal unsafe class PipeFittingAndAccessoryPressureDropDataProxy : IDisposable
 		else
 		{
 			// The finalizer does not touch the handle, which may already have been finalized.
-			try
-			{
-				ReleaseUnmanagedResources(false);
-			}
-			finally
-			{
-				base.Finalize();
-			}
+			ReleaseUnmanagedResources(false);
 		}
 	}
 

@@ -23,6 +23,33 @@ internal unsafe class PipeFittingAndAccessoryPressureDropItemProxy : IDisposable
 	protected global::PipeFittingAndAccessoryPressureDropItem* m_pOwnedObject;
 
 	/// <summary>
+	/// Owns the native object when owned is true; otherwise refers to it through the weak handle.
+	/// </summary>
+	internal PipeFittingAndAccessoryPressureDropItemProxy(global::PipeFittingAndAccessoryPressureDropItem* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+	{
+		if (@object == null)
+		{
+			throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(
+			    new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIPipeFittingAndAccessoryPressureDropDataProxy.cpp", 111, "Autodesk::Revit::Proxy::DB::Plumbing::PipeFittingAndAccessoryPressureDropItemProxy::PipeFittingAndAccessoryPressureDropItemProxy"),
+			    "object");
+		}
+		m_wpRefObject = new Autodesk.Revit.PipeFittingItemHandle();
+		if (owned)
+		{
+			m_pOwnedObject = @object;
+		}
+		else
+		{
+			m_wpRefObject.assign(@object);
+		}
+	}
+
+	~PipeFittingAndAccessoryPressureDropItemProxy()
+	{
+		Dispose(false);
+	}
+
+	/// <summary>
 	/// Releases all resources owned by this object. 
 	/// This method is called by Dispose to destroy the object.
 	/// </summary>
@@ -213,14 +240,7 @@ internal unsafe class PipeFittingAndAccessoryPressureDropItemProxy : IDisposable
 		{
 			// The finalizer releases only the owned item. It does not touch the handle, which may
 			// already have been finalized.
-			try
-			{
-				ReleaseUnmanagedResources(false);
-			}
-			finally
-			{
-				base.Finalize();
-			}
+			ReleaseUnmanagedResources(false);
 		}
 	}
 

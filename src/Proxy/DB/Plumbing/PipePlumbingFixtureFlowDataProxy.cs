@@ -22,6 +22,33 @@ internal unsafe class PipePlumbingFixtureFlowDataProxy : IDisposable
 	protected global::PipePlumbingFixtureFlowData* m_pOwnedObject;
 
 	/// <summary>
+	/// Owns the native object when owned is true; otherwise refers to it through the weak handle.
+	/// </summary>
+	internal PipePlumbingFixtureFlowDataProxy(global::PipePlumbingFixtureFlowData* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+	{
+		if (@object == null)
+		{
+			throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(
+			    new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIPipePlumbingFixtureFlowDataProxy.cpp", 127, "Autodesk::Revit::Proxy::DB::Plumbing::PipePlumbingFixtureFlowDataProxy::PipePlumbingFixtureFlowDataProxy"),
+			    "object");
+		}
+		m_wpRefObject = new Autodesk.Revit.PipePlumbingFlowHandle();
+		if (owned)
+		{
+			m_pOwnedObject = @object;
+		}
+		else
+		{
+			m_wpRefObject.assign(@object);
+		}
+	}
+
+	~PipePlumbingFixtureFlowDataProxy()
+	{
+		Dispose(false);
+	}
+
+	/// <summary>
 	/// Releases all resources owned by this object. 
 	/// This method is called by Dispose to destroy the object.
 	/// </summary>
@@ -205,14 +232,7 @@ internal unsafe class PipePlumbingFixtureFlowDataProxy : IDisposable
 		else
 		{
 			// The finalizer leaves the handle alone, because it may already have been finalized.
-			try
-			{
-				ReleaseUnmanagedResources(false);
-			}
-			finally
-			{
-				base.Finalize();
-			}
+			ReleaseUnmanagedResources(false);
 		}
 	}
 

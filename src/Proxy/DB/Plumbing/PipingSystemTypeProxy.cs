@@ -13,6 +13,11 @@ namespace Autodesk.Revit.Proxy.DB.Plumbing
 	/// </summary>
 	internal class PipingSystemTypeProxy : MEPSystemTypeProxy
 	{
+		internal unsafe PipingSystemTypeProxy(RbsPipingSystemType* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((Element*)@object, owned)
+		{
+		}
+
 		void DestroyInstance()
 		{
 			// Destructor

@@ -1,0 +1,58 @@
+using System.Runtime.InteropServices;
+using Autodesk.Revit.Proxy.Exceptions;
+
+namespace Autodesk.Revit.Proxy.DB
+{
+	/// <summary>
+	/// Constructor and release of FabricationServiceProxy. No teardown or free native is named for
+	/// FabricationService, so release uses the host's calls that take any type: the sized
+	/// delete, and AddDiscardedObject on the finalizer path.
+	/// </summary>
+	internal partial class FabricationServiceProxy
+	{
+		/// <summary>
+		/// Owns the object when owned is true; otherwise reaches it through the weak reference.
+		/// </summary>
+		unsafe internal FabricationServiceProxy(global::FabricationService * @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+		{
+			if (@object == null)
+			{
+				throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIFabricationServiceProxy.cpp", 333, "Autodesk::Revit::Proxy::DB::FabricationServiceProxy::FabricationServiceProxy"), "object");
+			}
+			m_wpRefObject = new Autodesk.Revit.FabricationServiceWeakRef();
+			if (owned)
+			{
+				m_pOwnedObject = @object;
+			}
+			else
+			{
+				m_wpRefObject.assign(@object);
+			}
+		}
+		~FabricationServiceProxy()
+		{
+			Dispose(false);
+		}
+		/// <summary>
+		/// Releases the owned object at most once; the field is cleared afterwards, so repeated
+		/// calls do nothing.
+		/// </summary>
+		unsafe internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			global::FabricationService * pOwnedObject = m_pOwnedObject;
+			if (pOwnedObject != null)
+			{
+				if (disposing)
+				{
+					Module1.delete(pOwnedObject, (ulong)sizeof(global::FabricationService));
+				} else if (Module1.vgu() != null) {
+					Module1.sqg(Module1.vgu())->AddDiscardedObject(m_pOwnedObject);
+				} else if (Module1.vgt()) {
+					Module1.delete(m_pOwnedObject, (ulong)sizeof(global::FabricationService));
+				}
+
+				m_pOwnedObject = null;
+			}
+		}
+	}
+}
