@@ -1,0 +1,145 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.Electrical;
+using Autodesk.Revit.Proxy.Exceptions;
+using Xunit;
+
+namespace MepProxy.Tests
+{
+    /// <summary>
+    /// J5 and J6: the creators Module1 registers for the host, and the proxy-to-native converters.
+    /// </summary>
+    public unsafe class ElementAndConverterTests : HostTest
+    {
+        private static readonly MethodInfo s_create = typeof(NativeHost).GetMethod(nameof(NativeHost.Create), BindingFlags.Static | BindingFlags.NonPublic);
+
+        private static MethodInfo[] Module1Methods(Func<string, bool> named) =>
+            typeof(Module1).GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Where(m => named(m.Name)).ToArray();
+
+        // A stand-in object of the struct that a T* parameter points at.
+        private static IntPtr NewNative(Type pointerType) =>
+            (IntPtr)Pointer.Unbox(s_create.MakeGenericMethod(pointerType.GetElementType()).Invoke(null, null));
+
+        private static object Box(IntPtr p, Type pointerType) => Pointer.Box((void*)p, pointerType);
+
+        // The proxy's pointer, read through the native getter of the type it was built over, or
+        // from the API object base where the proxy has no getter of its own.
+        private static IntPtr NativeOf(object proxy, Type pointerType)
+        {
+            MethodInfo getter = proxy.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Where(m => m.Name.StartsWith("getNativeObjectAs") && m.GetParameters().Length == 0)
+                .OrderBy(m => m.ReturnType == pointerType ? 0 : 1).FirstOrDefault();
+            if (getter == null)
+                return (IntPtr)(long)typeof(APIObjectProxy).GetField("m_pObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(proxy);
+            return (IntPtr)Pointer.Unbox(getter.Invoke(proxy, null));
+        }
+
+        private static bool? OwnedFlag(object proxy)
+        {
+            for (Type t = proxy.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo owned = t.GetField("m_owned", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (owned != null)
+                    return (bool)owned.GetValue(proxy);
+                FieldInfo pointer = t.GetField("m_pOwnedObject", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (pointer != null)
+                    return Pointer.Unbox(pointer.GetValue(proxy)) != null;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void EveryCreatorReturnsItsProxyOverThePointerWithTheOwnedFlag()
+        {
+            MethodInfo[] creators = Module1Methods(n => n.EndsWith("_Creator"));
+            Assert.True(creators.Length > 60);
+            foreach (MethodInfo creator in creators)
+            {
+                Type pointerType = creator.GetParameters()[0].ParameterType;
+                foreach (bool owned in new[] { false, true })
+                {
+                    IntPtr p = NewNative(pointerType);
+                    object proxy = creator.Invoke(null, new[] { Box(p, pointerType), owned });
+                    Assert.Equal(creator.Name.Substring(0, creator.Name.IndexOf('_')), proxy.GetType().Name);
+                    Assert.Equal(p, NativeOf(proxy, pointerType));
+                    Assert.Equal(owned, OwnedFlag(proxy));
+                }
+            }
+        }
+
+        [Fact]
+        public void ElementDisposeRunsEveryLevelDownToTheElement()
+        {
+            var tray = NativeHost.Create<CableTray>();
+            var proxy = new CableTrayProxy(tray, false);
+            Assert.True(proxy.getNativeObjectAsElement() == (Element*)tray);
+            proxy.Dispose();
+            Assert.Throws<InvalidObjectExceptionProxy>(() => proxy.getNativeObjectAsElement());
+            Assert.True(NativeHost.IsAlive(tray));
+            Assert.Throws<ArgumentNullExceptionProxy>(() => new CableTrayProxy(null, false));
+        }
+
+        [Fact]
+        public void TemperatureRatingTypeGivesItsPointerOnlyForItsRuntimeClass()
+        {
+            var rating = NativeHost.Create<RbsWireTemperatureRatingType>();
+            var proxy = (TemperatureRatingTypeProxy)Module1.TemperatureRatingTypeProxy_RbsWireTemperatureRatingType_Creator(rating, false);
+            Assert.True(proxy.getNativeObjectAsRbsWireTemperatureRatingType() == rating);
+
+            var other = (RbsWireTemperatureRatingType*)NativeHost.Create<RbsWireType>();
+            var mistaken = (TemperatureRatingTypeProxy)Module1.TemperatureRatingTypeProxy_RbsWireTemperatureRatingType_Creator(other, false);
+            Assert.True(mistaken.getNativeObjectAsRbsWireTemperatureRatingType() == null);
+        }
+
+        private static MethodInfo[] Converters() => Module1Methods(n => n.StartsWith("ManagedToNative") || n.StartsWith("ToNative") || (n.StartsWith("Marshal") && n.EndsWith("ToNative")));
+
+        // A proxy of the converter's proxy type over a new stand-in object: a borrowing one, or an
+        // owning one where the type only owns.
+        private static object ProxyOver(Type proxyType, Type pointerType, out IntPtr native)
+        {
+            native = NewNative(pointerType);
+            ConstructorInfo ctor = proxyType.GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(c => c.GetParameters().Length > 0 && c.GetParameters()[0].ParameterType == pointerType)
+                .OrderByDescending(c => c.GetParameters().Length).First();
+            object[] arguments = ctor.GetParameters().Length == 2 ? new[] { Box(native, pointerType), false } : new[] { Box(native, pointerType) };
+            return ctor.Invoke(arguments);
+        }
+
+        [Fact]
+        public void EveryConverterWritesTheProxysPointer()
+        {
+            MethodInfo[] converters = Converters();
+            Assert.True(converters.Length > 35);
+            foreach (MethodInfo converter in converters)
+            {
+                ParameterInfo[] parameters = converter.GetParameters();
+                Type pointerType = parameters[1].ParameterType.GetElementType();
+                object proxy = ProxyOver(parameters[0].ParameterType, pointerType, out IntPtr native);
+                IntPtr slot = IntPtr.Zero;
+                converter.Invoke(null, new[] { proxy, Pointer.Box(&slot, parameters[1].ParameterType), null });
+                Assert.Equal(native, slot);
+            }
+        }
+
+        [Fact]
+        public void ConvertersTreatANullProxyByTheirParameter()
+        {
+            var insertNull = new ManagedProxyToNativeParameter("duct", ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr);
+            var refuseNull = new ManagedProxyToNativeParameter("pipe", default(ManagedProxyToNativeOption));
+            foreach (MethodInfo converter in Converters())
+            {
+                Type slotType = converter.GetParameters()[1].ParameterType;
+                IntPtr slot = (IntPtr)0x5150;
+                converter.Invoke(null, new[] { null, Pointer.Box(&slot, slotType), null });
+                Assert.Equal((IntPtr)0x5150, slot);
+                converter.Invoke(null, new[] { null, Pointer.Box(&slot, slotType), insertNull });
+                Assert.Equal(IntPtr.Zero, slot);
+                object boxedSlot = Pointer.Box(&slot, slotType);
+                var thrown = Assert.Throws<TargetInvocationException>(() => converter.Invoke(null, new[] { null, boxedSlot, refuseNull }));
+                Assert.Equal("pipe", Assert.IsType<ArgumentNullExceptionProxy>(thrown.InnerException).ParamName);
+            }
+        }
+    }
+}
