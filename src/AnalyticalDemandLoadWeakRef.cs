@@ -20,27 +20,8 @@ namespace Autodesk.Revit
         /// </summary>
         internal unsafe void assign(AnalyticalDemandLoadCalculationDetailsData* pObject)
         {
-            this.deleteWeakPointer();
-            var pNewWP = (AnalyticalDemandLoadLink*)Module1.@new(8u);
-            bool returnedNormally = false;
-            try
-            {
-                if (pNewWP != null)
-                {
-                    ReferenceableClass* referenceable = pObject != null ? Module1.smx((ReferenceableClass*)pObject) : null;
-                    Module1.smy((ProxyLink*)pNewWP, referenceable);
-                }
-                m_weakPtr = pNewWP;
-                returnedNormally = true;
-            }
-            finally
-            {
-                // If linking throws, the new block is freed here and never stored.
-                if (!returnedNormally)
-                {
-                    Module1.delete(pNewWP, 8u);
-                }
-            }
+            deleteWeakPointer();
+            m_weakPtr = (AnalyticalDemandLoadLink*)Module1.newWeakLink(pObject);
             GC.KeepAlive(this);
         }
 

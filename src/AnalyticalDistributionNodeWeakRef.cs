@@ -20,37 +20,16 @@ namespace Autodesk.Revit
         /// </summary>
         internal unsafe void assign(AnalyticalDistributionNodePropertyData* pObject)
         {
-            this.deleteWeakPointer();
-            var pNewWP = (AnalyticalDistributionNodeLink*)Module1.@new(8u);
-            bool returnedNormally = false;
-            try
-            {
-                if (pNewWP != null)
-                {
-                    ReferenceableClass* referenceable = pObject != null ? Module1.smx((ReferenceableClass*)pObject) : null;
-                    Module1.smy((ProxyLink*)pNewWP, referenceable);
-                }
-                m_weakPtr = pNewWP;
-                returnedNormally = true;
-            }
-            finally
-            {
-                // If linking throws, the new block is freed here and never stored.
-                if (!returnedNormally)
-                {
-                    Module1.delete(pNewWP, 8u);
-                }
-            }
+            deleteWeakPointer();
+            m_weakPtr = (AnalyticalDistributionNodeLink*)Module1.newWeakLink(pObject);
             GC.KeepAlive(this);
         }
 
         internal unsafe AnalyticalDistributionNodePropertyData* getValidPtr()
         {
-            Module1.validateManagedInstance(m_weakPtr);
-            var pRefNativePtr = (AnalyticalDistributionNodePropertyData*)Module1.smw((ProxyLink*)m_weakPtr);
-            Module1.validateNativeInstance(pRefNativePtr);
+            AnalyticalDistributionNodePropertyData* pRetVal = (AnalyticalDistributionNodePropertyData*)Module1.followWeakLink(m_weakPtr);
             GC.KeepAlive(this);
-            return pRefNativePtr;
+            return pRetVal;
         }
 
         /// <summary>

@@ -44,45 +44,9 @@ namespace Autodesk.Revit
         // Assign a native object to this weak pointer.
         unsafe internal void assign(ConduitSizeSet* pObject)
         {
-            // Any earlier link is released first, so reassigning never leaks a handle.
             deleteWeakPointer();
-            ConduitSizeSetWeakHandle* h = (ConduitSizeSetWeakHandle*)(ProxyUtility.@new(((ulong)(8))));
-            bool i = false;
-            ConduitSizeSetWeakHandle* j;
-            try
-            {
-                if ((h != null))
-                {
-                    ReferenceableClass* k;
-                    if ((pObject != null))
-                    {
-                        k = (ReferenceableClass*)(ReferenceableClass.AsAcDb(((ReferenceableClass*)(pObject))));
-                    }
-                    else
-                    {
-                        k = null;
-                    }
-                    ProxyUtility.setObject(((ProxyLink*)(h)), k);
-                    j = h;
-                    i = true;
-                }
-                else
-                {
-                    j = null;
-                    i = true;
-                }
-            }
-            finally
-            {
-                if ((!i))
-                {
-                    // Reached only if setObject or AsAcDb threw: frees the link that was never
-                    // stored.
-                    ProxyUtility.delete(((void*)(h)), ((ulong)(8)));
-                }
-            }
-            m_weakPtr = j;
-            System.GC.KeepAlive(this);
+            m_weakPtr = (ConduitSizeSetWeakHandle*)Module1.newWeakLink(pObject);
+            GC.KeepAlive(this);
         }
 
         // True while a link exists and its target lives; a deleted target reads null, so this

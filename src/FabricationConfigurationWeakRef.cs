@@ -29,56 +29,18 @@ namespace Autodesk.Revit
         // Assign a native object to this weak pointer.
         unsafe internal void assign(FabricationConfigurationInfo* pObject)
         {
-            // Any earlier link is released first, so reassigning never leaks a handle.
             deleteWeakPointer();
-            FabricationConfigurationWeakHandle* h = (FabricationConfigurationWeakHandle*)(ProxyUtility.@new(((ulong)(8))));
-            bool i = false;
-            FabricationConfigurationWeakHandle* j;
-            try
-            {
-                if ((h != null))
-                {
-                    ReferenceableClass* k;
-                    if ((pObject != null))
-                    {
-                        k = (ReferenceableClass*)(ReferenceableClass.AsAcDb(((ReferenceableClass*)(pObject))));
-                    }
-                    else
-                    {
-                        k = null;
-                    }
-                    ProxyUtility.setObject(((ProxyLink*)(h)), k);
-                    j = h;
-                    i = true;
-                }
-                else
-                {
-                    j = null;
-                    i = true;
-                }
-            }
-            finally
-            {
-                if ((!i))
-                {
-                    // Reached only if setObject or AsAcDb threw: frees the link that was never
-                    // stored.
-                    ProxyUtility.delete(((void*)(h)), ((ulong)(8)));
-                }
-            }
-            m_weakPtr = j;
-            System.GC.KeepAlive(this);
+            m_weakPtr = (FabricationConfigurationWeakHandle*)Module1.newWeakLink(pObject);
+            GC.KeepAlive(this);
         }
 
         // Obtain a valid native object from this weak pointer, throwing an exception
         // if the native object is no longer valid.
         unsafe internal FabricationConfigurationInfo* getValidPtr()
         {
-            ProxyUtility.validateManagedInstance(((void*)(m_weakPtr)));
-            FabricationConfigurationInfo* h = (FabricationConfigurationInfo*)(ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))));
-            ProxyUtility.validateNativeInstance(((void*)(h)));
-            System.GC.KeepAlive(this);
-            return h;
+            FabricationConfigurationInfo* pRetVal = (FabricationConfigurationInfo*)Module1.followWeakLink(m_weakPtr);
+            GC.KeepAlive(this);
+            return pRetVal;
         }
 
         // True while a link exists and its target lives; a deleted target reads null, so this

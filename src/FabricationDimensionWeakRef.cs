@@ -42,33 +42,7 @@ namespace Autodesk.Revit
 		internal unsafe void assign(FabricationDim * pObject)
 		{
 			deleteWeakPointer();
-
-			DimensionWeakPointer * pNewWP = ((DimensionWeakPointer *)(Module1.@new(8)));
-			bool returnedNormally = false;
-			try
-			{
-				if (pNewWP != null) {
-					ReferenceableClass * tmp;
-					if (pObject != null) {
-						tmp = Module1.smx(((ReferenceableClass *)(pObject)));
-					} else {
-						tmp = null;
-					}
-					Module1.smy(((ProxyLink *)(pNewWP)), tmp);
-					m_weakPtr = pNewWP;
-				} else {
-					m_weakPtr = null;
-				}
-				returnedNormally = true;
-			}
-			finally
-			{
-				// If linking throws, the new block is freed here and never stored.
-				if (! returnedNormally) {
-					Module1.delete(((void *)(pNewWP)), 8);
-				} 
-			} 
-
+			m_weakPtr = (DimensionWeakPointer*)Module1.newWeakLink(pObject);
 			GC.KeepAlive(this);
 		}
 
@@ -77,9 +51,7 @@ namespace Autodesk.Revit
 		/// </summary>
 		internal unsafe FabricationDim * getValidPtr()
 		{
-			Module1.validateManagedInstance(((void *)(m_weakPtr)));
-			FabricationDim * pRetVal = ((FabricationDim *)(Module1.smw(((ProxyLink *)(m_weakPtr)))));
-			Module1.validateNativeInstance(((void *)(pRetVal)));
+			FabricationDim* pRetVal = (FabricationDim*)Module1.followWeakLink(m_weakPtr);
 			GC.KeepAlive(this);
 			return pRetVal;
 		}

@@ -42,33 +42,7 @@ namespace Autodesk.Revit
 		internal unsafe void assign(FabricationServiceButton * pObject)
 		{
 			deleteWeakPointer();
-
-			ServiceButtonWeakPointer * pNewWP = ((ServiceButtonWeakPointer *)(Module1.@new(8)));
-			bool returnedNormally = false;
-			try
-			{
-				if (pNewWP != null) {
-					ReferenceableClass * tmp;
-					if (pObject != null) {
-						tmp = Module1.smx(((ReferenceableClass *)(pObject)));
-					} else {
-						tmp = null;
-					}
-					Module1.smy(((ProxyLink *)(pNewWP)), tmp);
-					m_weakPtr = pNewWP;
-				} else {
-					m_weakPtr = null;
-				}
-				returnedNormally = true;
-			}
-			finally
-			{
-				// If linking throws, the new block is freed here and never stored.
-				if (! returnedNormally) {
-					Module1.delete(((void *)(pNewWP)), 8);
-				} 
-			} 
-
+			m_weakPtr = (ServiceButtonWeakPointer*)Module1.newWeakLink(pObject);
 			GC.KeepAlive(this);
 		}
 

@@ -24,6 +24,39 @@ internal partial class Module1
             throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Foundation\\UtilityAPI\\inc\\ProxyUtility.h", 52, "ProxyUtility::validateNativeInstance"), "The native object referenced by the managed object is no longer valid.");
     }
 
+    /// <summary>
+    /// The weak references' assign: a new 8-byte link to pObject (a null pObject gives a link with
+    /// no target). If linking throws, the block is freed and never handed out.
+    /// </summary>
+    internal static unsafe void* newWeakLink(void* pObject)
+    {
+        ProxyLink* pLink = (ProxyLink*)@new(8);
+        bool linked = false;
+        try
+        {
+            if (pLink != null)
+                smy(pLink, pObject != null ? smx((ReferenceableClass*)pObject) : null);
+            linked = true;
+        }
+        finally
+        {
+            if (!linked)
+                delete(pLink, 8);
+        }
+        return pLink;
+    }
+
+    /// <summary>
+    /// The weak references' getValidPtr: the link must exist and its target must still live.
+    /// </summary>
+    internal static unsafe void* followWeakLink(void* pLink)
+    {
+        validateManagedInstance(pLink);
+        void* pObject = smw((ProxyLink*)pLink);
+        validateNativeInstance(pObject);
+        return pObject;
+    }
+
     internal static unsafe void ngx(FabricationPartSizeMap* nativeObj, ref Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy managedObj)
     {
         FabricationPartSizeMap* p = nativeObj;

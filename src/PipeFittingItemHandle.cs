@@ -47,42 +47,7 @@ internal unsafe class PipeFittingItemHandle : IDisposable
 	internal void assign(PipeFittingAndAccessoryPressureDropItem* pObject)
 	{
 		deleteWeakPointer();
-
-		PipeFittingItemWeakPointer* allocatedWeakPtr = (PipeFittingItemWeakPointer*)Module1.@new(8UL);
-		bool constructed = false;
-		PipeFittingItemWeakPointer* newWeakPtr;
-		try
-		{
-			if (allocatedWeakPtr != null)
-			{
-				ReferenceableClass* referenceable;
-				if (pObject != null)
-				{
-					referenceable = Module1.smx((ReferenceableClass*)pObject);
-				}
-				else
-				{
-					referenceable = null;
-				}
-				Module1.smy((ProxyLink*)allocatedWeakPtr, referenceable);
-				newWeakPtr = allocatedWeakPtr;
-			}
-			else
-			{
-				newWeakPtr = null;
-			}
-			constructed = true;
-		}
-		finally
-		{
-			// If linking throws, the raw allocation is freed and the field stays null.
-			if (!constructed)
-			{
-				Module1.delete(allocatedWeakPtr, 8UL);
-			}
-		}
-
-		m_weakPtr = newWeakPtr;
+		m_weakPtr = (PipeFittingItemWeakPointer*)Module1.newWeakLink(pObject);
 		GC.KeepAlive(this);
 	}
 

@@ -45,42 +45,7 @@ internal unsafe class PipePlumbingFlowHandle : IDisposable
 	internal void assign(PipePlumbingFixtureFlowData* pObject)
 	{
 		deleteWeakPointer();
-
-		PipePlumbingFlowWeakPointer* allocatedWeakPtr = (PipePlumbingFlowWeakPointer*)Module1.@new(8UL);
-		bool constructed = false;
-		PipePlumbingFlowWeakPointer* newWeakPtr;
-		try
-		{
-			if (allocatedWeakPtr != null)
-			{
-				ReferenceableClass* referenceable;
-				if (pObject != null)
-				{
-					referenceable = Module1.smx((ReferenceableClass*)pObject);
-				}
-				else
-				{
-					referenceable = null;
-				}
-				Module1.smy((ProxyLink*)allocatedWeakPtr, referenceable);
-				newWeakPtr = allocatedWeakPtr;
-			}
-			else
-			{
-				newWeakPtr = null;
-			}
-			constructed = true;
-		}
-		finally
-		{
-			// If linking throws, the raw allocation is freed and the field stays null.
-			if (!constructed)
-			{
-				Module1.delete(allocatedWeakPtr, 8UL);
-			}
-		}
-
-		m_weakPtr = newWeakPtr;
+		m_weakPtr = (PipePlumbingFlowWeakPointer*)Module1.newWeakLink(pObject);
 		GC.KeepAlive(this);
 	}
 

@@ -19,37 +19,16 @@ namespace Autodesk.Revit
         /// </summary>
         internal unsafe void assign(AnalyticalLoadClassificationData* pObject)
         {
-            this.deleteWeakPointer();
-            var pNewWP = (ProxyWeakLink*)Module1.@new(8u);
-            bool returnedNormally = false;
-            try
-            {
-                if (pNewWP != null)
-                {
-                    ReferenceableClass* referenceable = pObject != null ? Module1.smx((ReferenceableClass*)pObject) : null;
-                    Module1.smy((ProxyLink*)pNewWP, referenceable);
-                }
-                m_weakPtr = pNewWP;
-                returnedNormally = true;
-            }
-            finally
-            {
-                // If linking throws, the new block is freed here and never stored.
-                if (!returnedNormally)
-                {
-                    Module1.delete(pNewWP, 8u);
-                }
-            }
+            deleteWeakPointer();
+            m_weakPtr = (ProxyWeakLink*)Module1.newWeakLink(pObject);
             GC.KeepAlive(this);
         }
 
         internal unsafe AnalyticalLoadClassificationData* getValidPtr()
         {
-            Module1.validateManagedInstance(m_weakPtr);
-            var pRefNativePtr = (AnalyticalLoadClassificationData*)Module1.smw((ProxyLink*)m_weakPtr);
-            Module1.validateNativeInstance(pRefNativePtr);
+            AnalyticalLoadClassificationData* pRetVal = (AnalyticalLoadClassificationData*)Module1.followWeakLink(m_weakPtr);
             GC.KeepAlive(this);
-            return pRefNativePtr;
+            return pRetVal;
         }
 
         /// <summary>

@@ -46,33 +46,13 @@ namespace Autodesk.Revit
 		internal unsafe void assign(AnalyticalLoadCombinationData* pObject)
 		{
 			deleteWeakPointer();
-			WeakPointerBlock* pNewWP = (WeakPointerBlock*)Module1.@new(8u);
-			bool returnedNormally = false;
-			try
-			{
-				if (pNewWP != null)
-				{
-					ReferenceableClass* referenceable = pObject != null ? Module1.smx((ReferenceableClass*)pObject) : null;
-					Module1.smy((ProxyLink*)pNewWP, referenceable);
-				}
-				m_weakPtr = pNewWP;
-				returnedNormally = true;
-			}
-			finally
-			{
-				if (!returnedNormally)
-				{
-					Module1.delete(pNewWP, 8u);
-				}
-			}
+			m_weakPtr = (WeakPointerBlock*)Module1.newWeakLink(pObject);
 			GC.KeepAlive(this);
 		}
 
 		internal unsafe AnalyticalLoadCombinationData* getValidPtr()
 		{
-			Module1.validateManagedInstance(m_weakPtr);
-			AnalyticalLoadCombinationData* pRetVal = (AnalyticalLoadCombinationData*)Module1.smw((ProxyLink*)m_weakPtr);
-			Module1.validateNativeInstance(pRetVal);
+			AnalyticalLoadCombinationData* pRetVal = (AnalyticalLoadCombinationData*)Module1.followWeakLink(m_weakPtr);
 			GC.KeepAlive(this);
 			return pRetVal;
 		}
