@@ -13,29 +13,6 @@ namespace MepProxy.Tests
     /// </summary>
     public unsafe class ElementAndConverterTests : HostTest
     {
-        private static readonly MethodInfo s_create = typeof(NativeHost).GetMethod(nameof(NativeHost.Create), BindingFlags.Static | BindingFlags.NonPublic);
-
-        private static MethodInfo[] Module1Methods(Func<string, bool> named) =>
-            typeof(Module1).GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Where(m => named(m.Name)).ToArray();
-
-        // A stand-in object of the struct that a T* parameter points at.
-        private static IntPtr NewNative(Type pointerType) =>
-            (IntPtr)Pointer.Unbox(s_create.MakeGenericMethod(pointerType.GetElementType()).Invoke(null, null));
-
-        private static object Box(IntPtr p, Type pointerType) => Pointer.Box((void*)p, pointerType);
-
-        // The proxy's pointer, read through the native getter of the type it was built over, or
-        // from the API object base where the proxy has no getter of its own.
-        private static IntPtr NativeOf(object proxy, Type pointerType)
-        {
-            MethodInfo getter = proxy.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Where(m => m.Name.StartsWith("getNativeObjectAs") && m.GetParameters().Length == 0)
-                .OrderBy(m => m.ReturnType == pointerType ? 0 : 1).FirstOrDefault();
-            if (getter == null)
-                return (IntPtr)(long)typeof(APIObjectProxy).GetField("m_pObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(proxy);
-            return (IntPtr)Pointer.Unbox(getter.Invoke(proxy, null));
-        }
-
         private static bool? OwnedFlag(object proxy)
         {
             for (Type t = proxy.GetType(); t != null; t = t.BaseType)
@@ -53,17 +30,17 @@ namespace MepProxy.Tests
         [Fact]
         public void EveryCreatorReturnsItsProxyOverThePointerWithTheOwnedFlag()
         {
-            MethodInfo[] creators = Module1Methods(n => n.EndsWith("_Creator"));
+            MethodInfo[] creators = Natives.Module1Methods(m => m.Name.EndsWith("_Creator"));
             Assert.True(creators.Length > 60);
             foreach (MethodInfo creator in creators)
             {
                 Type pointerType = creator.GetParameters()[0].ParameterType;
                 foreach (bool owned in new[] { false, true })
                 {
-                    IntPtr p = NewNative(pointerType);
-                    object proxy = creator.Invoke(null, new[] { Box(p, pointerType), owned });
+                    IntPtr p = Natives.New(pointerType);
+                    object proxy = creator.Invoke(null, new[] { Natives.Box(p, pointerType), owned });
                     Assert.Equal(creator.Name.Substring(0, creator.Name.IndexOf('_')), proxy.GetType().Name);
-                    Assert.Equal(p, NativeOf(proxy, pointerType));
+                    Assert.Equal(p, Natives.NativeOf(proxy, pointerType));
                     Assert.Equal(owned, OwnedFlag(proxy));
                 }
             }
@@ -93,17 +70,17 @@ namespace MepProxy.Tests
             Assert.True(mistaken.getNativeObjectAsRbsWireTemperatureRatingType() == null);
         }
 
-        private static MethodInfo[] Converters() => Module1Methods(n => n.StartsWith("ManagedToNative") || n.StartsWith("ToNative") || (n.StartsWith("Marshal") && n.EndsWith("ToNative")));
+        private static MethodInfo[] Converters() => Natives.Module1Methods(m => m.Name.StartsWith("ManagedToNative") || m.Name.StartsWith("ToNative") || (m.Name.StartsWith("Marshal") && m.Name.EndsWith("ToNative")));
 
         // A proxy of the converter's proxy type over a new stand-in object: a borrowing one, or an
         // owning one where the type only owns.
         private static object ProxyOver(Type proxyType, Type pointerType, out IntPtr native)
         {
-            native = NewNative(pointerType);
+            native = Natives.New(pointerType);
             ConstructorInfo ctor = proxyType.GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)
                 .Where(c => c.GetParameters().Length > 0 && c.GetParameters()[0].ParameterType == pointerType)
                 .OrderByDescending(c => c.GetParameters().Length).First();
-            object[] arguments = ctor.GetParameters().Length == 2 ? new[] { Box(native, pointerType), false } : new[] { Box(native, pointerType) };
+            object[] arguments = ctor.GetParameters().Length == 2 ? new[] { Natives.Box(native, pointerType), false } : new[] { Natives.Box(native, pointerType) };
             return ctor.Invoke(arguments);
         }
 
@@ -137,8 +114,7 @@ namespace MepProxy.Tests
                 converter.Invoke(null, new[] { null, Pointer.Box(&slot, slotType), insertNull });
                 Assert.Equal(IntPtr.Zero, slot);
                 object boxedSlot = Pointer.Box(&slot, slotType);
-                var thrown = Assert.Throws<TargetInvocationException>(() => converter.Invoke(null, new[] { null, boxedSlot, refuseNull }));
-                Assert.Equal("pipe", Assert.IsType<ArgumentNullExceptionProxy>(thrown.InnerException).ParamName);
+                Assert.Equal("pipe", Assert.Throws<ArgumentNullExceptionProxy>(() => Natives.Call(converter, null, null, boxedSlot, refuseNull)).ParamName);
             }
         }
     }

@@ -10,8 +10,6 @@ namespace MepProxy.Tests
     /// </summary>
     public unsafe class NativeHelperTests : HostTest
     {
-        private static readonly MethodInfo s_create = typeof(NativeHost).GetMethod(nameof(NativeHost.Create), BindingFlags.Static | BindingFlags.NonPublic);
-
         // The deleting destructors whose bit 4 picks the sized delete over the type's own free.
         private static readonly string[] s_readBit4 =
         {
@@ -24,8 +22,8 @@ namespace MepProxy.Tests
         private static IntPtr Destroy(MethodInfo helper, uint flags)
         {
             Type pointerType = helper.GetParameters()[0].ParameterType;
-            IntPtr p = (IntPtr)Pointer.Unbox(s_create.MakeGenericMethod(pointerType.GetElementType()).Invoke(null, null));
-            IntPtr returned = (IntPtr)Pointer.Unbox(helper.Invoke(null, new object[] { Pointer.Box((void*)p, pointerType), flags }));
+            IntPtr p = Natives.New(pointerType);
+            IntPtr returned = Natives.Unbox(helper.Invoke(null, new object[] { Natives.Box(p, pointerType), flags }));
             Assert.Equal(p, returned);
             return p;
         }
@@ -33,9 +31,8 @@ namespace MepProxy.Tests
         [Fact]
         public void DestroyHelpersTearDownAlwaysAndFreeOnBit1ByBit4()
         {
-            MethodInfo[] helpers = typeof(Module1).GetMethods(BindingFlags.Static | BindingFlags.NonPublic)
-                .Where(m => (m.Name.StartsWith("Destroy") || m.Name.StartsWith("Release")) && m.GetParameters().Length == 2
-                    && m.GetParameters()[0].ParameterType.IsPointer && m.GetParameters()[1].ParameterType == typeof(uint)).ToArray();
+            MethodInfo[] helpers = Natives.Module1Methods(m => (m.Name.StartsWith("Destroy") || m.Name.StartsWith("Release")) && m.GetParameters().Length == 2
+                && m.GetParameters()[0].ParameterType.IsPointer && m.GetParameters()[1].ParameterType == typeof(uint));
             Assert.Equal(44, helpers.Length);
             Assert.Empty(s_readBit4.Except(helpers.Select(h => h.Name)));
             foreach (MethodInfo helper in helpers)

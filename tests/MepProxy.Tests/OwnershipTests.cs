@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Electrical;
@@ -204,6 +206,94 @@ namespace MepProxy.Tests
             PipePlumbingFixtureFlowDataProxy none = null;
             Module1.FromNativePipePlumbingFixtureFlowData(null, ref none);
             Assert.Null(none);
+        }
+
+        private static ParameterInfo[] Parameters(MethodInfo m) => m.GetParameters();
+
+        // The proxy's own pointer type: that of its two-argument constructor, else of its one-argument one.
+        private static ConstructorInfo PointerConstructor(Type proxyType, int arity) =>
+            proxyType.GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)
+                .FirstOrDefault(c => c.GetParameters().Length == arity && c.GetParameters()[0].ParameterType.IsPointer);
+
+        [Fact]
+        public void EveryRecordHandOffEmptiesTheSlotAndLeavesTheProxyOwning()
+        {
+            MethodInfo[] handOffs = Natives.Module1Methods(m => (m.Name.StartsWith("Take") || m.Name.StartsWith("Transfer") || m.Name.StartsWith("FromNative"))
+                && Parameters(m)[0].ParameterType.GetElementType().Name.StartsWith("NativeRecord"));
+            Assert.Equal(13, handOffs.Length);
+            foreach (MethodInfo handOff in handOffs)
+            {
+                Type recordType = Parameters(handOff)[0].ParameterType;
+                Type proxyType = Parameters(handOff)[1].ParameterType.GetElementType();
+                Type pointerType = (PointerConstructor(proxyType, 2) ?? PointerConstructor(proxyType, 1)).GetParameters()[0].ParameterType;
+                IntPtr record = Natives.New(recordType);
+                IntPtr native = Natives.New(pointerType);
+                *(IntPtr*)record = native;
+                object[] arguments = { Natives.Box(record, recordType), null };
+                handOff.Invoke(null, arguments);
+                var proxy = (IDisposable)arguments[1];
+                Assert.Equal(IntPtr.Zero, *(IntPtr*)record);
+                Assert.Equal(native, Natives.NativeOf(proxy, pointerType));
+                proxy.Dispose();
+                // The item file and folder have no deleting destructor of their own to free with.
+                if (proxyType.Name != "FabricationItemFileProxy" && proxyType.Name != "FabricationItemFolderProxy")
+                    Assert.False(NativeHost.IsAllocated((void*)native), handOff.Name);
+
+                handOff.Invoke(null, arguments);
+                Assert.Null(arguments[1]);
+            }
+        }
+
+        [Fact]
+        public void EveryWrapBorrowsAndGivesNoProxyForNull()
+        {
+            MethodInfo[] wraps = Natives.Module1Methods(m => (m.Name.StartsWith("Wrap") || m.Name.StartsWith("FromNative"))
+                && !Parameters(m)[0].ParameterType.GetElementType().Name.StartsWith("NativeRecord"));
+            Assert.Equal(11, wraps.Length);
+            foreach (MethodInfo wrap in wraps)
+            {
+                Type pointerType = Parameters(wrap)[0].ParameterType;
+                IntPtr native = Natives.New(pointerType);
+                object[] arguments = { Natives.Box(native, pointerType), null };
+                wrap.Invoke(null, arguments);
+                var proxy = (IDisposable)arguments[1];
+                Assert.Equal(native, Natives.NativeOf(proxy, pointerType));
+                proxy.Dispose();
+                Assert.True(NativeHost.IsAlive((void*)native), wrap.Name);
+
+                arguments[0] = Natives.Box(IntPtr.Zero, pointerType);
+                wrap.Invoke(null, arguments);
+                Assert.Null(arguments[1]);
+            }
+        }
+
+        [Fact]
+        public void ProxiesWithAWeakReferenceFreeWhatTheyOwnAndFollowWhatTheyBorrow()
+        {
+            Type[] proxyTypes = typeof(ElementProxy).Assembly.GetTypes()
+                .Where(t => t.GetField("m_wpRefObject", BindingFlags.Instance | BindingFlags.NonPublic) != null && PointerConstructor(t, 2) != null).ToArray();
+            Assert.Equal(18, proxyTypes.Length);
+            foreach (Type proxyType in proxyTypes)
+            {
+                ConstructorInfo ctor = PointerConstructor(proxyType, 2);
+                Type pointerType = ctor.GetParameters()[0].ParameterType;
+                PropertyInfo isValid = proxyType.GetProperty("IsValidObject");
+
+                IntPtr owned = Natives.New(pointerType);
+                var owner = (IDisposable)ctor.Invoke(new[] { Natives.Box(owned, pointerType), true });
+                Assert.True((bool)isValid.GetValue(owner));
+                owner.Dispose();
+                Assert.False(NativeHost.IsAllocated((void*)owned), proxyType.Name);
+                Assert.False((bool)isValid.GetValue(owner));
+                Assert.Throws<InvalidObjectExceptionProxy>(() => Natives.NativeOf(owner, pointerType));
+
+                IntPtr borrowed = Natives.New(pointerType);
+                var borrower = (IDisposable)ctor.Invoke(new[] { Natives.Box(borrowed, pointerType), false });
+                Assert.True((bool)isValid.GetValue(borrower));
+                NativeHost.TearDown((void*)borrowed);
+                Assert.False((bool)isValid.GetValue(borrower), proxyType.Name);
+                borrower.Dispose();
+            }
         }
     }
 }
