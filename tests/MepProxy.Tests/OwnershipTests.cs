@@ -89,9 +89,11 @@ namespace MepProxy.Tests
             Assert.False(NativeHost.IsAllocated(setting));
         }
 
-        // One owner from each of the three families of host calls (vgu, ApiUtil, Globals).
+        // One owner from each of the three families of host calls (vgu, ApiUtil, Globals), and one
+        // that also holds a weak reference.
         private static IntPtr[] DropOwners() => Finalize(() => new[]
         {
+            (IntPtr)new FabricationRodInfoProxy(NativeHost.Create<FabricationRodInfo>(), true).getNativeObjectAsFabricationRodInfo(),
             (IntPtr)new FluidTemperatureProxy(10.0, 0.002, 999.0).getNativeObjectAsRbsFluidTemperature(),
             (IntPtr)new MEPSizeProxy(1.0, 0.9, 1.1, true, true).getNativeObjectAsRbsSize(),
             (IntPtr)new ConduitSizeProxy(1.0, 0.9, 1.1, 5.0, true, true).getNativeObjectAsConduitSize(),
