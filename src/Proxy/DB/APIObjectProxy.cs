@@ -36,7 +36,7 @@ namespace Autodesk.Revit.Proxy.DB
 		{
 			if (m_pObject == 0)
 			{
-				throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Revit\\RevitDBAPI\\gensrc\\APIObjectProxy.cpp", 96, "Autodesk::Revit::Proxy::DB::APIObjectProxy::getValidObject"), "Cannot access disposed object.");
+				throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Foundation\\UtilityAPI\\gensrc\\APIObjectProxy.cpp", 96, "Autodesk::Revit::Proxy::DB::APIObjectProxy::getValidObject"), "Cannot access disposed object.");
 			}
 			GC.KeepAlive(this);
 			return (void*)m_pObject;

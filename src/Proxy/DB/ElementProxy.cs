@@ -21,7 +21,7 @@ namespace Autodesk.Revit.Proxy.DB
 		{
 			if (@object == null)
 			{
-				throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Revit\\RevitDBAPI\\gensrc\\APIElementProxy.cpp", 148, "Autodesk::Revit::Proxy::DB::ElementProxy::ElementProxy"), "object");
+				throw new ArgumentNullExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Foundation\\UtilityAPI\\gensrc\\APIElementProxy.cpp", 148, "Autodesk::Revit::Proxy::DB::ElementProxy::ElementProxy"), "object");
 			}
 			m_pElement = @object;
 			m_owned = owned;
@@ -37,7 +37,7 @@ namespace Autodesk.Revit.Proxy.DB
 			Element* pRetVal = m_pElement;
 			if (pRetVal == null)
 			{
-				throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Revit\\RevitDBAPI\\gensrc\\APIElementProxy.cpp", 312, "Autodesk::Revit::Proxy::DB::ElementProxy::getValidObject"), "Cannot access disposed object of type Element.");
+				throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\Foundation\\UtilityAPI\\gensrc\\APIElementProxy.cpp", 312, "Autodesk::Revit::Proxy::DB::ElementProxy::getValidObject"), "Cannot access disposed object of type Element.");
 			}
 			GC.KeepAlive(this);
 			return pRetVal;
