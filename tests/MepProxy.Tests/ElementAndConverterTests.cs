@@ -74,12 +74,11 @@ namespace MepProxy.Tests
 
         // A proxy of the converter's proxy type over a new stand-in object: a borrowing one, or an
         // owning one where the type only owns.
-        private static object ProxyOver(Type proxyType, Type pointerType, out IntPtr native)
+        private static object ProxyOver(Type proxyType, out IntPtr native)
         {
+            ConstructorInfo ctor = Natives.PointerConstructor(proxyType);
+            Type pointerType = ctor.GetParameters()[0].ParameterType;
             native = Natives.New(pointerType);
-            ConstructorInfo ctor = proxyType.GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)
-                .Where(c => c.GetParameters().Length > 0 && c.GetParameters()[0].ParameterType == pointerType)
-                .OrderByDescending(c => c.GetParameters().Length).First();
             object[] arguments = ctor.GetParameters().Length == 2 ? new[] { Natives.Box(native, pointerType), false } : new[] { Natives.Box(native, pointerType) };
             return ctor.Invoke(arguments);
         }
@@ -92,8 +91,7 @@ namespace MepProxy.Tests
             foreach (MethodInfo converter in converters)
             {
                 ParameterInfo[] parameters = converter.GetParameters();
-                Type pointerType = parameters[1].ParameterType.GetElementType();
-                object proxy = ProxyOver(parameters[0].ParameterType, pointerType, out IntPtr native);
+                object proxy = ProxyOver(parameters[0].ParameterType, out IntPtr native);
                 IntPtr slot = IntPtr.Zero;
                 converter.Invoke(null, new[] { proxy, Pointer.Box(&slot, parameters[1].ParameterType), null });
                 Assert.Equal(native, slot);

@@ -36,6 +36,13 @@ namespace MepProxy.Tests
             return Unbox(Call(getter, proxy));
         }
 
+        // The constructor that takes the proxy's native pointer: the one with the owned flag, else the
+        // owning one-argument form.
+        internal static ConstructorInfo PointerConstructor(Type proxyType) =>
+            proxyType.GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(c => c.GetParameters().Length is 1 or 2 && c.GetParameters()[0].ParameterType.IsPointer)
+                .OrderByDescending(c => c.GetParameters().Length).FirstOrDefault();
+
         // Invokes and unwraps the exception the invoked code threw.
         internal static object Call(MethodBase method, object target, params object[] arguments)
         {

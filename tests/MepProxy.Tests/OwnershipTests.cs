@@ -210,24 +210,17 @@ namespace MepProxy.Tests
             Assert.Null(none);
         }
 
-        private static ParameterInfo[] Parameters(MethodInfo m) => m.GetParameters();
-
-        // The proxy's own pointer type: that of its two-argument constructor, else of its one-argument one.
-        private static ConstructorInfo PointerConstructor(Type proxyType, int arity) =>
-            proxyType.GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)
-                .FirstOrDefault(c => c.GetParameters().Length == arity && c.GetParameters()[0].ParameterType.IsPointer);
-
         [Fact]
         public void EveryRecordHandOffEmptiesTheSlotAndLeavesTheProxyOwning()
         {
             MethodInfo[] handOffs = Natives.Module1Methods(m => (m.Name.StartsWith("Take") || m.Name.StartsWith("Transfer") || m.Name.StartsWith("FromNative"))
-                && Parameters(m)[0].ParameterType.GetElementType().Name.StartsWith("NativeRecord"));
+                && m.GetParameters()[0].ParameterType.GetElementType().Name.StartsWith("NativeRecord"));
             Assert.Equal(13, handOffs.Length);
             foreach (MethodInfo handOff in handOffs)
             {
-                Type recordType = Parameters(handOff)[0].ParameterType;
-                Type proxyType = Parameters(handOff)[1].ParameterType.GetElementType();
-                Type pointerType = (PointerConstructor(proxyType, 2) ?? PointerConstructor(proxyType, 1)).GetParameters()[0].ParameterType;
+                Type recordType = handOff.GetParameters()[0].ParameterType;
+                Type proxyType = handOff.GetParameters()[1].ParameterType.GetElementType();
+                Type pointerType = Natives.PointerConstructor(proxyType).GetParameters()[0].ParameterType;
                 IntPtr record = Natives.New(recordType);
                 IntPtr native = Natives.New(pointerType);
                 *(IntPtr*)record = native;
@@ -250,11 +243,11 @@ namespace MepProxy.Tests
         public void EveryWrapBorrowsAndGivesNoProxyForNull()
         {
             MethodInfo[] wraps = Natives.Module1Methods(m => (m.Name.StartsWith("Wrap") || m.Name.StartsWith("FromNative"))
-                && !Parameters(m)[0].ParameterType.GetElementType().Name.StartsWith("NativeRecord"));
+                && !m.GetParameters()[0].ParameterType.GetElementType().Name.StartsWith("NativeRecord"));
             Assert.Equal(11, wraps.Length);
             foreach (MethodInfo wrap in wraps)
             {
-                Type pointerType = Parameters(wrap)[0].ParameterType;
+                Type pointerType = wrap.GetParameters()[0].ParameterType;
                 IntPtr native = Natives.New(pointerType);
                 object[] arguments = { Natives.Box(native, pointerType), null };
                 wrap.Invoke(null, arguments);
@@ -273,11 +266,11 @@ namespace MepProxy.Tests
         public void ProxiesWithAWeakReferenceFreeWhatTheyOwnAndFollowWhatTheyBorrow()
         {
             Type[] proxyTypes = typeof(ElementProxy).Assembly.GetTypes()
-                .Where(t => t.GetField("m_wpRefObject", BindingFlags.Instance | BindingFlags.NonPublic) != null && PointerConstructor(t, 2) != null).ToArray();
+                .Where(t => t.GetField("m_wpRefObject", BindingFlags.Instance | BindingFlags.NonPublic) != null && Natives.PointerConstructor(t)?.GetParameters().Length == 2).ToArray();
             Assert.Equal(18, proxyTypes.Length);
             foreach (Type proxyType in proxyTypes)
             {
-                ConstructorInfo ctor = PointerConstructor(proxyType, 2);
+                ConstructorInfo ctor = Natives.PointerConstructor(proxyType);
                 Type pointerType = ctor.GetParameters()[0].ParameterType;
                 PropertyInfo isValid = proxyType.GetProperty("IsValidObject");
 
