@@ -14,6 +14,11 @@ namespace Autodesk.Revit
             m_weakPtr = null;
         }
 
+        ~AnalyticalDistributionNodeWeakRef()
+        {
+            Dispose(false);
+        }
+
         /// <summary>
         /// Replaces any previous link with a new 8-byte link to pObject; a null pObject gives a
         /// link with no target.

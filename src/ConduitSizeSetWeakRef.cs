@@ -17,6 +17,11 @@ namespace Autodesk.Revit
             m_weakPtr = null;
         }
 
+        ~ConduitSizeSetWeakRef()
+        {
+            Dispose(false);
+        }
+
         // destructors
         private void ReleaseOnDispose()
         {

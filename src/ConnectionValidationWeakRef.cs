@@ -16,6 +16,11 @@ namespace Autodesk.Revit
             m_weakPtr = null;
         }
 
+        ~ConnectionValidationWeakRef()
+        {
+            Dispose(false);
+        }
+
         // destructors
         private void ReleaseOnDispose()
         {

@@ -15,6 +15,11 @@ namespace Autodesk.Revit
             m_weakPtr = null;
         }
 
+        ~FabricationConfigurationWeakRef()
+        {
+            Dispose(false);
+        }
+
         // destructors
         private void ReleaseOnDispose()
         {

@@ -20,6 +20,11 @@ namespace Autodesk.Revit
 		{
 			m_weakPtr = null;
 		}
+
+		~FabricationDimensionWeakRef()
+		{
+			Dispose(false);
+		}
 		#endregion
 
 		#region Member Functions

@@ -20,6 +20,11 @@ namespace Autodesk.Revit
 		{
 			m_weakPtr = null;
 		}
+
+		~FabricationHostedInfoWeakRef()
+		{
+			Dispose(false);
+		}
 		#endregion
 
 		#region Member Functions

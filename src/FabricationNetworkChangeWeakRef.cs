@@ -21,6 +21,11 @@ namespace Autodesk.Revit
 		{
 			m_weakPtr = null;
 		}
+
+		~FabricationNetworkChangeWeakRef()
+		{
+			Dispose(false);
+		}
 		#endregion
 
 		#region Member Functions

@@ -20,6 +20,11 @@ namespace Autodesk.Revit
 		{
 			m_weakPtr = null;
 		}
+
+		~FabricationRodInfoWeakRef()
+		{
+			Dispose(false);
+		}
 		#endregion
 
 		#region Member Functions

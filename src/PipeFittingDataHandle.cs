@@ -17,6 +17,11 @@ internal unsafe class PipeFittingDataHandle : IDisposable
 		m_weakPtr = null;
 	}
 
+	~PipeFittingDataHandle()
+	{
+		Dispose(false);
+	}
+
 	/// <summary>
 	/// Makes this handle weakly reference the given unmanaged object,
 	/// releasing any previously held weak pointer.

@@ -40,6 +40,11 @@ internal unsafe class PipeFittingItemHandle : IDisposable
 		m_weakPtr = null;
 	}
 
+	~PipeFittingItemHandle()
+	{
+		Dispose(false);
+	}
+
 	/// <summary>
 	/// Makes this handle weakly reference the given unmanaged object,
 	/// releasing any previously held weak pointer.

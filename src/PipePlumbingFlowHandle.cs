@@ -38,6 +38,11 @@ internal unsafe class PipePlumbingFlowHandle : IDisposable
 		m_weakPtr = null;
 	}
 
+	~PipePlumbingFlowHandle()
+	{
+		Dispose(false);
+	}
+
 	/// <summary>
 	/// Makes this handle weakly reference the given unmanaged object,
 	/// releasing any previously held weak pointer.

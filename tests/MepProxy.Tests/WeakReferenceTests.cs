@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using Autodesk.Revit;
 using Autodesk.Revit.Proxy.Exceptions;
 using Xunit;
@@ -75,6 +77,19 @@ namespace MepProxy.Tests
                 weak.Reference.Dispose();
                 Assert.True(NativeHost.IsAlive((void*)target));
             }
+        }
+
+        [Fact]
+        public void DroppedWeakReferencesFreeTheirLinkWhenFinalized()
+        {
+            IntPtr[] links = Finalize(() => EveryWeakReference().Select(e =>
+            {
+                e.Item1.Assign(e.Item2);
+                object reference = e.Item1.Reference;
+                return (IntPtr)Pointer.Unbox(reference.GetType().GetField("m_weakPtr", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(reference));
+            }).ToArray());
+            foreach (IntPtr link in links)
+                Assert.False(NativeHost.IsAllocated((void*)link));
         }
     }
 }
