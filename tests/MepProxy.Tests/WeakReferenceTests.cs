@@ -86,7 +86,7 @@ namespace MepProxy.Tests
             {
                 e.Item1.Assign(e.Item2);
                 object reference = e.Item1.Reference;
-                return (IntPtr)Pointer.Unbox(reference.GetType().GetField("m_weakPtr", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(reference));
+                return Natives.Unbox(reference.GetType().GetField("m_weakPtr", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(reference));
             }).ToArray());
             foreach (IntPtr link in links)
                 Assert.False(NativeHost.IsAllocated((void*)link));
