@@ -44,7 +44,7 @@ namespace Autodesk.Revit
         [return: MarshalAs(UnmanagedType.U1)]
         internal unsafe bool isValid()
         {
-            bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+            bool retVal = m_weakPtr != null && ProxyUtility.getObject((ProxyLink*)m_weakPtr) != null;
             GC.KeepAlive(this);
             return retVal;
         }
@@ -56,7 +56,7 @@ namespace Autodesk.Revit
                 var weakPtr = m_weakPtr;
                 if (weakPtr != null)
                 {
-                    Module1.oof(weakPtr, 1u);
+                    Module1.DeleteAirLoopDataLink(weakPtr, 1u);
                 }
             }
             finally

@@ -33,7 +33,7 @@ namespace Autodesk.Revit
         [return: MarshalAs(UnmanagedType.U1)]
         internal unsafe bool isValid()
         {
-            bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+            bool retVal = m_weakPtr != null && ProxyUtility.getObject((ProxyLink*)m_weakPtr) != null;
             GC.KeepAlive(this);
             return retVal;
         }
@@ -45,7 +45,7 @@ namespace Autodesk.Revit
         internal unsafe AnalyticalCurrentCalculationData* getValidPtr()
         {
             Module1.validateManagedInstance(m_weakPtr);
-            var pRefNativePtr = (AnalyticalCurrentCalculationData*)Module1.smw((ProxyLink*)m_weakPtr);
+            var pRefNativePtr = (AnalyticalCurrentCalculationData*)ProxyUtility.getObject((ProxyLink*)m_weakPtr);
             Module1.validateNativeInstance(pRefNativePtr);
             // Keeps this object alive until resolution finishes, so the finalizer cannot free the
             // link during the lookup.
@@ -60,7 +60,7 @@ namespace Autodesk.Revit
                 var weakPtr = m_weakPtr;
                 if (weakPtr != null)
                 {
-                    Module1.ood(weakPtr, 1u);
+                    Module1.DeleteAnalyticalCurrentLink(weakPtr, 1u);
                 }
             }
             finally

@@ -37,7 +37,7 @@ namespace Autodesk.Revit
         [return: MarshalAs(UnmanagedType.U1)]
         internal unsafe bool isValid()
         {
-            bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+            bool retVal = m_weakPtr != null && ProxyUtility.getObject((ProxyLink*)m_weakPtr) != null;
             GC.KeepAlive(this);
             return retVal;
         }
@@ -47,7 +47,7 @@ namespace Autodesk.Revit
             // Checks the managed link before resolving it, so a released link is rejected instead
             // of being dereferenced.
             Module1.validateManagedInstance(m_weakPtr);
-            var pRefNativePtr = (AnalyticalDemandLoadCalculationDetailsData*)Module1.smw((ProxyLink*)m_weakPtr);
+            var pRefNativePtr = (AnalyticalDemandLoadCalculationDetailsData*)ProxyUtility.getObject((ProxyLink*)m_weakPtr);
             Module1.validateNativeInstance(pRefNativePtr);
             GC.KeepAlive(this);
             return pRefNativePtr;
@@ -60,7 +60,7 @@ namespace Autodesk.Revit
                 var weakPtr = m_weakPtr;
                 if (weakPtr != null)
                 {
-                    Module1.ooc(weakPtr, 1u);
+                    Module1.DeleteAnalyticalDemandLoadLink(weakPtr, 1u);
                 }
             }
             finally

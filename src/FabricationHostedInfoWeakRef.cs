@@ -68,7 +68,7 @@ namespace Autodesk.Revit
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool isValid()
 		{
-			bool retVal = m_weakPtr != null && Module1.smw(((ProxyLink *)(m_weakPtr))) != null;
+			bool retVal = m_weakPtr != null && ProxyUtility.getObject(((ProxyLink *)(m_weakPtr))) != null;
 			GC.KeepAlive(this);
 			return retVal;
 		}
@@ -85,7 +85,7 @@ namespace Autodesk.Revit
 				HostedInfoWeakPointer * pWeakPtr = m_weakPtr;
 				if (pWeakPtr != null)
 				{
-					void* retVal = Module1.onh(pWeakPtr, 1);
+					void* retVal = Module1.DeleteHostedInfoWeakPointer(pWeakPtr, 1);
 				}
 			}
 			finally

@@ -58,11 +58,11 @@ namespace Autodesk.Revit
 				if (pNewWP != null) {
 					ReferenceableClass * tmp;
 					if (pObject != null) {
-						tmp = Module1.smx(((ReferenceableClass *)(pObject)));
+						tmp = ReferenceableClass.AsAcDb(((ReferenceableClass *)(pObject)));
 					} else {
 						tmp = null;
 					}
-					Module1.smy(((ProxyLink *)(pNewWP)), tmp);
+					ProxyUtility.setObject(((ProxyLink *)(pNewWP)), tmp);
 					m_weakPtr = pNewWP;
 				} else {
 					m_weakPtr = null;
@@ -87,7 +87,7 @@ namespace Autodesk.Revit
 		internal unsafe FabricationNetworkChangeService * getValidPtr()
 		{
 			Module1.validateManagedInstance(((void *)(m_weakPtr)));
-			FabricationNetworkChangeService * pRetVal = ((FabricationNetworkChangeService *)(Module1.smw(((ProxyLink *)(m_weakPtr)))));
+			FabricationNetworkChangeService * pRetVal = ((FabricationNetworkChangeService *)(ProxyUtility.getObject(((ProxyLink *)(m_weakPtr)))));
 			Module1.validateNativeInstance(((void *)(pRetVal)));
 			GC.KeepAlive(this);
 			return pRetVal;
@@ -100,7 +100,7 @@ namespace Autodesk.Revit
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool isValid()
 		{
-			bool retVal = m_weakPtr != null && Module1.smw(((ProxyLink *)(m_weakPtr))) != null;
+			bool retVal = m_weakPtr != null && ProxyUtility.getObject(((ProxyLink *)(m_weakPtr))) != null;
 			GC.KeepAlive(this);
 			return retVal;
 		}
@@ -116,7 +116,7 @@ namespace Autodesk.Revit
 				NetworkChangeWeakPointer * pWeakPtr = m_weakPtr;
 				if (pWeakPtr != null)
 				{
-					void* retVal = Module1.ong(pWeakPtr, 1);
+					void* retVal = Module1.DeleteNetworkChangeWeakPointer(pWeakPtr, 1);
 				}
 			}
 			finally

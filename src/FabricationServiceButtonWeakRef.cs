@@ -58,7 +58,7 @@ namespace Autodesk.Revit
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool isValid()
 		{
-			bool retVal = m_weakPtr != null && Module1.smw(((ProxyLink *)(m_weakPtr))) != null;
+			bool retVal = m_weakPtr != null && ProxyUtility.getObject(((ProxyLink *)(m_weakPtr))) != null;
 			GC.KeepAlive(this);
 			return retVal;
 		}
@@ -70,7 +70,7 @@ namespace Autodesk.Revit
 		internal unsafe FabricationServiceButton * getValidPtr()
 		{
 			Module1.validateManagedInstance(((void *)(m_weakPtr)));
-			FabricationServiceButton * pRetVal = ((FabricationServiceButton *)(Module1.smw(((ProxyLink *)(m_weakPtr)))));
+			FabricationServiceButton * pRetVal = ((FabricationServiceButton *)(ProxyUtility.getObject(((ProxyLink *)(m_weakPtr)))));
 			Module1.validateNativeInstance(((void *)(pRetVal)));
 			GC.KeepAlive(this);
 			return pRetVal;
@@ -87,7 +87,7 @@ namespace Autodesk.Revit
 				ServiceButtonWeakPointer * pWeakPtr = m_weakPtr;
 				if (pWeakPtr != null)
 				{
-					void* retVal = Module1.ond(pWeakPtr, 1);
+					void* retVal = Module1.DeleteServiceButtonWeakPointer(pWeakPtr, 1);
 				}
 			}
 			finally

@@ -58,7 +58,7 @@ namespace Autodesk.Revit
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool isValid()
 		{
-			bool retVal = m_weakPtr != null && Module1.smw(((ProxyLink *)(m_weakPtr))) != null;
+			bool retVal = m_weakPtr != null && ProxyUtility.getObject(((ProxyLink *)(m_weakPtr))) != null;
 			GC.KeepAlive(this);
 			return retVal;
 		}
@@ -86,7 +86,7 @@ namespace Autodesk.Revit
 				if (pWeakPtr != null)
 				{
 					// No link destructor of its own: drop the link, then free the block @new gave.
-					Module1.snc(pWeakPtr);
+					Module1.DestructProxyLink(pWeakPtr);
 					Module1.delete(((void *)(pWeakPtr)), 8);
 				}
 			}

@@ -1,3 +1,4 @@
+using Autodesk.Revit;
 using Autodesk.Revit.Proxy.Exceptions;
 
 /// <summary>
@@ -35,7 +36,7 @@ internal partial class Module1
         try
         {
             if (pLink != null)
-                smy(pLink, pObject != null ? smx((ReferenceableClass*)pObject) : null);
+                ProxyUtility.setObject(pLink, pObject != null ? ReferenceableClass.AsAcDb((ReferenceableClass*)pObject) : null);
             linked = true;
         }
         finally
@@ -52,12 +53,12 @@ internal partial class Module1
     internal static unsafe void* followWeakLink(void* pLink)
     {
         validateManagedInstance(pLink);
-        void* pObject = smw((ProxyLink*)pLink);
+        void* pObject = ProxyUtility.getObject((ProxyLink*)pLink);
         validateNativeInstance(pObject);
         return pObject;
     }
 
-    internal static unsafe void ngx(FabricationPartSizeMap* nativeObj, ref Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy managedObj)
+    internal static unsafe void WrapFabricationPartSizeMapProxy(FabricationPartSizeMap* nativeObj, ref Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy managedObj)
     {
         FabricationPartSizeMap* p = nativeObj;
         if (p == null)

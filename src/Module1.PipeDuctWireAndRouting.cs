@@ -28,7 +28,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DestroyPipeFittingConnectorData(PipeFittingAndAccessoryConnectorData* h, uint flags)
     {
-        tbu(h);
+        DestructPipeFittingAndAccessoryConnectorData(h);
         if (((flags & 1u) != 0u))
         {
             // The size passed here must match the size the object was allocated with. Keep it in
@@ -41,7 +41,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyPipeFittingAccessoryData(PipeFittingAndAccessoryData* h, uint flags)
     {
-        tbv(h);
+        DestructPipeFittingAndAccessoryData(h);
         if (((flags & 1u) != 0u))
         {
             delete((void*)h, 104);
@@ -94,7 +94,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DestroyPipeFittingPressureDropItem(PipeFittingAndAccessoryPressureDropItem* h, uint flags)
     {
-        tbw(h);
+        DestructPipeFittingAndAccessoryPressureDropItem(h);
         if (((flags & 1u) != 0u))
         {
             delete((void*)h, 40);
@@ -105,7 +105,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyPipeFittingPressureDropData(PipeFittingAndAccessoryPressureDropData* h, uint flags)
     {
-        tbx(h);
+        DestructPipeFittingAndAccessoryPressureDropData(h);
         if (((flags & 1u) != 0u))
         {
             delete((void*)h, 56);
@@ -116,7 +116,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyPipePlumbingFixtureFlowData(PipePlumbingFixtureFlowData* h, uint flags)
     {
-        tby(h);
+        DestructPipePlumbingFixtureFlowData(h);
         if (((flags & 1u) != 0u))
         {
             delete((void*)h, 64);
@@ -127,7 +127,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyPipePressureDropData(PipePressureDropData* h, uint flags)
     {
-        tbz(h);
+        DestructPipePressureDropData(h);
         if (((flags & 1u) != 0u))
         {
             delete((void*)h, 176);
@@ -199,7 +199,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyDuctSizeIterator(DuctSizeIterator* h, uint flags)
     {
-        tco(h);
+        DestructDuctSizeIterator(h);
         if (((flags & 1u) != 0u))
         {
             delete((void*)h, 32);
@@ -215,12 +215,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DestroyDuctSizes(RbsDuctSizes* h, uint flags)
     {
-        tqt(h);
+        DestructRbsDuctSizes(h);
         if (((flags & 1u) != 0u))
         {
             if (((flags & 4u) == 0u))
             {
-                swb(h);
+                FreeRbsDuctSizes(h);
             }
             else
             {
@@ -234,7 +234,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyDuctSizeSettingIterator(DuctSizeSettingIterator* h, uint flags)
     {
-        tcp(h);
+        DestructDuctSizeSettingIterator(h);
         if (((flags & 1u) != 0u))
         {
             delete((void*)h, 32);
@@ -400,7 +400,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyFluidTemperatureSetIterator(FluidTemperatureSetIterator* h, uint flags)
     {
-        tcq(h);
+        DestructFluidTemperatureSetIterator(h);
         if (((flags & 1u) != 0u))
         {
             delete((void*)h, 32);
@@ -416,12 +416,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DestroyFluidTemperature(RbsFluidTemperature* h, uint flags)
     {
-        tmu(h);
+        DestructRbsFluidTemperature(h);
         if (((flags & 1u) != 0u))
         {
             if (((flags & 4u) == 0u))
             {
-                sxc(h);
+                FreeRbsFluidTemperature(h);
             }
             else
             {
@@ -513,12 +513,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DestroyRbsSize(RbsSize* h, uint flags)
     {
-        vgy(h);
+        DestroyRbsSize(h);
         if (((flags & 1u) != 0u))
         {
             if (((flags & 4u) == 0u))
             {
-                spp(h);
+                DeleteRbsSize(h);
             }
             else
             {
@@ -562,7 +562,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyRoutingCondition(RoutingCondition* h, uint flags)
     {
-        tgy(h);
+        DestructRoutingCondition(h);
         if (((flags & 1u) != 0u))
         {
             delete((void*)h, 88);
@@ -604,7 +604,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyRoutingConditions(RoutingConditions* h, uint flags)
     {
-        tgu(h);
+        DestructRoutingConditions(h);
         if (((flags & 1u) != 0u))
         {
             delete((void*)h, 48);
@@ -712,12 +712,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DestroyRoutingPreferenceManager(RoutingPreferenceManager* h, uint flags)
     {
-        tgj(h);
+        DestructRoutingPreferenceManager(h);
         if (((flags & 1u) != 0u))
         {
             if (((flags & 4u) == 0u))
             {
-                sqd(h);
+                FreeRoutingPreferenceManager(h);
             }
             else
             {
@@ -756,12 +756,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DestroyRoutingPreferenceRule(RoutingPreferenceRule* h, uint flags)
     {
-        tfz(h);
+        DestructRoutingPreferenceRule(h);
         if (((flags & 1u) != 0u))
         {
             if (((flags & 4u) == 0u))
             {
-                sqc(h);
+                FreeRoutingPreferenceRule(h);
             }
             else
             {
@@ -795,12 +795,12 @@ internal partial class Module1
 
     internal static unsafe void* DestroyWaterLoopData(WaterLoopData* h, uint flags)
     {
-        tfp(h);
+        DestructWaterLoopData(h);
         if (((flags & 1u) != 0u))
         {
             if (((flags & 4u) == 0u))
             {
-                tae(h);
+                FreeWaterLoopData(h);
             }
             else
             {
@@ -819,12 +819,12 @@ internal partial class Module1
 
     internal static unsafe void* DestroyZoneEquipmentData(ZoneEquipmentData* h, uint flags)
     {
-        tfh(h);
+        DestructZoneEquipmentData(h);
         if (((flags & 1u) != 0u))
         {
             if (((flags & 4u) == 0u))
             {
-                tcu(h);
+                FreeZoneEquipmentData(h);
             }
             else
             {
@@ -875,8 +875,8 @@ internal partial class Module1
         RoutingPreferenceRule* rule = h->m_handle;
         if ((rule != null))
         {
-            tfz(rule);
-            sqc(rule);
+            DestructRoutingPreferenceRule(rule);
+            FreeRoutingPreferenceRule(rule);
         }
 
         h->m_handle = null;
@@ -920,7 +920,7 @@ internal partial class Module1
         RoutingCondition* condition = h->m_handle;
         if ((condition != null))
         {
-            tgy(condition);
+            DestructRoutingCondition(condition);
             delete((void*)condition, 88);
         }
 
@@ -956,8 +956,8 @@ internal partial class Module1
         RbsFluidTemperature* temperature = h->m_handle;
         if ((temperature != null))
         {
-            tmu(temperature);
-            sxc(temperature);
+            DestructRbsFluidTemperature(temperature);
+            FreeRbsFluidTemperature(temperature);
         }
 
         h->m_handle = null;

@@ -11,7 +11,7 @@ internal partial class Module1
     {
         // The teardown call comes first so the record's members are cleaned up while its storage
         // is still valid; the storage is freed only after it returns.
-        sua(
+        DestructCriticalPathCollector(
             @this
         );
         // Bit 1 of flags asks for the storage to be freed as well. Without it, only the teardown
@@ -31,7 +31,7 @@ internal partial class Module1
         uint flags
     )
     {
-        uxp(
+        DestructDesignToFabricationConverter(
             @this
         );
         if ((flags & 1u) != 0u)
@@ -119,7 +119,7 @@ internal partial class Module1
         uint flags
     )
     {
-        sur(
+        DestructDuctFittingAndAccessoryConnectorData(
             @this
         );
         if ((flags & 1u) != 0u)
@@ -134,7 +134,7 @@ internal partial class Module1
         uint flags
     )
     {
-        sus(
+        DestructDuctFittingAndAccessoryData(
             @this
         );
         if ((flags & 1u) != 0u)
@@ -209,7 +209,7 @@ internal partial class Module1
         uint flags
     )
     {
-        svb(
+        DestructDuctFittingAndAccessoryPressureDropItem(
             @this
         );
         if ((flags & 1u) != 0u)
@@ -224,7 +224,7 @@ internal partial class Module1
         uint flags
     )
     {
-        svc(
+        DestructDuctFittingAndAccessoryPressureDropData(
             @this
         );
         if ((flags & 1u) != 0u)
@@ -278,7 +278,7 @@ internal partial class Module1
         uint flags
     )
     {
-        swa(
+        DestructDuctPressureDropData(
             @this
         );
         if ((flags & 1u) != 0u)
@@ -354,17 +354,17 @@ internal partial class Module1
         uint flags
     )
     {
-        uvs(
+        DestroyElectricalDemandFactorValue(
             @this
         );
         // Bit 1 asks for the storage to be freed. Bit 4 then chooses how: when bit 4 is clear, the
-        // record goes to sqx instead of the sized delete. With flags 1 it goes to sqx; with flags
-        // 5 it is deleted with 24 bytes.
+        // record goes to DeleteElectricalDemandFactorValue instead of the sized delete. With flags 1
+        // it goes to DeleteElectricalDemandFactorValue; with flags 5 it is deleted with 24 bytes.
         if ((flags & 1u) != 0u)
         {
             // The bit 4 test sits inside the bit 1 test, so flags of 4 alone free nothing.
             if ((flags & 4u) == 0u)
-                sqx(@this);
+                DeleteElectricalDemandFactorValue(@this);
             else
                 delete(@this, 24ul);
         }
@@ -440,7 +440,7 @@ internal partial class Module1
         uint flags
     )
     {
-        utd(
+        FabricationAncillaryUsage.Delete(
             @this
         );
         if ((flags & 1u) != 0u)
@@ -603,9 +603,9 @@ internal partial class Module1
         ProxyLinkHandleA* @this
     )
     {
-        // The handle is passed to snc as a ProxyLink by a cast, so its storage must begin with
-        // that link.
-        snc((ProxyLink*)(@this));
+        // The handle is passed to DestructProxyLink as a ProxyLink by a cast, so its storage must
+        // begin with that link.
+        DestructProxyLink((ProxyLink*)(@this));
     }
 
     internal static unsafe void
@@ -614,9 +614,9 @@ internal partial class Module1
         ProxyLinkHandleB* @this
     )
     {
-        // The handle is passed to snc as a ProxyLink by a cast, so its storage must begin with
-        // that link.
-        snc(
+        // The handle is passed to DestructProxyLink as a ProxyLink by a cast, so its storage must
+        // begin with that link.
+        DestructProxyLink(
             (ProxyLink*)@this
         );
     }
@@ -630,7 +630,7 @@ internal partial class Module1
     {
         // Type B handles are treated as type A by a pointer cast, which relies on both sharing one
         // layout.
-        nyy(
+        AssignProxyLink(
             (ProxyLinkHandleA*)@this,
             (ProxyLinkHandleA*)other
         );
@@ -645,9 +645,9 @@ internal partial class Module1
         ProxyLinkHandleC* @this
     )
     {
-        // The handle is passed to snc as a ProxyLink by a cast, so its storage must begin with
-        // that link.
-        snc(
+        // The handle is passed to DestructProxyLink as a ProxyLink by a cast, so its storage must
+        // begin with that link.
+        DestructProxyLink(
             (ProxyLink*)@this
         );
     }
@@ -740,16 +740,16 @@ internal partial class Module1
         uint flags
     )
     {
-        usy(
+        FabricationConfigurationInfo.Delete(
             @this
         );
         if ((flags & 1u) != 0u)
         {
             // This follows the same two-bit rule as the demand factor value. When bit 1 is set and
-            // bit 4 is clear, the record goes to ssq; when both are set, it is deleted with 152
-            // bytes.
+            // bit 4 is clear, the record goes to FreeFabricationConfigurationInfo; when both are set,
+            // it is deleted with 152 bytes.
             if ((flags & 4u) == 0u)
-                ssq(@this);
+                FreeFabricationConfigurationInfo(@this);
             else
                 delete(@this, 152ul);
         }
@@ -763,7 +763,7 @@ internal partial class Module1
         uint flags
     )
     {
-        swp(
+        DestructConnectionValidationWarning(
             @this
         );
         if ((flags & 1u) != 0u)
@@ -778,7 +778,7 @@ internal partial class Module1
         uint flags
     )
     {
-        swq(
+        DestructConnectionValidationInfo(
             @this
         );
         if ((flags & 1u) != 0u)
@@ -793,7 +793,7 @@ internal partial class Module1
         uint flags
     )
     {
-        swr(
+        DestructFabricationVersionInfo(
             @this
         );
         if ((flags & 1u) != 0u)
@@ -808,7 +808,7 @@ internal partial class Module1
         uint flags
     )
     {
-        sws(
+        DestructReloadSwapOutInfo(
             @this
         );
         if ((flags & 1u) != 0u)
@@ -823,7 +823,7 @@ internal partial class Module1
         uint flags
     )
     {
-        urz(
+        DestructConfigurationReloadInfo(
             @this
         );
         if ((flags & 1u) != 0u)
@@ -876,15 +876,15 @@ internal partial class Module1
         uint flags
     )
     {
-        uog(
+        DestructFabricationDim(
             @this
         );
         if ((flags & 1u) != 0u)
         {
-            // With bit 1 set, swj receives the record unless bit 4 is also set, in which case it
-            // is deleted with 104 bytes.
+            // With bit 1 set, FreeFabricationDim receives the record unless bit 4 is also set, in
+            // which case it is deleted with 104 bytes.
             if ((flags & 4u) == 0u)
-                swj(@this);
+                FreeFabricationDim(@this);
             else
                 delete(@this, 104ul);
         }
@@ -953,15 +953,15 @@ internal partial class Module1
         uint flags
     )
     {
-        swv(
+        DestructFabricationHostedInfo(
             @this
         );
         if ((flags & 1u) != 0u)
         {
-            // With bit 1 set, swu receives the record unless bit 4 is also set, in which case it
-            // is deleted with 96 bytes.
+            // With bit 1 set, FreeFabricationHostedInfo receives the record unless bit 4 is also set,
+            // in which case it is deleted with 96 bytes.
             if ((flags & 4u) == 0u)
-                swu(@this);
+                FreeFabricationHostedInfo(@this);
             else
                 delete(@this, 96ul);
         }
@@ -986,8 +986,8 @@ internal partial class Module1
         ref Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy managedObj
     )
     {
-        // All of the work, including any null handling, is left to ngx.
-        ngx(nativeObj, ref managedObj);
+        // All of the work, including any null handling, is left to WrapFabricationPartSizeMapProxy.
+        WrapFabricationPartSizeMapProxy(nativeObj, ref managedObj);
     }
 
     internal static unsafe void
@@ -1019,7 +1019,7 @@ internal partial class Module1
         uint flags
     )
     {
-        unl(
+        DestructFabricationNetworkChangeService(
             @this
         );
         // This is a sized delete of 320 bytes, done only when bit 1 of flags is set.

@@ -44,13 +44,13 @@ internal unsafe class PipeFittingDataHandle : IDisposable
 				// A null object still produces a weak pointer, linked to null.
 				if (pObject != null)
 				{
-					referenceable = Module1.smx((ReferenceableClass*)pObject);
+					referenceable = ReferenceableClass.AsAcDb((ReferenceableClass*)pObject);
 				}
 				else
 				{
 					referenceable = null;
 				}
-				Module1.smy((ProxyLink*)allocatedWeakPtr, referenceable);
+				ProxyUtility.setObject((ProxyLink*)allocatedWeakPtr, referenceable);
 				newWeakPtr = allocatedWeakPtr;
 			}
 			else
@@ -83,7 +83,7 @@ internal unsafe class PipeFittingDataHandle : IDisposable
     {
         // Checks the weak pointer, resolves it, and then checks the resolved data object.
         Module1.validateManagedInstance(m_weakPtr);
-    	PipeFittingAndAccessoryPressureDropData* retVal = (PipeFittingAndAccessoryPressureDropData*) Module1.smw((ProxyLink*)m_weakPtr);
+    	PipeFittingAndAccessoryPressureDropData* retVal = (PipeFittingAndAccessoryPressureDropData*) ProxyUtility.getObject((ProxyLink*)m_weakPtr);
         Module1.validateNativeInstance(retVal);
         
         // Keeps the handle alive while its weak pointer is being used.
@@ -98,7 +98,7 @@ internal unsafe class PipeFittingDataHandle : IDisposable
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal bool isValid()
 	{
-		bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+		bool retVal = m_weakPtr != null && ProxyUtility.getObject((ProxyLink*)m_weakPtr) != null;
 		GC.KeepAlive(this);
 		return retVal;
 	}
@@ -112,7 +112,7 @@ internal unsafe class PipeFittingDataHandle : IDisposable
 		
 			if (thisWeakPtr != null)
 			{
-				void* ptrFromDelete = Module1.onb(thisWeakPtr, 1U);
+				void* ptrFromDelete = Module1.DeletePipeFittingDataWeakPointer(thisWeakPtr, 1U);
 			}
 		}
 		finally

@@ -20,7 +20,7 @@ internal unsafe class PipeFittingItemHandle : IDisposable
 		
 			if (thisWeakPtr != null)
 			{
-				void* ptrFromDelete = Module1.onc(thisWeakPtr, 1U);
+				void* ptrFromDelete = Module1.DeletePipeFittingItemWeakPointer(thisWeakPtr, 1U);
 			}
 		}
 		finally
@@ -65,7 +65,7 @@ internal unsafe class PipeFittingItemHandle : IDisposable
         // Checks the handle's own weak pointer first, then checks the resolved item.
         Module1.validateManagedInstance(m_weakPtr);
     	// Resolves the weak link. The result does not give ownership of the item.
-    	global::PipeFittingAndAccessoryPressureDropItem* retVal = (global::PipeFittingAndAccessoryPressureDropItem*) Module1.smw((ProxyLink*)m_weakPtr);
+    	global::PipeFittingAndAccessoryPressureDropItem* retVal = (global::PipeFittingAndAccessoryPressureDropItem*) ProxyUtility.getObject((ProxyLink*)m_weakPtr);
         Module1.validateNativeInstance(retVal);
         
         // Keeps the handle alive while the weak pointer is in use.
@@ -80,7 +80,7 @@ internal unsafe class PipeFittingItemHandle : IDisposable
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal bool isValid()
 	{
-		bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+		bool retVal = m_weakPtr != null && ProxyUtility.getObject((ProxyLink*)m_weakPtr) != null;
 		GC.KeepAlive(this);
 		return retVal;
 	}

@@ -19,7 +19,7 @@ internal unsafe class PipePlumbingFlowHandle : IDisposable
 		
 			if (thisWeakPtr != null)
 			{
-				void* ptrFromDelete = Module1.ona(thisWeakPtr, 1U);
+				void* ptrFromDelete = Module1.DeletePipePlumbingFlowWeakPointer(thisWeakPtr, 1U);
 			}
 		}
 		finally
@@ -62,7 +62,7 @@ internal unsafe class PipePlumbingFlowHandle : IDisposable
     {
         // Checks the weak pointer, resolves it, and then checks the resolved flow data.
         Module1.validateManagedInstance(m_weakPtr);
-    	global::PipePlumbingFixtureFlowData* retVal = (global::PipePlumbingFixtureFlowData*) Module1.smw((ProxyLink*)m_weakPtr);
+    	global::PipePlumbingFixtureFlowData* retVal = (global::PipePlumbingFixtureFlowData*) ProxyUtility.getObject((ProxyLink*)m_weakPtr);
         Module1.validateNativeInstance(retVal);
         
         // Keeps the handle alive while its weak pointer is in use.
@@ -77,7 +77,7 @@ internal unsafe class PipePlumbingFlowHandle : IDisposable
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal bool isValid()
 	{
-		bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+		bool retVal = m_weakPtr != null && ProxyUtility.getObject((ProxyLink*)m_weakPtr) != null;
 		GC.KeepAlive(this);
 		return retVal;
 	}

@@ -43,7 +43,7 @@ namespace Autodesk.Revit
         [return: MarshalAs(UnmanagedType.U1)]
         internal unsafe bool isValid()
         {
-            bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+            bool retVal = m_weakPtr != null && ProxyUtility.getObject((ProxyLink*)m_weakPtr) != null;
             GC.KeepAlive(this);
             return retVal;
         }
@@ -55,7 +55,7 @@ namespace Autodesk.Revit
                 var weakPtr = m_weakPtr;
                 if (weakPtr != null)
                 {
-                    Module1.oob(weakPtr, 1u);
+                    Module1.DeleteProxyWeakLink(weakPtr, 1u);
                 }
             }
             finally

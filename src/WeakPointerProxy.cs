@@ -64,7 +64,7 @@ namespace Autodesk.Revit
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool isValid()
 		{
-			bool retVal = m_weakPtr != null && Module1.smw((ProxyLink*)m_weakPtr) != null;
+			bool retVal = m_weakPtr != null && ProxyUtility.getObject((ProxyLink*)m_weakPtr) != null;
 			GC.KeepAlive(this);
 			return retVal;
 		}

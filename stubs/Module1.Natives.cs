@@ -13,7 +13,7 @@ internal partial class Module1
 	internal static unsafe void delete(void* p, ulong size) => NativeSide.Free(p, NativeSide.Deleted);
 
 	// Creators.
-	internal static unsafe RbsFluidTemperature* nsj(double temperature, double viscosity, double density)
+	internal static unsafe RbsFluidTemperature* NewRbsFluidTemperature(double temperature, double viscosity, double density)
 	{
 		RbsFluidTemperature* p = NativeSide.New<RbsFluidTemperature>();
 		p->Temperature = temperature;
@@ -22,62 +22,56 @@ internal partial class Module1
 		return p;
 	}
 
-	internal static unsafe MEPCalculationServerInfo* nnw(IExternalServerBase server)
+	internal static unsafe MEPCalculationServerInfo* NewMEPCalculationServerInfo(IExternalServerBase server)
 	{
 		MEPCalculationServerInfo* p = NativeSide.New<MEPCalculationServerInfo>();
 		p->Server = server == null ? IntPtr.Zero : GCHandle.ToIntPtr(GCHandle.Alloc(server));
 		return p;
 	}
-	internal static unsafe MEPCalculationServerInfo* nnw() => nnw((IExternalServerBase)null);
-	internal static unsafe MEPCalculationServerInfo* nnw(MEPCalculationServerInfoProxy other)
+	internal static unsafe MEPCalculationServerInfo* NewMEPCalculationServerInfo() => NewMEPCalculationServerInfo((IExternalServerBase)null);
+	internal static unsafe MEPCalculationServerInfo* NewMEPCalculationServerInfo(MEPCalculationServerInfoProxy other)
 	{
 		IntPtr server = other.getNativeObjectAsMEPCalculationServerInfo()->Server;
-		return nnw(server == IntPtr.Zero ? null : (IExternalServerBase)GCHandle.FromIntPtr(server).Target);
+		return NewMEPCalculationServerInfo(server == IntPtr.Zero ? null : (IExternalServerBase)GCHandle.FromIntPtr(server).Target);
 	}
 
 	// Destructor bodies (teardown, no free).
-	internal static unsafe void sqv(AnalyticalCurrentCalculationData* p) => NativeSide.Destruct(p);
-	internal static unsafe void srh(AnalyticalDemandLoadCalculationDetailsData* p) => NativeSide.Destruct(p);
-	internal static unsafe void srk(ElectricalPerPhaseData* p) => NativeSide.Destruct(p);
-	internal static unsafe void sua(CriticalPathCollector* p) => NativeSide.Destruct(p);
-	internal static unsafe void sur(DuctFittingAndAccessoryConnectorData* p) => NativeSide.Destruct(p);
-	internal static unsafe void sus(DuctFittingAndAccessoryData* p) => NativeSide.Destruct(p);
-	internal static unsafe void svb(DuctFittingAndAccessoryPressureDropItem* p) => NativeSide.Destruct(p);
-	internal static unsafe void svc(DuctFittingAndAccessoryPressureDropData* p) => NativeSide.Destruct(p);
-	internal static unsafe void swa(DuctPressureDropData* p) => NativeSide.Destruct(p);
-	internal static unsafe void swp(ConnectionValidationWarning* p) => NativeSide.Destruct(p);
-	internal static unsafe void swq(ConnectionValidationInfo* p) => NativeSide.Destruct(p);
-	internal static unsafe void swr(FabricationVersionInfo* p) => NativeSide.Destruct(p);
-	internal static unsafe void sws(ReloadSwapOutInfo* p) => NativeSide.Destruct(p);
-	internal static unsafe void swv(FabricationHostedInfo* p) => NativeSide.Destruct(p);
-	internal static unsafe void swy(FabricationRodInfo* p) => NativeSide.Destruct(p);
-	internal static unsafe void tbu(PipeFittingAndAccessoryConnectorData* p) => NativeSide.Destruct(p);
-	internal static unsafe void tbv(PipeFittingAndAccessoryData* p) => NativeSide.Destruct(p);
-	internal static unsafe void tbw(PipeFittingAndAccessoryPressureDropItem* p) => NativeSide.Destruct(p);
-	internal static unsafe void tbx(PipeFittingAndAccessoryPressureDropData* p) => NativeSide.Destruct(p);
-	internal static unsafe void tby(PipePlumbingFixtureFlowData* p) => NativeSide.Destruct(p);
-	internal static unsafe void tbz(PipePressureDropData* p) => NativeSide.Destruct(p);
-	internal static unsafe void tco(DuctSizeIterator* p) => NativeSide.Destruct(p);
-	internal static unsafe void tcp(DuctSizeSettingIterator* p) => NativeSide.Destruct(p);
-	internal static unsafe void tcq(FluidTemperatureSetIterator* p) => NativeSide.Destruct(p);
-	internal static unsafe void tfh(ZoneEquipmentData* p) => NativeSide.Destruct(p);
-	internal static unsafe void tfp(WaterLoopData* p) => NativeSide.Destruct(p);
-	internal static unsafe void tfz(RoutingPreferenceRule* p) => NativeSide.Destruct(p);
-	internal static unsafe void tgj(RoutingPreferenceManager* p) => NativeSide.Destruct(p);
-	internal static unsafe void tgu(RoutingConditions* p) => NativeSide.Destruct(p);
-	internal static unsafe void tgy(RoutingCondition* p) => NativeSide.Destruct(p);
-	internal static unsafe void tmu(RbsFluidTemperature* p) => NativeSide.Destruct(p);
-	internal static unsafe void tqt(RbsDuctSizes* p) => NativeSide.Destruct(p);
-	internal static unsafe void ubq(MEPCalculationServerInfo* p) => NativeSide.Destruct(p);
-	internal static unsafe void unl(FabricationNetworkChangeService* p) => NativeSide.Destruct(p);
-	internal static unsafe void uog(FabricationDim* p) => NativeSide.Destruct(p);
-	internal static unsafe void urz(ConfigurationReloadInfo* p) => NativeSide.Destruct(p);
-	internal static unsafe void usy(FabricationConfigurationInfo* p) => NativeSide.Destruct(p);
-	internal static unsafe void utd(FabricationAncillaryUsage* p) => NativeSide.Destruct(p);
-	internal static unsafe void uvs(ElectricalDemandFactorValue* p) => NativeSide.Destruct(p);
-	internal static unsafe void uxp(DesignToFabricationConverter* p) => NativeSide.Destruct(p);
-	internal static unsafe void vgs(AirLoopData* p) => NativeSide.Destruct(p);
-	internal static unsafe void vgy(RbsSize* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructAnalyticalCurrentCalculationData(AnalyticalCurrentCalculationData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructAnalyticalDemandLoadCalculationDetailsData(AnalyticalDemandLoadCalculationDetailsData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructElectricalPerPhaseData(ElectricalPerPhaseData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructCriticalPathCollector(CriticalPathCollector* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructDuctFittingAndAccessoryConnectorData(DuctFittingAndAccessoryConnectorData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructDuctFittingAndAccessoryData(DuctFittingAndAccessoryData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructDuctFittingAndAccessoryPressureDropItem(DuctFittingAndAccessoryPressureDropItem* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructDuctFittingAndAccessoryPressureDropData(DuctFittingAndAccessoryPressureDropData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructDuctPressureDropData(DuctPressureDropData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructConnectionValidationWarning(ConnectionValidationWarning* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructConnectionValidationInfo(ConnectionValidationInfo* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructFabricationVersionInfo(FabricationVersionInfo* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructReloadSwapOutInfo(ReloadSwapOutInfo* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructFabricationHostedInfo(FabricationHostedInfo* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructPipeFittingAndAccessoryConnectorData(PipeFittingAndAccessoryConnectorData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructPipeFittingAndAccessoryData(PipeFittingAndAccessoryData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructPipeFittingAndAccessoryPressureDropItem(PipeFittingAndAccessoryPressureDropItem* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructPipeFittingAndAccessoryPressureDropData(PipeFittingAndAccessoryPressureDropData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructPipePlumbingFixtureFlowData(PipePlumbingFixtureFlowData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructPipePressureDropData(PipePressureDropData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructDuctSizeIterator(DuctSizeIterator* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructDuctSizeSettingIterator(DuctSizeSettingIterator* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructFluidTemperatureSetIterator(FluidTemperatureSetIterator* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructZoneEquipmentData(ZoneEquipmentData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructWaterLoopData(WaterLoopData* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructRoutingPreferenceRule(RoutingPreferenceRule* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructRoutingPreferenceManager(RoutingPreferenceManager* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructRoutingConditions(RoutingConditions* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructRoutingCondition(RoutingCondition* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructRbsFluidTemperature(RbsFluidTemperature* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructRbsDuctSizes(RbsDuctSizes* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructFabricationNetworkChangeService(FabricationNetworkChangeService* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructFabricationDim(FabricationDim* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructConfigurationReloadInfo(ConfigurationReloadInfo* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructDesignToFabricationConverter(DesignToFabricationConverter* p) => NativeSide.Destruct(p);
+	internal static unsafe void DestructAirLoopData(AirLoopData* p) => NativeSide.Destruct(p);
 	internal static unsafe void DestroyAnalyticalLoadClassificationData(AnalyticalLoadClassificationData* p) => NativeSide.Destruct(p);
 	internal static unsafe void DestroyAnalyticalLoadCombinationData(AnalyticalLoadCombinationData* p) => NativeSide.Destruct(p);
 	internal static unsafe void DestroyCableTraySizeIterator(CableTraySizeIterator* p) => NativeSide.Destruct(p);
@@ -93,21 +87,17 @@ internal partial class Module1
 	internal static unsafe void DestructNetworkSegmentData(NetworkSegmentData* p) => NativeSide.Destruct(p);
 
 	// A type's own free after its destructor.
-	internal static unsafe void spp(RbsSize* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void sqc(RoutingPreferenceRule* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void sqd(RoutingPreferenceManager* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void sqf(AirLoopData* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void sqj(ElectricalPerPhaseData* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void sqx(ElectricalDemandFactorValue* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void ssq(FabricationConfigurationInfo* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void swb(RbsDuctSizes* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void swj(void* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void swu(void* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void sww(void* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void sxa(void* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void sxc(void* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void tae(WaterLoopData* p) => NativeSide.FreeOwn(p);
-	internal static unsafe void tcu(ZoneEquipmentData* p) => NativeSide.FreeOwn(p);
+	internal static unsafe void FreeRoutingPreferenceRule(RoutingPreferenceRule* p) => NativeSide.FreeOwn(p);
+	internal static unsafe void FreeRoutingPreferenceManager(RoutingPreferenceManager* p) => NativeSide.FreeOwn(p);
+	internal static unsafe void FreeAirLoopData(AirLoopData* p) => NativeSide.FreeOwn(p);
+	internal static unsafe void FreeElectricalPerPhaseData(ElectricalPerPhaseData* p) => NativeSide.FreeOwn(p);
+	internal static unsafe void FreeFabricationConfigurationInfo(FabricationConfigurationInfo* p) => NativeSide.FreeOwn(p);
+	internal static unsafe void FreeRbsDuctSizes(RbsDuctSizes* p) => NativeSide.FreeOwn(p);
+	internal static unsafe void FreeFabricationDim(FabricationDim* p) => NativeSide.FreeOwn(p);
+	internal static unsafe void FreeFabricationHostedInfo(FabricationHostedInfo* p) => NativeSide.FreeOwn(p);
+	internal static unsafe void FreeRbsFluidTemperature(RbsFluidTemperature* p) => NativeSide.FreeOwn(p);
+	internal static unsafe void FreeWaterLoopData(WaterLoopData* p) => NativeSide.FreeOwn(p);
+	internal static unsafe void FreeZoneEquipmentData(ZoneEquipmentData* p) => NativeSide.FreeOwn(p);
 	internal static unsafe void DeleteAnalyticalLoadClassificationData(AnalyticalLoadClassificationData* p) => NativeSide.FreeOwn(p);
 	internal static unsafe void DeleteAnalyticalLoadCombinationData(AnalyticalLoadCombinationData* p) => NativeSide.FreeOwn(p);
 	internal static unsafe void DeleteElectricalDemandFactorValue(ElectricalDemandFactorValue* p) => NativeSide.FreeOwn(p);
@@ -132,48 +122,24 @@ internal partial class Module1
 	}
 
 	// Weak links.
-	internal static unsafe void* smw(ProxyLink* link) => NativeSide.GetLink(link);
-	internal static unsafe void smy(ProxyLink* link, ReferenceableClass* target) => NativeSide.SetLink(link, target);
-	internal static unsafe ReferenceableClass* smx(ReferenceableClass* p) => ReferenceableClass.AsAcDb(p);
-	internal static unsafe void snc(ProxyLink* link) => NativeSide.DropLink(link);
-	internal static unsafe void nyy(ProxyLinkHandleA* a, ProxyLinkHandleA* b) => NativeSide.SetLink((ProxyLink*)a, NativeSide.GetLink((ProxyLink*)b));
-	internal static unsafe void* ona(PipePlumbingFlowWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
-	internal static unsafe void* onb(PipeFittingDataWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
-	internal static unsafe void* onc(PipeFittingItemWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
-	internal static unsafe void* ond(ServiceButtonWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
-	internal static unsafe void* one(RodInfoWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
-	internal static unsafe void* ong(NetworkChangeWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
-	internal static unsafe void* onh(HostedInfoWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
-	internal static unsafe void* oni(DimensionWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
-	internal static unsafe void* oob(ProxyWeakLink* link, uint flags) => NativeSide.ReleaseLink(link, flags);
-	internal static unsafe void* ooc(AnalyticalDemandLoadLink* link, uint flags) => NativeSide.ReleaseLink(link, flags);
-	internal static unsafe void* ood(AnalyticalCurrentLink* link, uint flags) => NativeSide.ReleaseLink(link, flags);
-	internal static unsafe void* ooe(AnalyticalDistributionNodeLink* link, uint flags) => NativeSide.ReleaseLink(link, flags);
-	internal static unsafe void* oof(AirLoopDataLink* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void DestructProxyLink(ProxyLink* link) => NativeSide.DropLink(link);
+	internal static unsafe void AssignProxyLink(ProxyLinkHandleA* a, ProxyLinkHandleA* b) => NativeSide.SetLink((ProxyLink*)a, NativeSide.GetLink((ProxyLink*)b));
+	internal static unsafe void* DeletePipePlumbingFlowWeakPointer(PipePlumbingFlowWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void* DeletePipeFittingDataWeakPointer(PipeFittingDataWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void* DeletePipeFittingItemWeakPointer(PipeFittingItemWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void* DeleteServiceButtonWeakPointer(ServiceButtonWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void* DeleteRodInfoWeakPointer(RodInfoWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void* DeleteNetworkChangeWeakPointer(NetworkChangeWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void* DeleteHostedInfoWeakPointer(HostedInfoWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void* DeleteDimensionWeakPointer(DimensionWeakPointer* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void* DeleteProxyWeakLink(ProxyWeakLink* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void* DeleteAnalyticalDemandLoadLink(AnalyticalDemandLoadLink* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void* DeleteAnalyticalCurrentLink(AnalyticalCurrentLink* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void* DeleteAnalyticalDistributionNodeLink(AnalyticalDistributionNodeLink* link, uint flags) => NativeSide.ReleaseLink(link, flags);
+	internal static unsafe void* DeleteAirLoopDataLink(AirLoopDataLink* link, uint flags) => NativeSide.ReleaseLink(link, flags);
 	internal static unsafe void* DeleteWeakPointerBlock(WeakPointerBlock* link, uint flags) => NativeSide.ReleaseLink(link, flags);
 
 	// Runtime class.
-	internal static unsafe void* snp() => NativeSide.ClassOf(typeof(RbsWireTemperatureRatingType));
-	internal static unsafe bool snq(AObject* p, void* cls) => NativeSide.IsKindOf(p, cls);
-
-	// Host session.
-	internal static unsafe HospiceAutomaton* vgu() => NativeSide.ApiService();
-	internal static unsafe DiscardedObjectsHospice* sqg(HospiceAutomaton* automaton) => NativeSide.HospiceOf(automaton);
-	internal static bool vgt() => NativeSide.DestructionMode();
-
-	// Hand-overs to the hospice.
-	internal static unsafe void owp(DiscardedObjectsHospice* h, AirLoopData* p) => NativeSide.Discard(h, p);
-	internal static unsafe void oxd(DiscardedObjectsHospice* h, AnalyticalCurrentCalculationData* p) => NativeSide.Discard(h, p);
-	internal static unsafe void oxr(DiscardedObjectsHospice* h, AnalyticalDemandLoadCalculationDetailsData* p) => NativeSide.Discard(h, p);
-	internal static unsafe void oya(DiscardedObjectsHospice* h, ElectricalPerPhaseData* p) => NativeSide.Discard(h, p);
-	internal static unsafe void peg(DiscardedObjectsHospice* h, FabricationDim* p) => NativeSide.Discard(h, p);
-	internal static unsafe void pem(DiscardedObjectsHospice* h, FabricationHostedInfo* p) => NativeSide.Discard(h, p);
-	internal static unsafe void peu(DiscardedObjectsHospice* h, FabricationNetworkChangeService* p) => NativeSide.Discard(h, p);
-	internal static unsafe void pgg(DiscardedObjectsHospice* h, FabricationRodInfo* p) => NativeSide.Discard(h, p);
-	internal static unsafe void pin(DiscardedObjectsHospice* h, MEPCalculationServerInfo* p) => NativeSide.Discard(h, p);
-	internal static unsafe void pko(DiscardedObjectsHospice* h, void* p) => NativeSide.Discard(h, p);
-	internal static unsafe void pkp(DiscardedObjectsHospice* h, void* p) => NativeSide.Discard(h, p);
-	internal static unsafe void pks(DiscardedObjectsHospice* h, void* p) => NativeSide.Discard(h, p);
-	internal static unsafe void pms(DiscardedObjectsHospice* h, void* p) => NativeSide.Discard(h, p);
-	internal static unsafe void pmu(DiscardedObjectsHospice* h, void* p) => NativeSide.Discard(h, p);
+	internal static unsafe void* RbsWireTemperatureRatingTypeClass() => NativeSide.ClassOf(typeof(RbsWireTemperatureRatingType));
+	internal static unsafe bool IsKindOf(AObject* p, void* cls) => NativeSide.IsKindOf(p, cls);
 }

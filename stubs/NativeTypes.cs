@@ -117,7 +117,7 @@ internal unsafe struct ElectricalDemandFactorValue
 	internal static ElectricalDemandFactorValue* Create() => Create(0.0, 0.0, 0.0);
 }
 
-// Filled by Module1.nsj.
+// Filled by Module1.NewRbsFluidTemperature.
 internal struct RbsFluidTemperature { public double Temperature, Viscosity, Density; }
 
 // Server is a GCHandle (as IntPtr) to the managed server, IntPtr.Zero for none; teardown frees it.
@@ -149,6 +149,20 @@ internal unsafe struct DiscardedObjectsHospice
 	internal static void DiscardConduitSizeSettingIterator(DiscardedObjectsHospice* h, ConduitSizeSettingIterator* p) => NativeSide.Discard(h, p);
 	internal static void DiscardFabricationAncillaryUsage(DiscardedObjectsHospice* h, FabricationAncillaryUsage* p) => NativeSide.Discard(h, p);
 	internal static void DiscardFabricationConfigurationInfo(DiscardedObjectsHospice* h, FabricationConfigurationInfo* p) => NativeSide.Discard(h, p);
+	internal static void DiscardAirLoopData(DiscardedObjectsHospice* h, AirLoopData* p) => NativeSide.Discard(h, p);
+	internal static void DiscardAnalyticalCurrentCalculationData(DiscardedObjectsHospice* h, AnalyticalCurrentCalculationData* p) => NativeSide.Discard(h, p);
+	internal static void DiscardAnalyticalDemandLoadCalculationDetailsData(DiscardedObjectsHospice* h, AnalyticalDemandLoadCalculationDetailsData* p) => NativeSide.Discard(h, p);
+	internal static void DiscardElectricalPerPhaseData(DiscardedObjectsHospice* h, ElectricalPerPhaseData* p) => NativeSide.Discard(h, p);
+	internal static void DiscardFabricationDim(DiscardedObjectsHospice* h, FabricationDim* p) => NativeSide.Discard(h, p);
+	internal static void DiscardFabricationHostedInfo(DiscardedObjectsHospice* h, FabricationHostedInfo* p) => NativeSide.Discard(h, p);
+	internal static void DiscardFabricationNetworkChangeService(DiscardedObjectsHospice* h, FabricationNetworkChangeService* p) => NativeSide.Discard(h, p);
+	internal static void DiscardFabricationRodInfo(DiscardedObjectsHospice* h, FabricationRodInfo* p) => NativeSide.Discard(h, p);
+	internal static void DiscardMEPCalculationServerInfo(DiscardedObjectsHospice* h, MEPCalculationServerInfo* p) => NativeSide.Discard(h, p);
+	internal static void DiscardPipeFittingAndAccessoryPressureDropItem(DiscardedObjectsHospice* h, PipeFittingAndAccessoryPressureDropItem* p) => NativeSide.Discard(h, p);
+	internal static void DiscardPipeFittingAndAccessoryPressureDropData(DiscardedObjectsHospice* h, PipeFittingAndAccessoryPressureDropData* p) => NativeSide.Discard(h, p);
+	internal static void DiscardPipePlumbingFixtureFlowData(DiscardedObjectsHospice* h, PipePlumbingFixtureFlowData* p) => NativeSide.Discard(h, p);
+	internal static void DiscardFluidTemperatureSetIterator(DiscardedObjectsHospice* h, FluidTemperatureSetIterator* p) => NativeSide.Discard(h, p);
+	internal static void DiscardRbsFluidTemperature(DiscardedObjectsHospice* h, RbsFluidTemperature* p) => NativeSide.Discard(h, p);
 	internal void AddDiscardedObject(void* p)
 	{
 		fixed (DiscardedObjectsHospice* h = &this)

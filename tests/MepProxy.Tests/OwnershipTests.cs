@@ -244,7 +244,7 @@ namespace MepProxy.Tests
         {
             MethodInfo[] wraps = Natives.Module1Methods(m => (m.Name.StartsWith("Wrap") || m.Name.StartsWith("FromNative"))
                 && !m.GetParameters()[0].ParameterType.GetElementType().Name.StartsWith("NativeRecord"));
-            Assert.Equal(11, wraps.Length);
+            Assert.Equal(12, wraps.Length);
             foreach (MethodInfo wrap in wraps)
             {
                 Type pointerType = wrap.GetParameters()[0].ParameterType;

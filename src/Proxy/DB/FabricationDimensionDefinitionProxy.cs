@@ -60,18 +60,18 @@ namespace Autodesk.Revit.Proxy.DB
 				if (disposing)
 				{
 					global::FabricationDim * toDelete_1 = pOwnedObject;
-					Module1.uog(toDelete_1);
-					Module1.swj(((void *)(toDelete_1)));
-				} else if (Module1.vgu() != null) {
-					DiscardedObjectsHospice * hospice = Module1.sqg(Module1.vgu());
+					Module1.DestructFabricationDim(toDelete_1);
+					Module1.FreeFabricationDim(toDelete_1);
+				} else if (ApiUtil.GetApiService() != null) {
+					DiscardedObjectsHospice * hospice = ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService());
 					pOwnedObject = m_pOwnedObject;
-					Module1.peg(hospice, pOwnedObject);
-				} else if (Module1.vgt()) {
+					DiscardedObjectsHospice.DiscardFabricationDim(hospice, pOwnedObject);
+				} else if (ApiUtil.IsInDestructionMode()) {
 					pOwnedObject = m_pOwnedObject;
 					global::FabricationDim * toDelete_2 = pOwnedObject;
 					if (toDelete_2 != null) {
-						Module1.uog(toDelete_2);
-						Module1.swj(((void *)(toDelete_2)));
+						Module1.DestructFabricationDim(toDelete_2);
+						Module1.FreeFabricationDim(toDelete_2);
 					}
 				}
 

@@ -60,18 +60,18 @@ namespace Autodesk.Revit.Proxy.DB
 				if (disposing)
 				{
 					global::FabricationHostedInfo * toDelete_1 = pOwnedObject;
-					Module1.swv(toDelete_1);
-					Module1.swu(((void *)(toDelete_1)));
-				} else if (Module1.vgu() != null) {
-					DiscardedObjectsHospice * hospice = Module1.sqg(Module1.vgu());
+					Module1.DestructFabricationHostedInfo(toDelete_1);
+					Module1.FreeFabricationHostedInfo(toDelete_1);
+				} else if (ApiUtil.GetApiService() != null) {
+					DiscardedObjectsHospice * hospice = ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService());
 					pOwnedObject = m_pOwnedObject;
-					Module1.pem(hospice, pOwnedObject);
-				} else if (Module1.vgt()) {
+					DiscardedObjectsHospice.DiscardFabricationHostedInfo(hospice, pOwnedObject);
+				} else if (ApiUtil.IsInDestructionMode()) {
 					pOwnedObject = m_pOwnedObject;
 					global::FabricationHostedInfo * toDelete_2 = pOwnedObject;
 					if (toDelete_2 != null) {
-						Module1.swv(toDelete_2);
-						Module1.swu(((void *)(toDelete_2)));
+						Module1.DestructFabricationHostedInfo(toDelete_2);
+						Module1.FreeFabricationHostedInfo(toDelete_2);
 					}
 				}
 

@@ -60,18 +60,18 @@ namespace Autodesk.Revit.Proxy.DB
 				if (disposing)
 				{
 					global::FabricationRodInfo * toDelete_1 = pOwnedObject;
-					Module1.swy(toDelete_1);
-					Module1.sww(((void *)(toDelete_1)));
-				} else if (Module1.vgu() != null) {
-					DiscardedObjectsHospice * hospice = Module1.sqg(Module1.vgu());
+					Module1.DestructFabricationRodInfo(toDelete_1);
+					Module1.FreeFabricationRodInfo(toDelete_1);
+				} else if (ApiUtil.GetApiService() != null) {
+					DiscardedObjectsHospice * hospice = ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService());
 					pOwnedObject = m_pOwnedObject;
-					Module1.pgg(hospice, pOwnedObject);
-				} else if (Module1.vgt()) {
+					DiscardedObjectsHospice.DiscardFabricationRodInfo(hospice, pOwnedObject);
+				} else if (ApiUtil.IsInDestructionMode()) {
 					pOwnedObject = m_pOwnedObject;
 					global::FabricationRodInfo * toDelete_2 = pOwnedObject;
 					if (toDelete_2 != null) {
-						Module1.swy(toDelete_2);
-						Module1.sww(((void *)(toDelete_2)));
+						Module1.DestructFabricationRodInfo(toDelete_2);
+						Module1.FreeFabricationRodInfo(toDelete_2);
 					}
 				}
 

@@ -45,9 +45,9 @@ namespace Autodesk.Revit.Proxy.DB
 				if (disposing)
 				{
 					Module1.delete(pOwnedObject, (ulong)sizeof(global::FabricationService));
-				} else if (Module1.vgu() != null) {
-					Module1.sqg(Module1.vgu())->AddDiscardedObject(m_pOwnedObject);
-				} else if (Module1.vgt()) {
+				} else if (ApiUtil.GetApiService() != null) {
+					ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService())->AddDiscardedObject(m_pOwnedObject);
+				} else if (ApiUtil.IsInDestructionMode()) {
 					Module1.delete(m_pOwnedObject, (ulong)sizeof(global::FabricationService));
 				}
 

@@ -32,17 +32,17 @@ namespace Autodesk.Revit.Proxy.DB
 		/// </summary>
 		unsafe internal MEPCalculationServerInfoProxy(MEPCalculationServerInfoProxy other)
 		{
-			m_pOwnedObject = Module1.nnw(other);
+			m_pOwnedObject = Module1.NewMEPCalculationServerInfo(other);
 			GC.KeepAlive(this);
 		}
 		unsafe internal MEPCalculationServerInfoProxy(Autodesk.Revit.Proxy.DB.ExternalService.IExternalServerBase server)
 		{
-			m_pOwnedObject = Module1.nnw(server);
+			m_pOwnedObject = Module1.NewMEPCalculationServerInfo(server);
 			GC.KeepAlive(this);
 		}
 		unsafe internal MEPCalculationServerInfoProxy()
 		{
-			m_pOwnedObject = Module1.nnw();
+			m_pOwnedObject = Module1.NewMEPCalculationServerInfo();
 			GC.KeepAlive(this);
 		}
 		~MEPCalculationServerInfoProxy()
@@ -71,18 +71,18 @@ namespace Autodesk.Revit.Proxy.DB
 				if (disposing)
 				{
 					global::MEPCalculationServerInfo * toDelete_1 = pOwnedObject;
-					Module1.ubq(toDelete_1);
-					Module1.sxa(((void *)(toDelete_1)));
-				} else if (Module1.vgu() != null) {
-					DiscardedObjectsHospice * hospice = Module1.sqg(Module1.vgu());
+					Module1.DestructMEPCalculationServerInfo(toDelete_1);
+					Module1.FreeMEPCalculationServerInfo(toDelete_1);
+				} else if (ApiUtil.GetApiService() != null) {
+					DiscardedObjectsHospice * hospice = ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService());
 					pOwnedObject = m_pOwnedObject;
-					Module1.pin(hospice, pOwnedObject);
-				} else if (Module1.vgt()) {
+					DiscardedObjectsHospice.DiscardMEPCalculationServerInfo(hospice, pOwnedObject);
+				} else if (ApiUtil.IsInDestructionMode()) {
 					pOwnedObject = m_pOwnedObject;
 					global::MEPCalculationServerInfo * toDelete_2 = pOwnedObject;
 					if (toDelete_2 != null) {
-						Module1.ubq(toDelete_2);
-						Module1.sxa(((void *)(toDelete_2)));
+						Module1.DestructMEPCalculationServerInfo(toDelete_2);
+						Module1.FreeMEPCalculationServerInfo(toDelete_2);
 					}
 				}
 

@@ -101,8 +101,8 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
             RbsWireTemperatureRatingType* result = null;
             if (pRuntimeClassInformationObject != null)
             {
-                var pRuntimeClassInformation = Module1.snp();
-                if (Module1.snq(pRuntimeClassInformationObject, pRuntimeClassInformation))
+                var pRuntimeClassInformation = Module1.RbsWireTemperatureRatingTypeClass();
+                if (Module1.IsKindOf(pRuntimeClassInformationObject, pRuntimeClassInformation))
                 {
                     result = (RbsWireTemperatureRatingType*)pRuntimeClassInformationObject;
                 }

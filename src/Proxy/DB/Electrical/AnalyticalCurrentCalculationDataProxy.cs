@@ -45,19 +45,19 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
                 // only when the second check passes.
                 if (disposing)
                 {
-                    Module1.sqv(ownedObject);
+                    Module1.DestructAnalyticalCurrentCalculationData(ownedObject);
                     Module1.delete(ownedObject, 80ul);
                 }
-                else if (Module1.vgu() != null)
+                else if (ApiUtil.GetApiService() != null)
                 {
-                    Module1.oxd(Module1.sqg(Module1.vgu()), m_pOwnedObject);
+                    DiscardedObjectsHospice.DiscardAnalyticalCurrentCalculationData(ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService()), m_pOwnedObject);
                 }
-                else if (Module1.vgt())
+                else if (ApiUtil.IsInDestructionMode())
                 {
                     ownedObject = m_pOwnedObject;
                     if (ownedObject != null)
                     {
-                        Module1.sqv(ownedObject);
+                        Module1.DestructAnalyticalCurrentCalculationData(ownedObject);
                         Module1.delete(ownedObject, 80ul);
                     }
                 }

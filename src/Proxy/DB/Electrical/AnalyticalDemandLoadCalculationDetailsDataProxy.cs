@@ -44,19 +44,19 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
                 // check passes.
                 if (disposing)
                 {
-                    Module1.srh(ownedObject);
+                    Module1.DestructAnalyticalDemandLoadCalculationDetailsData(ownedObject);
                     Module1.delete(ownedObject, 96ul);
                 }
-                else if (Module1.vgu() != null)
+                else if (ApiUtil.GetApiService() != null)
                 {
-                    Module1.oxr(Module1.sqg(Module1.vgu()), m_pOwnedObject);
+                    DiscardedObjectsHospice.DiscardAnalyticalDemandLoadCalculationDetailsData(ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService()), m_pOwnedObject);
                 }
-                else if (Module1.vgt())
+                else if (ApiUtil.IsInDestructionMode())
                 {
                     ownedObject = m_pOwnedObject;
                     if (ownedObject != null)
                     {
-                        Module1.srh(ownedObject);
+                        Module1.DestructAnalyticalDemandLoadCalculationDetailsData(ownedObject);
                         Module1.delete(ownedObject, 96ul);
                     }
                 }

@@ -54,11 +54,11 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
                 {
                     Module1.delete(ownedObject, (ulong)sizeof(AnalyticalDistributionNodePropertyData));
                 }
-                else if (Module1.vgu() != null)
+                else if (ApiUtil.GetApiService() != null)
                 {
-                    Module1.sqg(Module1.vgu())->AddDiscardedObject(m_pOwnedObject);
+                    ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService())->AddDiscardedObject(m_pOwnedObject);
                 }
-                else if (Module1.vgt())
+                else if (ApiUtil.IsInDestructionMode())
                 {
                     Module1.delete(m_pOwnedObject, (ulong)sizeof(AnalyticalDistributionNodePropertyData));
                 }

@@ -34,20 +34,20 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
                 // passes.
                 if (disposing)
                 {
-                    Module1.srk(ownedObject);
-                    Module1.sqj(ownedObject);
+                    Module1.DestructElectricalPerPhaseData(ownedObject);
+                    Module1.FreeElectricalPerPhaseData(ownedObject);
                 }
-                else if (Module1.vgu() != null)
+                else if (ApiUtil.GetApiService() != null)
                 {
-                    Module1.oya(Module1.sqg(Module1.vgu()), m_pOwnedObject);
+                    DiscardedObjectsHospice.DiscardElectricalPerPhaseData(ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService()), m_pOwnedObject);
                 }
-                else if (Module1.vgt())
+                else if (ApiUtil.IsInDestructionMode())
                 {
                     ownedObject = m_pOwnedObject;
                     if (ownedObject != null)
                     {
-                        Module1.srk(ownedObject);
-                        Module1.sqj(ownedObject);
+                        Module1.DestructElectricalPerPhaseData(ownedObject);
+                        Module1.FreeElectricalPerPhaseData(ownedObject);
                     }
                 }
                 // Cleared on every path, so later access throws and a second release does nothing.

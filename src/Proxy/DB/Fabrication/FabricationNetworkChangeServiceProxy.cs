@@ -61,17 +61,17 @@ namespace Autodesk.Revit.Proxy.DB.Fabrication
 				if (disposing)
 				{
 					global::FabricationNetworkChangeService * toDelete_1 = pOwnedObject;
-					Module1.unl(toDelete_1);
+					Module1.DestructFabricationNetworkChangeService(toDelete_1);
 					Module1.delete(((void *)(toDelete_1)), 320);
-				} else if (Module1.vgu() != null) {
-					DiscardedObjectsHospice * hospice = Module1.sqg(Module1.vgu());
+				} else if (ApiUtil.GetApiService() != null) {
+					DiscardedObjectsHospice * hospice = ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService());
 					pOwnedObject = m_pOwnedObject;
-					Module1.peu(hospice, pOwnedObject);
-				} else if (Module1.vgt()) {
+					DiscardedObjectsHospice.DiscardFabricationNetworkChangeService(hospice, pOwnedObject);
+				} else if (ApiUtil.IsInDestructionMode()) {
 					pOwnedObject = m_pOwnedObject;
 					global::FabricationNetworkChangeService * toDelete_2 = pOwnedObject;
 					if (toDelete_2 != null) {
-						Module1.unl(toDelete_2);
+						Module1.DestructFabricationNetworkChangeService(toDelete_2);
 						Module1.delete(((void *)(toDelete_2)), 320);
 					}
 				}

@@ -43,20 +43,20 @@ namespace Autodesk.Revit.Proxy.DB.Mechanical
                 // and deletes it only when the second check passes.
                 if (disposing)
                 {
-                    Module1.vgs(ownedObject);
-                    Module1.sqf(ownedObject);
+                    Module1.DestructAirLoopData(ownedObject);
+                    Module1.FreeAirLoopData(ownedObject);
                 }
-                else if (Module1.vgu() != null)
+                else if (ApiUtil.GetApiService() != null)
                 {
-                    Module1.owp(Module1.sqg(Module1.vgu()), m_pOwnedObject);
+                    DiscardedObjectsHospice.DiscardAirLoopData(ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService()), m_pOwnedObject);
                 }
-                else if (Module1.vgt())
+                else if (ApiUtil.IsInDestructionMode())
                 {
                     ownedObject = m_pOwnedObject;
                     if (ownedObject != null)
                     {
-                        Module1.vgs(ownedObject);
-                        Module1.sqf(ownedObject);
+                        Module1.DestructAirLoopData(ownedObject);
+                        Module1.FreeAirLoopData(ownedObject);
                     }
                 }
                 // Cleared on every path, so a second release does nothing and IsValidObject falls

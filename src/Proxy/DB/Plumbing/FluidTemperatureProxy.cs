@@ -58,7 +58,7 @@ internal unsafe class FluidTemperatureProxy : IDisposable
         {
 			// A null result is not checked here. It would leave a wrapper that throws on first
 			// use.
-			m_pOwnedObject = Module1.nsj(temperature, viscosity, density);
+			m_pOwnedObject = Module1.NewRbsFluidTemperature(temperature, viscosity, density);
 
             // Keeps the wrapper alive until the native pointer has been stored in the field.
             GC.KeepAlive(this);
@@ -155,14 +155,14 @@ internal unsafe class FluidTemperatureProxy : IDisposable
 					
 					// This type is freed through a different pair of calls from the iterator: the
 					// call on the object first, then the free through the void pointer.
-					Module1.tmu(pOwnedObjectToDispose);
-					Module1.sxc((void*)pOwnedObjectToDispose);
+					Module1.DestructRbsFluidTemperature(pOwnedObjectToDispose);
+					Module1.FreeRbsFluidTemperature(pOwnedObjectToDispose);
                 }
                 else
                 {
                 	// Finalizer thread: the object is handed over for deferred deletion instead of
                 	// being destroyed in place.
-                	global::HospiceAutomaton* hospiceAutomaton = Module1.vgu();
+                	global::HospiceAutomaton* hospiceAutomaton = ApiUtil.GetApiService();
 					// Hospice automaton is checked for null in order:
 					// - to reduce the probability of a crash in case two finalizers
 					//   of wrapper objects of the same resource try to finalize at the same time
@@ -177,25 +177,25 @@ internal unsafe class FluidTemperatureProxy : IDisposable
 					// will be almost undetectable.
                     if ( hospiceAutomaton != null )
                     {
-                		global::DiscardedObjectsHospice* discardedObjectsHospice = Module1.sqg(hospiceAutomaton);
+                		global::DiscardedObjectsHospice* discardedObjectsHospice = ApiUtil.GetDiscardedObjectsHospice(hospiceAutomaton);
 						// The field is read again just before the handover.
 						pOwnedObject = this.m_pOwnedObject;
 						
 						// Add the resource to the discarded objects hospice for deletion later.
-						Module1.pmu(discardedObjectsHospice, (void*)pOwnedObject);
+						DiscardedObjectsHospice.DiscardRbsFluidTemperature(discardedObjectsHospice, pOwnedObject);
                     }
                     else
                     {						
                 		// With no automaton, the object is freed directly only when this check
                 		// passes. Otherwise it is left alone.
-                		if ( Module1.vgt() )
+                		if ( ApiUtil.IsInDestructionMode() )
                 		{
 							pOwnedObject = this.m_pOwnedObject;
 							global::RbsFluidTemperature* pOwnedObjectToDispose = pOwnedObject;
 							if ( pOwnedObjectToDispose != null )
 							{
-								global::Module1.tmu(pOwnedObjectToDispose);
-								global::Module1.sxc((void*)pOwnedObjectToDispose);
+								global::Module1.DestructRbsFluidTemperature(pOwnedObjectToDispose);
+								global::Module1.FreeRbsFluidTemperature(pOwnedObjectToDispose);
 							}
 						} 
                     }

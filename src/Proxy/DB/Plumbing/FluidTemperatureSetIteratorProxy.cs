@@ -139,14 +139,14 @@ internal unsafe class FluidTemperatureSetIteratorProxy : IDisposable
 					
 					// The call on the object comes before the sized delete of 32 bytes. Keep this
 					// order when changing the native type.
-					Module1.tcq(pOwnedObjectToDispose);
+					Module1.DestructFluidTemperatureSetIterator(pOwnedObjectToDispose);
 					Module1.delete(pOwnedObjectToDispose, 32U);
                 }
                 else
                 {
                 	// Finalizer thread: the native object is not destroyed here. It is handed over
                 	// for later deletion when the automaton exists.
-                	global::HospiceAutomaton* hospiceAutomaton = Module1.vgu();
+                	global::HospiceAutomaton* hospiceAutomaton = ApiUtil.GetApiService();
 					// Hospice automaton is checked for null in order:
 					// - to reduce the probability of a crash in case two finalizers
 					//   of wrapper objects of the same resource try to finalize at the same time
@@ -161,25 +161,25 @@ internal unsafe class FluidTemperatureSetIteratorProxy : IDisposable
 					// will be almost undetectable.
                     if ( hospiceAutomaton != null )
                     {
-                		global::DiscardedObjectsHospice* discardedObjectsHospice = Module1.sqg(hospiceAutomaton);
+                		global::DiscardedObjectsHospice* discardedObjectsHospice = ApiUtil.GetDiscardedObjectsHospice(hospiceAutomaton);
 						// The field is read again instead of reusing the local copy.
 						pOwnedObject = this.m_pOwnedObject;
 						
 						// Add the resource to the discarded objects hospice for deletion later.
-						Module1.pms(discardedObjectsHospice, (void*)pOwnedObject);
+						DiscardedObjectsHospice.DiscardFluidTemperatureSetIterator(discardedObjectsHospice, pOwnedObject);
                     }
                     else
                     {						
                 		// With no automaton, the object is deleted here only when this check
                 		// passes. Otherwise it is left undeleted, and the field is still cleared
                 		// below.
-                		if ( Module1.vgt() )
+                		if ( ApiUtil.IsInDestructionMode() )
                 		{
 							pOwnedObject = this.m_pOwnedObject;
 							global::FluidTemperatureSetIterator* pOwnedObjectToDispose = pOwnedObject;
 							if ( pOwnedObjectToDispose != null )
 							{
-								global::Module1.tcq(pOwnedObjectToDispose);
+								global::Module1.DestructFluidTemperatureSetIterator(pOwnedObjectToDispose);
 								global::Module1.delete(pOwnedObjectToDispose, 32U);
 							}
 						} 

@@ -79,13 +79,13 @@ internal unsafe class PipeFittingAndAccessoryPressureDropItemProxy : IDisposable
 				global::PipeFittingAndAccessoryPressureDropItem* pOwnedObjectToDispose = pOwnedObject;
 				
 				// The call on the object comes first, then the sized delete of 40 bytes.
-				Module1.tbw(pOwnedObjectToDispose);
+				Module1.DestructPipeFittingAndAccessoryPressureDropItem(pOwnedObjectToDispose);
 				Module1.delete(pOwnedObjectToDispose, 40U);
 			}
 			else
 			{
 				// Finalizer thread: the item is handed over for deferred deletion.
-				global::HospiceAutomaton* hospiceAutomaton = Module1.vgu();
+				global::HospiceAutomaton* hospiceAutomaton = ApiUtil.GetApiService();
 				// Hospice automaton is checked for null in order:
 				// - to reduce the probability of a crash in case two finalizers
 				//   of wrapper objects of the same resource try to finalize at the same time
@@ -100,23 +100,23 @@ internal unsafe class PipeFittingAndAccessoryPressureDropItemProxy : IDisposable
 				// will be almost undetectable.
 				if ( hospiceAutomaton != null )
 				{
-					global::DiscardedObjectsHospice* discardedObjectsHospice = Module1.sqg(hospiceAutomaton);
+					global::DiscardedObjectsHospice* discardedObjectsHospice = ApiUtil.GetDiscardedObjectsHospice(hospiceAutomaton);
 					// The field is read again before the handover.
 					pOwnedObject = this.m_pOwnedObject;
 					
 					// Add the resource to the discarded objects hospice for deletion later.
-					Module1.pko(discardedObjectsHospice, (void*)pOwnedObject);
+					DiscardedObjectsHospice.DiscardPipeFittingAndAccessoryPressureDropItem(discardedObjectsHospice, pOwnedObject);
 				}
 				else
 				{						
 				    // With no automaton, the item is freed directly only when this check passes.
-				    if ( Module1.vgt() )
+				    if ( ApiUtil.IsInDestructionMode() )
 				    {
 						pOwnedObject = this.m_pOwnedObject;
 						global::PipeFittingAndAccessoryPressureDropItem* pOwnedObjectToDispose = pOwnedObject;
 						if ( pOwnedObjectToDispose != null )
 						{
-							global::Module1.tbw(pOwnedObjectToDispose);
+							global::Module1.DestructPipeFittingAndAccessoryPressureDropItem(pOwnedObjectToDispose);
 							global::Module1.delete(pOwnedObjectToDispose, 40U);
 						}
 					} 

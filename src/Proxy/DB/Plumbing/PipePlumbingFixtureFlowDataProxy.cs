@@ -77,13 +77,13 @@ internal unsafe class PipePlumbingFixtureFlowDataProxy : IDisposable
 				global::PipePlumbingFixtureFlowData* pOwnedObjectToDispose = pOwnedObject;
 				
 				// The call on the object comes first, then the sized delete of 64 bytes.
-				Module1.tby(pOwnedObjectToDispose);
+				Module1.DestructPipePlumbingFixtureFlowData(pOwnedObjectToDispose);
 				Module1.delete(pOwnedObjectToDispose, 64U);
 			}
 			else
 			{
 				// Finalizer thread: the data is handed over for deferred deletion.
-				global::HospiceAutomaton* hospiceAutomaton = Module1.vgu();
+				global::HospiceAutomaton* hospiceAutomaton = ApiUtil.GetApiService();
 				// Hospice automaton is checked for null in order:
 				// - to reduce the probability of a crash in case two finalizers
 				//   of wrapper objects of the same resource try to finalize at the same time
@@ -98,23 +98,23 @@ internal unsafe class PipePlumbingFixtureFlowDataProxy : IDisposable
 				// will be almost undetectable.
 				if ( hospiceAutomaton != null )
 				{
-					global::DiscardedObjectsHospice* discardedObjectsHospice = Module1.sqg(hospiceAutomaton);
+					global::DiscardedObjectsHospice* discardedObjectsHospice = ApiUtil.GetDiscardedObjectsHospice(hospiceAutomaton);
 					// The field is read again before the handover.
 					pOwnedObject = this.m_pOwnedObject;
 					
 					// Add the resource to the discarded objects hospice for deletion later.
-					Module1.pks(discardedObjectsHospice, (void*)pOwnedObject);
+					DiscardedObjectsHospice.DiscardPipePlumbingFixtureFlowData(discardedObjectsHospice, pOwnedObject);
 				}
 				else
 				{						
 				    // With no automaton, the data is freed directly only when this check passes.
-				    if ( Module1.vgt() )
+				    if ( ApiUtil.IsInDestructionMode() )
 				    {
 						pOwnedObject = this.m_pOwnedObject;
 						global::PipePlumbingFixtureFlowData* pOwnedObjectToDispose = pOwnedObject;
 						if ( pOwnedObjectToDispose != null )
 						{
-							global::Module1.tby(pOwnedObjectToDispose);
+							global::Module1.DestructPipePlumbingFixtureFlowData(pOwnedObjectToDispose);
 							global::Module1.delete(pOwnedObjectToDispose, 64U);
 						}
 					} 
