@@ -28,15 +28,15 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 // Null was not permitted for this argument, so the failure is reported against the argument's
 // name.
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\inc\APIFabricationServiceButtonProxyTypeConverter.h", 72, "APIFabricationServiceButtonProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsFabricationServiceButton();
-; }
+*nativeObj = managedObj.getNativeObjectAsFabricationServiceButton();
+}
 /// <summary>
 /// Ownership moves out of the native record. The pointer is read, the record's slot is zeroed, and
 /// the proxy is built with owned set to true, so only the proxy releases the object. If the slot
@@ -45,15 +45,15 @@ throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Sou
 internal static unsafe void FromNativeFabricationVersionInfo(NativeRecord115* nativeObj, ref Autodesk.Revit.Proxy.DB.FabricationVersionInfoProxy managedObj)
 {
 // An empty record (first 8 bytes zero) maps to a null proxy, and the record is left as it is.
-if ((*(long*)(nativeObj) == 0))
+if (*(long*)nativeObj == 0)
 {
 managedObj = null;
 }
 else
 {
-FabricationVersionInfo* ptr2 = (FabricationVersionInfo*)(*(long*)(nativeObj));
-*(long*)(nativeObj) = 0;
-managedObj = new Autodesk.Revit.Proxy.DB.FabricationVersionInfoProxy(ptr2, true);
+FabricationVersionInfo* p = (FabricationVersionInfo*)*(long*)nativeObj;
+*(long*)nativeObj = 0;
+managedObj = new Autodesk.Revit.Proxy.DB.FabricationVersionInfoProxy(p, true);
 }
 }
 /// <summary>
@@ -62,7 +62,7 @@ managedObj = new Autodesk.Revit.Proxy.DB.FabricationVersionInfoProxy(ptr2, true)
 /// </summary>
 internal static unsafe NativeHandle* ResetNativeHandle(NativeHandle* h)
 {
-*(long*)(h) = 0;
+*(long*)h = 0;
 return h;
 }
 /// <summary>
@@ -88,24 +88,24 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Revit\RevitDBAPI\inc\APIElementProxyTypeConverter.h", 76, "APIElementProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsElement();
-; }
+*nativeObj = managedObj.getNativeObjectAsElement();
+}
 /// <summary>
-/// Runs the destructor first. Only when bit 1 of A_0 is set is the memory itself freed, through
+/// Runs the destructor first. Only when bit 1 of flags is set is the memory itself freed, through
 /// sized delete. The pointer is returned whether or not the memory was freed, so with bit 1 clear
 /// the object's storage is still valid to reuse.
 /// </summary>
-internal static unsafe void* ReleaseFabricationPartRouteEnd(FabricationPartRouteEnd* h, uint A_0)
+internal static unsafe void* ReleaseFabricationPartRouteEnd(FabricationPartRouteEnd* h, uint flags)
 {
 DestructFabricationPartRouteEnd(h);
-if (((A_0 & 1) != 0))
+if ((flags & 1) != 0)
 {
-delete((void*)(h), 64);
+delete(h, 64);
 }
 return h;
 }
@@ -119,28 +119,28 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\inc\APIFabricationPartTypeProxyTypeConverter.h", 76, "APIFabricationPartTypeProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsFabricationPartType();
-; }
+*nativeObj = managedObj.getNativeObjectAsFabricationPartType();
+}
 internal static unsafe object FabricationPartTypeProxy_FabricationPartType_Creator(FabricationPartType* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
 {
 return new Autodesk.Revit.Proxy.DB.FabricationPartTypeProxy(pNativeObj, owned);
 }
 /// <summary>
-/// Bit 1 of A_0 decides whether the storage is freed after destruction. Bit 4 then chooses the
+/// Bit 1 of flags decides whether the storage is freed after destruction. Bit 4 then chooses the
 /// path: when it is clear the type's own free routine is used, and when it is set, sized delete is
 /// used. With neither bit set, only the destructor runs.
 /// </summary>
-internal static unsafe void* ReleaseFabricationRodInfo(FabricationRodInfo* h, uint A_0)
+internal static unsafe void* ReleaseFabricationRodInfo(FabricationRodInfo* h, uint flags)
 {
 DestructFabricationRodInfo(h);
-if (((A_0 & 1) != 0))
+if ((flags & 1) != 0)
 {
-if (((A_0 & 4) == 0))
+if ((flags & 4) == 0)
 {
 FreeFabricationRodInfo(h);
 }
@@ -148,7 +148,7 @@ else
 {
 // The second argument is the size handed to sized delete. It has to match the size the object was
 // allocated with.
-delete((void*)(h), 56);
+delete(h, 56);
 }
 }
 return h;
@@ -196,13 +196,13 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Foundation\UtilityAPI\inc\APIESSchemaProxyTypeConverter.h", 72, "APIESSchemaProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsESSchema();
-; }
+*nativeObj = managedObj.getNativeObjectAsESSchema();
+}
 internal static void InitDuctFittingAndAccessoryPressureDropBridge()
 {
 Autodesk.Revit.Proxy.DB.Mechanical.IDuctFittingAndAccessoryPressureDropServerBridgeCreator.create();
@@ -254,13 +254,13 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\inc\APIPipeFittingAndAccessoryPressureDropDataProxyTypeConverter.h", 72, "APIPipeFittingAndAccessoryPressureDropDataProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsPipeFittingAndAccessoryPressureDropData();
-; }
+*nativeObj = managedObj.getNativeObjectAsPipeFittingAndAccessoryPressureDropData();
+}
 internal static void InitPipeFittingAndAccessoryPressureDropBridge()
 {
 Autodesk.Revit.Proxy.DB.Plumbing.IPipeFittingAndAccessoryPressureDropServerBridgeCreator.create();
@@ -299,13 +299,13 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\inc\APIPipePlumbingFixtureFlowDataProxyTypeConverter.h", 72, "APIPipePlumbingFixtureFlowDataProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsPipePlumbingFixtureFlowData();
-; }
+*nativeObj = managedObj.getNativeObjectAsPipePlumbingFixtureFlowData();
+}
 internal static void InitPipePlumbingFixtureFlowBridge()
 {
 Autodesk.Revit.Proxy.DB.Plumbing.IPipePlumbingFixtureFlowServerBridgeCreator.create();
@@ -344,13 +344,13 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\inc\APIPipePressureDropDataProxyTypeConverter.h", 72, "APIPipePressureDropDataProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsPipePressureDropData();
-; }
+*nativeObj = managedObj.getNativeObjectAsPipePressureDropData();
+}
 internal static void InitPipePressureDropBridge()
 {
 Autodesk.Revit.Proxy.DB.Plumbing.IPipePressureDropServerBridgeCreator.create();
@@ -368,7 +368,7 @@ return h;
 /// </summary>
 internal static unsafe NativeReleaseHandle* ZeroNativeReleaseHandle(NativeReleaseHandle* h)
 {
-*(long*)(h) = 0;
+*(long*)h = 0;
 return h;
 }
 /// <summary>
@@ -412,13 +412,13 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\inc\APIMEPAnalyticalModelCellProxyTypeConverter.h", 76, "APIMEPAnalyticalModelCellProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsMEPAnalyticalModelCell();
-; }
+*nativeObj = managedObj.getNativeObjectAsMEPAnalyticalModelCell();
+}
 internal static unsafe void ToNativeMEPAnalyticalNode(Autodesk.Revit.Proxy.DB.Analysis.MEPAnalyticalNodeProxy managedObj, MEPAnalyticalNode** nativeObj, ManagedProxyToNativeParameter convParam)
 {
 if (managedObj == null)
@@ -429,13 +429,13 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\inc\APIMEPAnalyticalNodeProxyTypeConverter.h", 76, "APIMEPAnalyticalNodeProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsMEPAnalyticalNode();
-; }
+*nativeObj = managedObj.getNativeObjectAsMEPAnalyticalNode();
+}
 internal static unsafe void ToNativeMEPAnalyticalSegment(Autodesk.Revit.Proxy.DB.Analysis.MEPAnalyticalSegmentProxy managedObj, MEPAnalyticalSegment** nativeObj, ManagedProxyToNativeParameter convParam)
 {
 if (managedObj == null)
@@ -446,13 +446,13 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\inc\APIMEPAnalyticalSegmentProxyTypeConverter.h", 76, "APIMEPAnalyticalSegmentProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsMEPAnalyticalSegment();
-; }
+*nativeObj = managedObj.getNativeObjectAsMEPAnalyticalSegment();
+}
 /// <summary>
 /// The managed network segment data proxy converts to the native NetworkSegmentData pointer, under
 /// the shared null contract.
@@ -467,29 +467,29 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\inc\APINetworkSegmentDataProxyTypeConverter.h", 76, "APINetworkSegmentDataProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsNetworkSegmentData();
-; }
+*nativeObj = managedObj.getNativeObjectAsNetworkSegmentData();
+}
 /// <summary>
 /// Same flag handling as ReleaseFabricationRodInfo: destroy the object, then free it only if bit 1
 /// is set, using the type's free routine unless bit 4 is set.
 /// </summary>
-internal static unsafe void* ReleaseMEPAnalyticalModelCell(MEPAnalyticalModelCell* h, uint A_0)
+internal static unsafe void* ReleaseMEPAnalyticalModelCell(MEPAnalyticalModelCell* h, uint flags)
 {
 DestructMEPAnalyticalModelCell(h);
-if (((A_0 & 1) != 0))
+if ((flags & 1) != 0)
 {
-if (((A_0 & 4) == 0))
+if ((flags & 4) == 0)
 {
 FreeMEPAnalyticalModelCell(h);
 }
 else
 {
-delete((void*)(h), 80);
+delete(h, 80);
 }
 }
 return h;
@@ -502,18 +502,18 @@ return new Autodesk.Revit.Proxy.DB.Analysis.MEPAnalyticalModelDataProxy(pNativeO
 /// Same flag handling as ReleaseFabricationRodInfo. The sized delete is passed this type's own
 /// size.
 /// </summary>
-internal static unsafe void* ReleaseMEPAnalyticalNode(MEPAnalyticalNode* h, uint A_0)
+internal static unsafe void* ReleaseMEPAnalyticalNode(MEPAnalyticalNode* h, uint flags)
 {
 DestructMEPAnalyticalNode(h);
-if (((A_0 & 1) != 0))
+if ((flags & 1) != 0)
 {
-if (((A_0 & 4) == 0))
+if ((flags & 4) == 0)
 {
 FreeMEPAnalyticalNode(h);
 }
 else
 {
-delete((void*)(h), 72);
+delete(h, 72);
 }
 }
 return h;
@@ -526,18 +526,18 @@ return new Autodesk.Revit.Proxy.DB.Analysis.MEPAnalyticalNodeProxy(pNativeObj, o
 /// Same flag handling as ReleaseFabricationRodInfo. The sized delete is passed this type's own
 /// size.
 /// </summary>
-internal static unsafe void* ReleaseMEPAnalyticalSegment(MEPAnalyticalSegment* h, uint A_0)
+internal static unsafe void* ReleaseMEPAnalyticalSegment(MEPAnalyticalSegment* h, uint flags)
 {
 DestructMEPAnalyticalSegment(h);
-if (((A_0 & 1) != 0))
+if ((flags & 1) != 0)
 {
-if (((A_0 & 4) == 0))
+if ((flags & 4) == 0)
 {
 FreeMEPAnalyticalSegment(h);
 }
 else
 {
-delete((void*)(h), 104);
+delete(h, 104);
 }
 }
 return h;
@@ -553,15 +553,15 @@ return new Autodesk.Revit.Proxy.DB.Analysis.MEPAnalyticalSegmentProxy(pNativeObj
 /// </summary>
 internal static unsafe void FromNativeMEPCalculationServerInfo(NativeRecord047* nativeObj, ref Autodesk.Revit.Proxy.DB.MEPCalculationServerInfoProxy managedObj)
 {
-if ((*(long*)(nativeObj) == 0))
+if (*(long*)nativeObj == 0)
 {
 managedObj = null;
 }
 else
 {
-MEPCalculationServerInfo* ptr2 = (MEPCalculationServerInfo*)(*(long*)(nativeObj));
-*(long*)(nativeObj) = 0;
-managedObj = new Autodesk.Revit.Proxy.DB.MEPCalculationServerInfoProxy(ptr2);
+MEPCalculationServerInfo* p = (MEPCalculationServerInfo*)*(long*)nativeObj;
+*(long*)nativeObj = 0;
+managedObj = new Autodesk.Revit.Proxy.DB.MEPCalculationServerInfoProxy(p);
 }
 }
 internal static unsafe void ToNativeMEPCalculationServerInfo(Autodesk.Revit.Proxy.DB.MEPCalculationServerInfoProxy managedObj, MEPCalculationServerInfo** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -574,29 +574,29 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\inc\APIMEPCalculationServerInfoProxyTypeConverter.h", 80, "APIMEPCalculationServerInfoProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsMEPCalculationServerInfo();
-; }
+*nativeObj = managedObj.getNativeObjectAsMEPCalculationServerInfo();
+}
 /// <summary>
 /// Same flag handling as ReleaseFabricationRodInfo. It pairs with the ownership hand-off in
 /// FromNativeMEPCalculationServerInfo.
 /// </summary>
-internal static unsafe void* ReleaseMEPCalculationServerInfo(MEPCalculationServerInfo* h, uint A_0)
+internal static unsafe void* ReleaseMEPCalculationServerInfo(MEPCalculationServerInfo* h, uint flags)
 {
 DestructMEPCalculationServerInfo(h);
-if (((A_0 & 1) != 0))
+if ((flags & 1) != 0)
 {
-if (((A_0 & 4) == 0))
+if ((flags & 4) == 0)
 {
 FreeMEPCalculationServerInfo(h);
 }
 else
 {
-delete((void*)(h), 32);
+delete(h, 32);
 }
 }
 return h;
@@ -613,12 +613,12 @@ return new Autodesk.Revit.Proxy.DB.MEPModelProxy(pNativeObj, owned);
 /// Like ReleaseFabricationPartRouteEnd, this has no bit-4 path. When memory is freed at all, sized
 /// delete is always the route.
 /// </summary>
-internal static unsafe void* ReleaseMEPNetworkIterator(MEPNetworkIterator* h, uint A_0)
+internal static unsafe void* ReleaseMEPNetworkIterator(MEPNetworkIterator* h, uint flags)
 {
 DestructMEPNetworkIterator(h);
-if (((A_0 & 1) != 0))
+if ((flags & 1) != 0)
 {
-delete((void*)(h), 192);
+delete(h, 192);
 }
 return h;
 }
@@ -637,18 +637,18 @@ return new Autodesk.Revit.Proxy.DB.Mechanical.MechanicalEquipmentSetTypeProxy(pN
 /// <summary>
 /// Same flag handling as ReleaseFabricationRodInfo.
 /// </summary>
-internal static unsafe void* ReleaseNetworkSegmentData(NetworkSegmentData* h, uint A_0)
+internal static unsafe void* ReleaseNetworkSegmentData(NetworkSegmentData* h, uint flags)
 {
 DestructNetworkSegmentData(h);
-if (((A_0 & 1) != 0))
+if ((flags & 1) != 0)
 {
-if (((A_0 & 4) == 0))
+if ((flags & 4) == 0)
 {
 FreeNetworkSegmentData(h);
 }
 else
 {
-delete((void*)(h), 144);
+delete(h, 144);
 }
 }
 return h;
@@ -667,13 +667,13 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\inc\APIPanelScheduleDataProxyTypeConverter.h", 76, "APIPanelScheduleDataProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsPanelScheduleData();
-; }
+*nativeObj = managedObj.getNativeObjectAsPanelScheduleData();
+}
 internal static unsafe object PanelScheduleDataProxy_PanelScheduleData_Creator(PanelScheduleData* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
 {
 return new Autodesk.Revit.Proxy.DB.Electrical.PanelScheduleDataProxy(pNativeObj, owned);
@@ -691,13 +691,13 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\Revit\RevitDBAPI\inc\APIDBViewProxyTypeConverter.h", 76, "APIDBViewProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsDBView();
-; }
+*nativeObj = managedObj.getNativeObjectAsDBView();
+}
 internal static unsafe object PanelScheduleSheetInstanceProxy_PanelScheduleSheetInstance_Creator(PanelScheduleSheetInstance* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
 {
 return new Autodesk.Revit.Proxy.DB.Electrical.PanelScheduleSheetInstanceProxy(pNativeObj, owned);
@@ -712,13 +712,13 @@ return;
 }
 if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
 {
-*(long*)(nativeObj) = 0;
+*nativeObj = null;
 return;
 }
 throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\inc\APIPanelScheduleTemplateProxyTypeConverter.h", 76, "APIPanelScheduleTemplateProxyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 }
-*(long*)(nativeObj) = (long)managedObj.getNativeObjectAsPanelScheduleTemplate();
-; }
+*nativeObj = managedObj.getNativeObjectAsPanelScheduleTemplate();
+}
 internal static unsafe object PanelScheduleTemplateProxy_PanelScheduleTemplate_Creator(PanelScheduleTemplate* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
 {
 return new Autodesk.Revit.Proxy.DB.Electrical.PanelScheduleTemplateProxy(pNativeObj, owned);

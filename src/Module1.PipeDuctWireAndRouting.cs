@@ -8,16 +8,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void TransferPipeFittingConnectorDataProxy(NativeRecord082* nativeObj, ref Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryConnectorDataProxy managedObj)
     {
-        System.IntPtr nativePtr = *((System.IntPtr*)nativeObj);
+        System.IntPtr nativePtr = *(System.IntPtr*)nativeObj;
         if (nativePtr == 0)
         {
             managedObj = null;
         }
         else
         {
-            PipeFittingAndAccessoryConnectorData* currentParameter = (PipeFittingAndAccessoryConnectorData*)nativePtr;
-            (*((System.IntPtr*)nativeObj)) = 0;
-            managedObj = new Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryConnectorDataProxy(currentParameter, true);
+            PipeFittingAndAccessoryConnectorData* p = (PipeFittingAndAccessoryConnectorData*)nativePtr;
+            *(System.IntPtr*)nativeObj = 0;
+            managedObj = new Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryConnectorDataProxy(p, true);
         }
 
     }
@@ -29,11 +29,11 @@ internal partial class Module1
     internal static unsafe void* DestroyPipeFittingConnectorData(PipeFittingAndAccessoryConnectorData* h, uint flags)
     {
         DestructPipeFittingAndAccessoryConnectorData(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
             // The size passed here must match the size the object was allocated with. Keep it in
             // step with any change to the native layout.
-            delete((void*)h, 208);
+            delete(h, 208);
         }
 
         return h;
@@ -42,9 +42,9 @@ internal partial class Module1
     internal static unsafe void* DestroyPipeFittingAccessoryData(PipeFittingAndAccessoryData* h, uint flags)
     {
         DestructPipeFittingAndAccessoryData(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            delete((void*)h, 104);
+            delete(h, 104);
         }
 
         return h;
@@ -56,16 +56,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void TransferPipeFittingAccessoryDataProxy(NativeRecord083* nativeObj, ref Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryDataProxy managedObj)
     {
-        System.IntPtr nativePtr = *((System.IntPtr*)nativeObj);
+        System.IntPtr nativePtr = *(System.IntPtr*)nativeObj;
         if (nativePtr == 0)
         {
             managedObj = null;
         }
         else
         {
-            PipeFittingAndAccessoryData* currentParameter = (PipeFittingAndAccessoryData*)nativePtr;
-            (*((System.IntPtr*)nativeObj)) = 0;
-            managedObj = new Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryDataProxy(currentParameter, true);
+            PipeFittingAndAccessoryData* p = (PipeFittingAndAccessoryData*)nativePtr;
+            *(System.IntPtr*)nativeObj = 0;
+            managedObj = new Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryDataProxy(p, true);
         }
 
     }
@@ -77,13 +77,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void WrapPipeFittingPressureDropItemProxy(PipeFittingAndAccessoryPressureDropItem* nativeObj, ref Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryPressureDropItemProxy managedObj)
     {
-        if ((@nativeObj == null))
+        if (nativeObj == null)
         {
             managedObj = null;
         }
         else
         {
-            managedObj = new Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryPressureDropItemProxy(@nativeObj, false);
+            managedObj = new Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryPressureDropItemProxy(nativeObj, false);
         }
 
     }
@@ -95,9 +95,9 @@ internal partial class Module1
     internal static unsafe void* DestroyPipeFittingPressureDropItem(PipeFittingAndAccessoryPressureDropItem* h, uint flags)
     {
         DestructPipeFittingAndAccessoryPressureDropItem(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            delete((void*)h, 40);
+            delete(h, 40);
         }
 
         return h;
@@ -106,9 +106,9 @@ internal partial class Module1
     internal static unsafe void* DestroyPipeFittingPressureDropData(PipeFittingAndAccessoryPressureDropData* h, uint flags)
     {
         DestructPipeFittingAndAccessoryPressureDropData(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            delete((void*)h, 56);
+            delete(h, 56);
         }
 
         return h;
@@ -117,9 +117,9 @@ internal partial class Module1
     internal static unsafe void* DestroyPipePlumbingFixtureFlowData(PipePlumbingFixtureFlowData* h, uint flags)
     {
         DestructPipePlumbingFixtureFlowData(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            delete((void*)h, 64);
+            delete(h, 64);
         }
 
         return h;
@@ -128,9 +128,9 @@ internal partial class Module1
     internal static unsafe void* DestroyPipePressureDropData(PipePressureDropData* h, uint flags)
     {
         DestructPipePressureDropData(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            delete((void*)h, 176);
+            delete(h, 176);
         }
 
         return h;
@@ -144,65 +144,65 @@ internal partial class Module1
     /// </summary>
     internal static unsafe object PipeSegmentProxy_PipeSegment_Creator(PipeSegment* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeSegmentProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeSegmentProxy(pNativeObj, owned);
     }
 
     internal static unsafe object AnalyticalEquipmentLoadDataProxy_PointLoadData_Creator(PointLoadData* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Electrical.AnalyticalEquipmentLoadDataProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Electrical.AnalyticalEquipmentLoadDataProxy(pNativeObj, owned);
     }
 
     internal static unsafe object PrimarySizeCriterionProxy_PrimarySizeCriterion_Creator(PrimarySizeCriterion* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.PrimarySizeCriterionProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.PrimarySizeCriterionProxy(pNativeObj, owned);
     }
 
     internal static unsafe object MEPCurveProxy_RbsCurve_Creator(RbsCurve* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.MEPCurveProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.MEPCurveProxy(pNativeObj, owned);
     }
 
     internal static unsafe object DistributionSysTypeProxy_RbsDistributionSysType_Creator(RbsDistributionSysType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Electrical.DistributionSysTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Electrical.DistributionSysTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object DuctProxy_RbsDuctCurve_Creator(RbsDuctCurve* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctProxy(pNativeObj, owned);
     }
 
     internal static unsafe object DuctInsulationProxy_RbsDuctInsulation_Creator(RbsDuctInsulation* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctInsulationProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctInsulationProxy(pNativeObj, owned);
     }
 
     internal static unsafe object DuctInsulationTypeProxy_RbsDuctInsulationType_Creator(RbsDuctInsulationType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctInsulationTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctInsulationTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object DuctLiningProxy_RbsDuctLining_Creator(RbsDuctLining* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctLiningProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctLiningProxy(pNativeObj, owned);
     }
 
     internal static unsafe object DuctLiningTypeProxy_RbsDuctLiningType_Creator(RbsDuctLiningType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctLiningTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctLiningTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object DuctSettingsProxy_RbsDuctSettingsElem_Creator(RbsDuctSettingsElem* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctSettingsProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctSettingsProxy(pNativeObj, owned);
     }
 
     internal static unsafe void* DestroyDuctSizeIterator(DuctSizeIterator* h, uint flags)
     {
         DestructDuctSizeIterator(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            delete((void*)h, 32);
+            delete(h, 32);
         }
 
         return h;
@@ -216,15 +216,15 @@ internal partial class Module1
     internal static unsafe void* DestroyDuctSizes(RbsDuctSizes* h, uint flags)
     {
         DestructRbsDuctSizes(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            if (((flags & 4u) == 0u))
+            if ((flags & 4u) == 0u)
             {
                 FreeRbsDuctSizes(h);
             }
             else
             {
-                delete((void*)h, 32);
+                delete(h, 32);
             }
 
         }
@@ -235,9 +235,9 @@ internal partial class Module1
     internal static unsafe void* DestroyDuctSizeSettingIterator(DuctSizeSettingIterator* h, uint flags)
     {
         DestructDuctSizeSettingIterator(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            delete((void*)h, 32);
+            delete(h, 32);
         }
 
         return h;
@@ -245,7 +245,7 @@ internal partial class Module1
 
     internal static unsafe object DuctSizeSettingsProxy_RbsDuctSizesElem_Creator(RbsDuctSizesElem* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctSizeSettingsProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.DuctSizeSettingsProxy(pNativeObj, owned);
     }
 
     /// <summary>
@@ -255,18 +255,18 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MarshalWireTypeToNative(Autodesk.Revit.Proxy.DB.Electrical.WireTypeProxy managedObj, RbsWireType** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((@managedObj == null))
+        if (managedObj == null)
         {
             // With no conversion parameter, *nativeObj is left exactly as the caller set it.
             // Callers that rely on it being null must initialise it first.
-            if ((convParam == null))
+            if (convParam == null)
             {
             }
             else
             {
                 // The InsertNullPtr option accepts a null argument and passes a null pointer on. Any
                 // other option treats null as an error.
-                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
+                if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
                 {
                     (*nativeObj) = null;
                 }
@@ -300,22 +300,22 @@ internal partial class Module1
 
     internal static unsafe object ElectricalSystemProxy_RbsElectricalSystem_Creator(RbsElectricalSystem* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Electrical.ElectricalSystemProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Electrical.ElectricalSystemProxy(pNativeObj, owned);
     }
 
     internal static unsafe object FlexDuctProxy_RbsFlexDuctCurve_Creator(RbsFlexDuctCurve* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.FlexDuctProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.FlexDuctProxy(pNativeObj, owned);
     }
 
     internal static unsafe object FlexPipeProxy_RbsFlexPipeCurve_Creator(RbsFlexPipeCurve* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Plumbing.FlexPipeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Plumbing.FlexPipeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object FlexPipeTypeProxy_RbsFlexPipeType_Creator(RbsFlexPipeType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Plumbing.FlexPipeTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Plumbing.FlexPipeTypeProxy(pNativeObj, owned);
     }
 
     /// <summary>
@@ -324,16 +324,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void TransferFluidTemperatureProxy(NativeRecord1092* nativeObj, ref Autodesk.Revit.Proxy.DB.Plumbing.FluidTemperatureProxy managedObj)
     {
-        System.IntPtr nativePtr = *((System.IntPtr*)nativeObj);
+        System.IntPtr nativePtr = *(System.IntPtr*)nativeObj;
         if (nativePtr == 0)
         {
             managedObj = null;
         }
         else
         {
-            RbsFluidTemperature* currentParameter = (RbsFluidTemperature*)nativePtr;
-            (*((System.IntPtr*)nativeObj)) = 0;
-            managedObj = new Autodesk.Revit.Proxy.DB.Plumbing.FluidTemperatureProxy(currentParameter);
+            RbsFluidTemperature* p = (RbsFluidTemperature*)nativePtr;
+            *(System.IntPtr*)nativeObj = 0;
+            managedObj = new Autodesk.Revit.Proxy.DB.Plumbing.FluidTemperatureProxy(p);
         }
 
     }
@@ -344,14 +344,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MarshalFluidTemperatureToNative(Autodesk.Revit.Proxy.DB.Plumbing.FluidTemperatureProxy managedObj, RbsFluidTemperature** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((@managedObj == null))
+        if (managedObj == null)
         {
-            if ((convParam == null))
+            if (convParam == null)
             {
             }
             else
             {
-                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
+                if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
                 {
                     (*nativeObj) = null;
                 }
@@ -372,14 +372,14 @@ internal partial class Module1
 
     internal static unsafe void MarshalFluidTypeToNative(Autodesk.Revit.Proxy.DB.Plumbing.FluidTypeProxy managedObj, RbsFluidType** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((@managedObj == null))
+        if (managedObj == null)
         {
-            if ((convParam == null))
+            if (convParam == null)
             {
             }
             else
             {
-                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
+                if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
                 {
                     (*nativeObj) = null;
                 }
@@ -401,9 +401,9 @@ internal partial class Module1
     internal static unsafe void* DestroyFluidTemperatureSetIterator(FluidTemperatureSetIterator* h, uint flags)
     {
         DestructFluidTemperatureSetIterator(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            delete((void*)h, 32);
+            delete(h, 32);
         }
 
         return h;
@@ -417,15 +417,15 @@ internal partial class Module1
     internal static unsafe void* DestroyFluidTemperature(RbsFluidTemperature* h, uint flags)
     {
         DestructRbsFluidTemperature(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            if (((flags & 4u) == 0u))
+            if ((flags & 4u) == 0u)
             {
                 FreeRbsFluidTemperature(h);
             }
             else
             {
-                delete((void*)h, 24);
+                delete(h, 24);
             }
 
         }
@@ -435,42 +435,42 @@ internal partial class Module1
 
     internal static unsafe object FluidTypeProxy_RbsFluidType_Creator(RbsFluidType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Plumbing.FluidTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Plumbing.FluidTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object MechanicalSystemProxy_RbsHvacSystem_Creator(RbsHvacSystem* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.MechanicalSystemProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.MechanicalSystemProxy(pNativeObj, owned);
     }
 
     internal static unsafe object MechanicalSystemTypeProxy_RbsHvacSystemType_Creator(RbsHvacSystemType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.MechanicalSystemTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.MechanicalSystemTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object InsulationLiningBaseProxy_RbsInsulationLiningBase_Creator(RbsInsulationLiningBase* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.InsulationLiningBaseProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.InsulationLiningBaseProxy(pNativeObj, owned);
     }
 
     internal static unsafe object PipeProxy_RbsPipeCurve_Creator(RbsPipeCurve* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object PipeInsulationProxy_RbsPipeInsulation_Creator(RbsPipeInsulation* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeInsulationProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeInsulationProxy(pNativeObj, owned);
     }
 
     internal static unsafe object PipeInsulationTypeProxy_RbsPipeInsulationType_Creator(RbsPipeInsulationType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeInsulationTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeInsulationTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object PipeScheduleTypeProxy_RbsPipeScheduleType_Creator(RbsPipeScheduleType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeScheduleTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeScheduleTypeProxy(pNativeObj, owned);
     }
 
     /// <summary>
@@ -484,27 +484,27 @@ internal partial class Module1
 
     internal static unsafe object PipeSettingsProxy_RbsPipeSettingsElem_Creator(RbsPipeSettingsElem* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeSettingsProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeSettingsProxy(pNativeObj, owned);
     }
 
     internal static unsafe object PipeTypeProxy_RbsPipeType_Creator(RbsPipeType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Plumbing.PipeTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object PipingSystemProxy_RbsPipingSystem_Creator(RbsPipingSystem* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Plumbing.PipingSystemProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Plumbing.PipingSystemProxy(pNativeObj, owned);
     }
 
     internal static unsafe object PipingSystemTypeProxy_RbsPipingSystemType_Creator(RbsPipingSystemType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Plumbing.PipingSystemTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Plumbing.PipingSystemTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object SegmentProxy_RbsSegment_Creator(RbsSegment* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.SegmentProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.SegmentProxy(pNativeObj, owned);
     }
 
     /// <summary>
@@ -514,15 +514,15 @@ internal partial class Module1
     internal static unsafe void* DestroyRbsSize(RbsSize* h, uint flags)
     {
         DestroyRbsSize(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            if (((flags & 4u) == 0u))
+            if ((flags & 4u) == 0u)
             {
                 DeleteRbsSize(h);
             }
             else
             {
-                delete((void*)h, 32);
+                delete(h, 32);
             }
 
         }
@@ -532,40 +532,40 @@ internal partial class Module1
 
     internal static unsafe object VoltageTypeProxy_RbsVoltageType_Creator(RbsVoltageType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Electrical.VoltageTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Electrical.VoltageTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object WireProxy_RbsWireCurve_Creator(RbsWireCurve* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Electrical.WireProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Electrical.WireProxy(pNativeObj, owned);
     }
 
     internal static unsafe object InsulationTypeProxy_RbsWireInsulationType_Creator(RbsWireInsulationType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Electrical.InsulationTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Electrical.InsulationTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object WireMaterialTypeProxy_RbsWireMaterialType_Creator(RbsWireMaterialType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Electrical.WireMaterialTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Electrical.WireMaterialTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object TemperatureRatingTypeProxy_RbsWireTemperatureRatingType_Creator(RbsWireTemperatureRatingType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Electrical.TemperatureRatingTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Electrical.TemperatureRatingTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe object WireTypeProxy_RbsWireType_Creator(RbsWireType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Electrical.WireTypeProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Electrical.WireTypeProxy(pNativeObj, owned);
     }
 
     internal static unsafe void* DestroyRoutingCondition(RoutingCondition* h, uint flags)
     {
         DestructRoutingCondition(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            delete((void*)h, 88);
+            delete(h, 88);
         }
 
         return h;
@@ -576,14 +576,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MarshalRoutingConditionToNative(Autodesk.Revit.Proxy.DB.RoutingConditionProxy managedObj, RoutingCondition** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((@managedObj == null))
+        if (managedObj == null)
         {
-            if ((convParam == null))
+            if (convParam == null)
             {
             }
             else
             {
-                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
+                if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
                 {
                     (*nativeObj) = null;
                 }
@@ -605,9 +605,9 @@ internal partial class Module1
     internal static unsafe void* DestroyRoutingConditions(RoutingConditions* h, uint flags)
     {
         DestructRoutingConditions(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            delete((void*)h, 48);
+            delete(h, 48);
         }
 
         return h;
@@ -619,14 +619,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MarshalRoutingConditionsToNative(Autodesk.Revit.Proxy.DB.RoutingConditionsProxy managedObj, RoutingConditions** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((@managedObj == null))
+        if (managedObj == null)
         {
-            if ((convParam == null))
+            if (convParam == null)
             {
             }
             else
             {
-                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
+                if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
                 {
                     (*nativeObj) = null;
                 }
@@ -647,14 +647,14 @@ internal partial class Module1
 
     internal static unsafe void MarshalRoutingCriterionBaseToNative(Autodesk.Revit.Proxy.DB.RoutingCriterionBaseProxy managedObj, RoutingCriterionBase** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((@managedObj == null))
+        if (managedObj == null)
         {
-            if ((convParam == null))
+            if (convParam == null)
             {
             }
             else
             {
-                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
+                if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
                 {
                     (*nativeObj) = null;
                 }
@@ -675,19 +675,19 @@ internal partial class Module1
 
     internal static unsafe object RoutingCriterionBaseProxy_RoutingCriterionBase_Creator(RoutingCriterionBase* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.RoutingCriterionBaseProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.RoutingCriterionBaseProxy(pNativeObj, owned);
     }
 
     internal static unsafe void MarshalRoutingPreferenceRuleToNative(Autodesk.Revit.Proxy.DB.RoutingPreferenceRuleProxy managedObj, RoutingPreferenceRule** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        if ((@managedObj == null))
+        if (managedObj == null)
         {
-            if ((convParam == null))
+            if (convParam == null)
             {
             }
             else
             {
-                if ((convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr))
+                if (convParam.Option == ManagedProxyToNativeOption.ManagedProxyToNativeOption_InsertNullPtr)
                 {
                     (*nativeObj) = null;
                 }
@@ -713,15 +713,15 @@ internal partial class Module1
     internal static unsafe void* DestroyRoutingPreferenceManager(RoutingPreferenceManager* h, uint flags)
     {
         DestructRoutingPreferenceManager(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            if (((flags & 4u) == 0u))
+            if ((flags & 4u) == 0u)
             {
                 FreeRoutingPreferenceManager(h);
             }
             else
             {
-                delete((void*)h, 56);
+                delete(h, 56);
             }
 
         }
@@ -747,7 +747,7 @@ internal partial class Module1
 
     internal static unsafe object RoutingPreferenceManagerProxy_RoutingPreferenceManager_Creator(RoutingPreferenceManager* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.RoutingPreferenceManagerProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.RoutingPreferenceManagerProxy(pNativeObj, owned);
     }
 
     /// <summary>
@@ -757,15 +757,15 @@ internal partial class Module1
     internal static unsafe void* DestroyRoutingPreferenceRule(RoutingPreferenceRule* h, uint flags)
     {
         DestructRoutingPreferenceRule(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            if (((flags & 4u) == 0u))
+            if ((flags & 4u) == 0u)
             {
                 FreeRoutingPreferenceRule(h);
             }
             else
             {
-                delete((void*)h, 56);
+                delete(h, 56);
             }
 
         }
@@ -790,21 +790,21 @@ internal partial class Module1
 
     internal static unsafe object RoutingPreferenceRuleProxy_RoutingPreferenceRule_Creator(RoutingPreferenceRule* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.RoutingPreferenceRuleProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.RoutingPreferenceRuleProxy(pNativeObj, owned);
     }
 
     internal static unsafe void* DestroyWaterLoopData(WaterLoopData* h, uint flags)
     {
         DestructWaterLoopData(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            if (((flags & 4u) == 0u))
+            if ((flags & 4u) == 0u)
             {
                 FreeWaterLoopData(h);
             }
             else
             {
-                delete((void*)h, 48);
+                delete(h, 48);
             }
 
         }
@@ -814,21 +814,21 @@ internal partial class Module1
 
     internal static unsafe object WaterLoopDataProxy_WaterLoopData_Creator(WaterLoopData* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.WaterLoopDataProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.WaterLoopDataProxy(pNativeObj, owned);
     }
 
     internal static unsafe void* DestroyZoneEquipmentData(ZoneEquipmentData* h, uint flags)
     {
         DestructZoneEquipmentData(h);
-        if (((flags & 1u) != 0u))
+        if ((flags & 1u) != 0u)
         {
-            if (((flags & 4u) == 0u))
+            if ((flags & 4u) == 0u)
             {
                 FreeZoneEquipmentData(h);
             }
             else
             {
-                delete((void*)h, 96);
+                delete(h, 96);
             }
 
         }
@@ -838,12 +838,12 @@ internal partial class Module1
 
     internal static unsafe object ZoneEquipmentDataProxy_ZoneEquipmentData_Creator(ZoneEquipmentData* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.ZoneEquipmentDataProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.ZoneEquipmentDataProxy(pNativeObj, owned);
     }
 
     internal static unsafe object ZoneEquipmentProxy_ZoneEquipment_Creator(ZoneEquipment* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.Proxy.DB.Mechanical.ZoneEquipmentProxy(@pNativeObj, owned);
+        return new Autodesk.Revit.Proxy.DB.Mechanical.ZoneEquipmentProxy(pNativeObj, owned);
     }
 
     /// <summary>
@@ -873,7 +873,7 @@ internal partial class Module1
     internal static unsafe void ResetRoutingPreferenceRule(RoutingRuleHandle* h)
     {
         RoutingPreferenceRule* rule = h->m_handle;
-        if ((rule != null))
+        if (rule != null)
         {
             DestructRoutingPreferenceRule(rule);
             FreeRoutingPreferenceRule(rule);
@@ -918,7 +918,7 @@ internal partial class Module1
     internal static unsafe void ResetRoutingCondition(NativeRecord1362* h)
     {
         RoutingCondition* condition = h->m_handle;
-        if ((condition != null))
+        if (condition != null)
         {
             DestructRoutingCondition(condition);
             delete((void*)condition, 88);
@@ -954,7 +954,7 @@ internal partial class Module1
     internal static unsafe void ResetFluidTemperature(NativeRecord1092* h)
     {
         RbsFluidTemperature* temperature = h->m_handle;
-        if ((temperature != null))
+        if (temperature != null)
         {
             DestructRbsFluidTemperature(temperature);
             FreeRbsFluidTemperature(temperature);
