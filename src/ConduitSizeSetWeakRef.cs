@@ -85,9 +85,9 @@ namespace Autodesk.Revit
         }
 
         // Cleanup both the unmanaged and managed resources.
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // Standard dispose() call.
 

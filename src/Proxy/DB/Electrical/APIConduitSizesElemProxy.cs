@@ -137,9 +137,9 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         }
 
         // Cleanup both the unmanaged and managed resources.
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // Standard dispose() call.
 
@@ -264,9 +264,9 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         }
 
         // Cleanup both the unmanaged and managed resources.
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // Standard dispose() call.
 
@@ -311,9 +311,9 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         }
 
         // Cleanup the unmanaged and managed resources.
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // Standard dispose() call. Release both unmanaged and managed resources.
                 try

@@ -44,9 +44,9 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         }
 
         // Cleanup the unmanaged and managed resources.
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // Standard dispose() call. Release both unmanaged and managed resources.
                 try
