@@ -18,22 +18,22 @@ namespace MepProxy.Example
         {
             NativeHost.Start();
 
-            // J1: an owning value proxy builds its native value and frees it on Dispose.
+            // An owning value proxy builds its native value and frees it on Dispose.
             var size = new ConduitSizeProxy(1.0, 0.9, 1.1, 6.0, true, false);
             ConduitSize* c = size.getNativeObjectAsConduitSize();
             string values = $"{c->NominalDiameter}/{c->InnerDiameter}/{c->OuterDiameter}/{c->BendRadius}";
             size.Dispose();
-            Console.WriteLine($"J1 value proxy: conduit size {values}; after Dispose allocated={NativeHost.IsAllocated(c)}, access throws {Try(() => size.getNativeObjectAsConduitSize())}");
+            Console.WriteLine($"Value proxy: conduit size {values}; after Dispose allocated={NativeHost.IsAllocated(c)}, access throws {Try(() => size.getNativeObjectAsConduitSize())}");
 
-            // J2: an owner dropped without Dispose reaches the hospice through its finalizer.
+            // An owner dropped without Dispose reaches the hospice through its finalizer.
             IntPtr dropped = DropOwner();
             GC.Collect();
             GC.WaitForPendingFinalizers();
             bool inHospice = NativeHost.InHospice((void*)dropped);
             NativeHost.EmptyHospice();
-            Console.WriteLine($"J2 finalizer: dropped fluid temperature in hospice={inHospice}; after the host empties it allocated={NativeHost.IsAllocated((void*)dropped)}");
+            Console.WriteLine($"Finalizer: dropped fluid temperature in hospice={inHospice}; after the host empties it allocated={NativeHost.IsAllocated((void*)dropped)}");
 
-            // J3: Take moves ownership out of a record; a borrowed proxy follows its target.
+            // Take moves ownership out of a record; a borrowed proxy follows its target.
             var record = NativeHost.Create<NativeRecord112>();
             var service = NativeHost.Create<FabricationService>();
             *(FabricationService**)record = service;
@@ -46,53 +46,53 @@ namespace MepProxy.Example
             Module1.FromNativePipeFittingAndAccessoryPressureDropData(data, ref borrower);
             bool validBefore = borrower.IsValidObject;
             NativeHost.TearDown(data);
-            Console.WriteLine($"J3 owned/borrowed: slot emptied={slotEmpty}, owned service freed={!NativeHost.IsAllocated(service)}; borrower valid {validBefore} -> {borrower.IsValidObject} after teardown");
+            Console.WriteLine($"Owned/borrowed: slot emptied={slotEmpty}, owned service freed={!NativeHost.IsAllocated(service)}; borrower valid {validBefore} -> {borrower.IsValidObject} after teardown");
 
-            // J4: a weak reference reads null once its target is torn down.
+            // A weak reference reads null once its target is torn down.
             var rod = NativeHost.Create<FabricationRodInfo>();
             var weak = new FabricationRodInfoWeakRef();
             weak.assign(rod);
             bool linked = weak.getValidPtr() == rod;
             NativeHost.TearDown(rod);
-            Console.WriteLine($"J4 weak reference: linked={linked}, valid after teardown={weak.isValid()}, getValidPtr throws {Try(() => weak.getValidPtr())}");
+            Console.WriteLine($"Weak reference: linked={linked}, valid after teardown={weak.isValid()}, getValidPtr throws {Try(() => weak.getValidPtr())}");
             weak.Dispose();
 
-            // J5: a creator builds the element proxy; its getter reads through the base chain.
+            // A creator builds the element proxy; its getter reads through the base chain.
             var pipe = NativeHost.Create<RbsPipeCurve>();
             var pipeProxy = (PipeProxy)Module1.PipeProxy_RbsPipeCurve_Creator(pipe, false);
             bool sameElement = pipeProxy.getNativeObjectAsElement() == (Element*)pipe;
             pipeProxy.Dispose();
-            Console.WriteLine($"J5 element: {pipeProxy.GetType().Name} over the pipe={sameElement}; after Dispose access throws {Try(() => pipeProxy.getNativeObjectAsElement())}");
+            Console.WriteLine($"Element: {pipeProxy.GetType().Name} over the pipe={sameElement}; after Dispose access throws {Try(() => pipeProxy.getNativeObjectAsElement())}");
 
-            // J6: converters write the proxy's pointer, or treat a null proxy by their parameter.
+            // Converters write the proxy's pointer, or treat a null proxy by their parameter.
             var tray = NativeHost.Create<CableTray>();
             Element* written = null;
             Module1.ToNativeElement(new CableTrayProxy(tray, false), &written, null);
             var refuse = new ManagedProxyToNativeParameter("element", default(ManagedProxyToNativeOption));
-            Console.WriteLine($"J6 converter: wrote the tray={written == (Element*)tray}; null proxy without the null option throws {Try(() => ToNativeNull(refuse))}");
+            Console.WriteLine($"Converter: wrote the tray={written == (Element*)tray}; null proxy without the null option throws {Try(() => ToNativeNull(refuse))}");
 
-            // J7: a deleting destructor tears down always and frees on bit 1, choosing the free by bit 4.
+            // A deleting destructor tears down always and frees on bit 1, choosing the free by bit 4.
             var own = NativeHost.Create<RbsFluidTemperature>();
             var sized = NativeHost.Create<RbsFluidTemperature>();
             Module1.DestroyFluidTemperature(own, 1);
             Module1.DestroyFluidTemperature(sized, 5);
-            Console.WriteLine($"J7 destroy helper: flags 1 freed by {NativeHost.HowFreed(own)}, flags 5 by {NativeHost.HowFreed(sized)}");
+            Console.WriteLine($"Destroy helper: flags 1 freed by {NativeHost.HowFreed(own)}, flags 5 by {NativeHost.HowFreed(sized)}");
 
-            // J8: the calculation server bridges register their creators.
+            // The calculation server bridges register their creators.
             Module1.InitPipePressureDropBridge();
-            Console.WriteLine($"J8 bridge: pipe pressure drop server -> {MapOfBridgeCreators.find(typeof(IPipePressureDropServerBase))?.GetType().Name}");
+            Console.WriteLine($"Bridge: pipe pressure drop server -> {MapOfBridgeCreators.find(typeof(IPipePressureDropServerBase))?.GetType().Name}");
 
-            // J9: a slot hands its pointer out and is left empty.
+            // A slot hands its pointer out and is left empty.
             var temperatureRecord = NativeHost.Create<NativeRecord1092>();
             var temperature = NativeHost.Create<RbsFluidTemperature>();
             Module1.StoreFluidTemperature(temperatureRecord, temperature);
             bool handedOut = Module1.ReleaseFluidTemperature(temperatureRecord) == temperature;
-            Console.WriteLine($"J9 handle: released the stored temperature={handedOut}, slot now empty={temperatureRecord->m_handle == null}");
+            Console.WriteLine($"Handle: released the stored temperature={handedOut}, slot now empty={temperatureRecord->m_handle == null}");
 
-            // J10: a correction factor can only borrow.
+            // A correction factor can only borrow.
             var factor = NativeHost.Create<RbsWireCorrectionFactorInfo>();
             bool keeps = new CorrectionFactorProxy(factor, false).getNativeObjectAsRbsWireCorrectionFactorInfo() == factor;
-            Console.WriteLine($"J10 wire types: borrowed correction factor kept={keeps}; owned=true throws {Try(() => new CorrectionFactorProxy(factor, true))}");
+            Console.WriteLine($"Wire types: borrowed correction factor kept={keeps}; owned=true throws {Try(() => new CorrectionFactorProxy(factor, true))}");
 
             NativeHost.Stop();
         }

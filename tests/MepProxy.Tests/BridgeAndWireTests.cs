@@ -10,7 +10,7 @@ using Xunit;
 namespace MepProxy.Tests
 {
     /// <summary>
-    /// J8 and J10: the calculation server bridges, and the wire type objects.
+    /// The calculation server bridges, and the wire type objects.
     /// </summary>
     public unsafe class BridgeAndWireTests : HostTest
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace MepProxy.Tests
 {
     /// <summary>
-    /// J5 and J6: the creators Module1 registers for the host, and the proxy-to-native converters.
+    /// The creators Module1 registers for the host, and the proxy-to-native converters.
     /// </summary>
     public unsafe class ElementAndConverterTests : HostTest
     {

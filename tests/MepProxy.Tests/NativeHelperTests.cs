@@ -6,7 +6,7 @@ using Xunit;
 namespace MepProxy.Tests
 {
     /// <summary>
-    /// J7 and J9: the native destroy helpers, and the handles and slots Module1 reads and clears.
+    /// The native destroy helpers, and the handles and slots Module1 reads and clears.
     /// </summary>
     public unsafe class NativeHelperTests : HostTest
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace MepProxy.Tests
 {
     /// <summary>
-    /// J1, J2, J3: owning value proxies, the finalizer path, owned and borrowed proxies.
+    /// Owning value proxies, the finalizer path, owned and borrowed proxies.
     /// </summary>
     public unsafe class OwnershipTests : HostTest
     {

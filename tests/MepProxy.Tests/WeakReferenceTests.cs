@@ -8,7 +8,7 @@ using Xunit;
 namespace MepProxy.Tests
 {
     /// <summary>
-    /// J4: every weak reference class links to a target, follows it while it lives and releases its
+    /// Every weak reference class links to a target, follows it while it lives and releases its
     /// link once.
     /// </summary>
     public unsafe class WeakReferenceTests : HostTest
