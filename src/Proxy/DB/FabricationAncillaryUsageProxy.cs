@@ -15,11 +15,11 @@ namespace Autodesk.Revit.Proxy.DB
         unsafe internal FabricationAncillaryUsageProxy(global::FabricationAncillaryUsage* @object)
         {
             // Create managed object to access unmanaged native object.
-            m_pOwnedObject = (((global::FabricationAncillaryUsage*)(@object)));
+            m_pOwnedObject = @object;
             // Do not handle throwing an exception in the constructor, because a half-constructed managed object will not be handled.
-            if ((@object == null))
+            if (@object == null)
             {
-                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIFabricationAncillaryUsageProxy.cpp", (int)27, @"Autodesk::Revit::Proxy::DB::FabricationAncillaryUsageProxy::FabricationAncillaryUsageProxy"), @"object");
+                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIFabricationAncillaryUsageProxy.cpp", 27, @"Autodesk::Revit::Proxy::DB::FabricationAncillaryUsageProxy::FabricationAncillaryUsageProxy"), @"object");
             }
         }
 
@@ -41,41 +41,38 @@ namespace Autodesk.Revit.Proxy.DB
 
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::FabricationAncillaryUsage* h = m_pOwnedObject;
-            if ((h != null))
+            global::FabricationAncillaryUsage* pOwnedObject = m_pOwnedObject;
+            if (pOwnedObject != null)
             {
                 if (disposing)
                 {
                     // Call native destructor directly
-                    global::FabricationAncillaryUsage* i = h;
-                    global::FabricationAncillaryUsage.Delete(i);
+                    global::FabricationAncillaryUsage.Delete(pOwnedObject);
                     // Freed with a size of 56, which must stay equal to the native allocation size
                     // of FabricationAncillaryUsage.
-                    Autodesk.Revit.ProxyUtility.delete(((void*)(i)), ((ulong)(56)));
+                    Autodesk.Revit.ProxyUtility.delete(pOwnedObject, 56);
                 }
                 else
                 {
                     // A native object cannot be destroyed from the finalizer thread while the
                     // platform is running, so it is handed off instead.
-                    if ((Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null))
+                    if (Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null)
                     {
-                        global::DiscardedObjectsHospice* j = (global::DiscardedObjectsHospice*)(global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext()));
-                        h = m_pOwnedObject;
-                        global::DiscardedObjectsHospice.DiscardFabricationAncillaryUsage(j, h);
+                        global::DiscardedObjectsHospice* hospice = global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext());
+                        pOwnedObject = m_pOwnedObject;
+                        global::DiscardedObjectsHospice.DiscardFabricationAncillaryUsage(hospice, pOwnedObject);
                     }
                     else
                     {
                         // If there is no context and no shutdown in progress, the object is
                         // neither handed off nor deleted.
-                        bool k = (Autodesk.Revit.Internal.Globals.IsShuttingDown());
-                        if (k)
+                        if (Autodesk.Revit.Internal.Globals.IsShuttingDown())
                         {
-                            global::FabricationAncillaryUsage* l = m_pOwnedObject;
-                            global::FabricationAncillaryUsage* m = l;
-                            if (m != null)
+                            pOwnedObject = m_pOwnedObject;
+                            if (pOwnedObject != null)
                             {
-                                global::FabricationAncillaryUsage.Delete(m);
-                                Autodesk.Revit.ProxyUtility.delete(((void*)(m)), ((ulong)(56)));
+                                global::FabricationAncillaryUsage.Delete(pOwnedObject);
+                                Autodesk.Revit.ProxyUtility.delete(pOwnedObject, 56);
                             }
                         }
                     }
@@ -87,13 +84,13 @@ namespace Autodesk.Revit.Proxy.DB
 
         protected unsafe global::FabricationAncillaryUsage* getValidObject()
         {
-            global::FabricationAncillaryUsage* p = m_pOwnedObject;
-            if ((p == null))
+            global::FabricationAncillaryUsage* pRetVal = m_pOwnedObject;
+            if (pRetVal == null)
             {
                 // Any use after Dispose or finalization ends here.
-                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIFabricationAncillaryUsageProxy.cpp", (int)210, @"Autodesk::Revit::Proxy::DB::FabricationAncillaryUsageProxy::getValidObject"), @"Cannot access disposed object of type FabricationAncillaryUsage.");
+                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIFabricationAncillaryUsageProxy.cpp", 210, @"Autodesk::Revit::Proxy::DB::FabricationAncillaryUsageProxy::getValidObject"), @"Cannot access disposed object of type FabricationAncillaryUsage.");
             }
-            return p;
+            return pRetVal;
         }
 
         unsafe internal global::FabricationAncillaryUsage* getNativeObjectAsFabricationAncillaryUsage()

@@ -14,9 +14,9 @@ namespace Autodesk.Revit.Proxy.DB
         // constructors
         internal unsafe FabricationConfigurationInfoProxy(global::FabricationConfigurationInfo* @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
         {
-            if ((@object == null))
+            if (@object == null)
             {
-                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIFabricationConfigurationProxy.cpp", (int)421, @"Autodesk::Revit::Proxy::DB::FabricationConfigurationInfoProxy::FabricationConfigurationInfoProxy"), @"object");
+                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIFabricationConfigurationProxy.cpp", 421, @"Autodesk::Revit::Proxy::DB::FabricationConfigurationInfoProxy::FabricationConfigurationInfoProxy"), @"object");
             }
             m_wpRefObject = new Autodesk.Revit.FabricationConfigurationWeakRef();
             if (owned)
@@ -48,37 +48,34 @@ namespace Autodesk.Revit.Proxy.DB
         internal virtual unsafe void ReleaseUnmanagedResources([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only an owned copy is released; a weakly referenced object is not destroyed.
-            global::FabricationConfigurationInfo* h = m_pOwnedObject;
-            if ((h != null))
+            global::FabricationConfigurationInfo* pOwnedObject = m_pOwnedObject;
+            if (pOwnedObject != null)
             {
                 if (disposing)
                 {
                     // Call native destructor directly
-                    global::FabricationConfigurationInfo* i = h;
-                    global::FabricationConfigurationInfo.Delete(i);
-                    global::FabricationConfigurationInfo.Free(((System.IntPtr)(i)));
+                    global::FabricationConfigurationInfo.Delete(pOwnedObject);
+                    global::FabricationConfigurationInfo.Free((System.IntPtr)pOwnedObject);
                 }
                 else
                 {
-                    if ((Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null))
+                    if (Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null)
                     {
-                        global::DiscardedObjectsHospice* j = (global::DiscardedObjectsHospice*)(global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext()));
-                        h = m_pOwnedObject;
+                        global::DiscardedObjectsHospice* hospice = global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext());
+                        pOwnedObject = m_pOwnedObject;
                         // While a platform context exists, the owned info is handed to the hospice
                         // for later destruction.
-                        global::DiscardedObjectsHospice.DiscardFabricationConfigurationInfo(j, h);
+                        global::DiscardedObjectsHospice.DiscardFabricationConfigurationInfo(hospice, pOwnedObject);
                     }
                     else
                     {
-                        bool k = (Autodesk.Revit.Internal.Globals.IsShuttingDown());
-                        if (k)
+                        if (Autodesk.Revit.Internal.Globals.IsShuttingDown())
                         {
-                            global::FabricationConfigurationInfo* l = m_pOwnedObject;
-                            global::FabricationConfigurationInfo* m = l;
-                            if (m != null)
+                            pOwnedObject = m_pOwnedObject;
+                            if (pOwnedObject != null)
                             {
-                                global::FabricationConfigurationInfo.Delete(m);
-                                global::FabricationConfigurationInfo.Free(((System.IntPtr)(m)));
+                                global::FabricationConfigurationInfo.Delete(pOwnedObject);
+                                global::FabricationConfigurationInfo.Free((System.IntPtr)pOwnedObject);
                             }
                         }
                     }
@@ -92,41 +89,40 @@ namespace Autodesk.Revit.Proxy.DB
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get
             {
-                bool h;
-                if ((m_pOwnedObject != null))
+                bool retVal;
+                if (m_pOwnedObject != null)
                 {
-                    h = true;
+                    retVal = true;
                 }
                 else
                 {
                     // Reports whether the weakly referenced native object still exists when there
                     // is no owned copy.
-                    h = m_wpRefObject.isValid();
+                    retVal = m_wpRefObject.isValid();
                 }
                 System.GC.KeepAlive(this);
-                return h;
+                return retVal;
             }
         }
 
         protected unsafe global::FabricationConfigurationInfo* getValidObject()
         {
-            global::FabricationConfigurationInfo* p;
-            global::FabricationConfigurationInfo* q = m_pOwnedObject;
-            if ((q != null))
+            global::FabricationConfigurationInfo* pRetVal;
+            if (m_pOwnedObject != null)
             {
-                p = q;
+                pRetVal = m_pOwnedObject;
             }
             else
             {
                 // The weak reference throws by itself if its target is gone.
-                p = m_wpRefObject.getValidPtr();
+                pRetVal = m_wpRefObject.getValidPtr();
             }
-            if ((p == null))
+            if (pRetVal == null)
             {
-                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIFabricationConfigurationProxy.cpp", (int)475, @"Autodesk::Revit::Proxy::DB::FabricationConfigurationInfoProxy::getValidObject"), @"Cannot access disposed object of type FabricationConfigurationInfo.");
+                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIFabricationConfigurationProxy.cpp", 475, @"Autodesk::Revit::Proxy::DB::FabricationConfigurationInfoProxy::getValidObject"), @"Cannot access disposed object of type FabricationConfigurationInfo.");
             }
             System.GC.KeepAlive(this);
-            return p;
+            return pRetVal;
         }
 
         unsafe internal global::FabricationConfigurationInfo* getNativeObjectAsFabricationConfigurationInfo()

@@ -14,9 +14,9 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         // constructors
         unsafe internal ConduitSizesProxy(global::ConduitSizeSet* @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
         {
-            if ((@object == null))
+            if (@object == null)
             {
-                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", (int)409, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizesProxy::ConduitSizesProxy"), @"object");
+                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", 409, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizesProxy::ConduitSizesProxy"), @"object");
             }
             m_wpRefObject = new Autodesk.Revit.ConduitSizeSetWeakRef();
             if (owned)
@@ -49,37 +49,34 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         {
             // Only the owned copy is destroyed here; a set reached through the weak reference
             // stays with its owner.
-            global::ConduitSizeSet* h = m_pOwnedObject;
-            if ((h != null))
+            global::ConduitSizeSet* pOwnedObject = m_pOwnedObject;
+            if (pOwnedObject != null)
             {
                 if (disposing)
                 {
                     // Call native destructor directly
-                    global::ConduitSizeSet* i = h;
-                    global::ConduitSizeSet.Delete(i);
-                    global::ConduitSizeSet.Free(((System.IntPtr)(i)));
+                    global::ConduitSizeSet.Delete(pOwnedObject);
+                    global::ConduitSizeSet.Free((System.IntPtr)pOwnedObject);
                 }
                 else
                 {
-                    if ((Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null))
+                    if (Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null)
                     {
-                        global::DiscardedObjectsHospice* j = (global::DiscardedObjectsHospice*)(global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext()));
-                        h = m_pOwnedObject;
+                        global::DiscardedObjectsHospice* hospice = global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext());
+                        pOwnedObject = m_pOwnedObject;
                         // While a platform context exists, the finalizer hands the set to the
                         // hospice instead of deleting it on the GC thread.
-                        global::DiscardedObjectsHospice.DiscardConduitSizeSet(j, h);
+                        global::DiscardedObjectsHospice.DiscardConduitSizeSet(hospice, pOwnedObject);
                     }
                     else
                     {
-                        bool k = (Autodesk.Revit.Internal.Globals.IsShuttingDown());
-                        if (k)
+                        if (Autodesk.Revit.Internal.Globals.IsShuttingDown())
                         {
-                            global::ConduitSizeSet* l = m_pOwnedObject;
-                            global::ConduitSizeSet* m = l;
-                            if (m != null)
+                            pOwnedObject = m_pOwnedObject;
+                            if (pOwnedObject != null)
                             {
-                                global::ConduitSizeSet.Delete(m);
-                                global::ConduitSizeSet.Free(((System.IntPtr)(m)));
+                                global::ConduitSizeSet.Delete(pOwnedObject);
+                                global::ConduitSizeSet.Free((System.IntPtr)pOwnedObject);
                             }
                         }
                     }
@@ -93,42 +90,41 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get
             {
-                bool h;
-                if ((m_pOwnedObject != null))
+                bool retVal;
+                if (m_pOwnedObject != null)
                 {
-                    h = true;
+                    retVal = true;
                 }
                 else
                 {
                     // Without an owned copy, the object is valid only while the weakly referenced
                     // native set still exists.
-                    h = m_wpRefObject.isValid();
+                    retVal = m_wpRefObject.isValid();
                 }
                 System.GC.KeepAlive(this);
-                return h;
+                return retVal;
             }
         }
 
         protected unsafe global::ConduitSizeSet* getValidObject()
         {
-            global::ConduitSizeSet* p;
-            global::ConduitSizeSet* q = m_pOwnedObject;
-            if ((q != null))
+            global::ConduitSizeSet* pRetVal;
+            if (m_pOwnedObject != null)
             {
-                p = q;
+                pRetVal = m_pOwnedObject;
             }
             else
             {
                 // Throws itself when the weak target is gone, so the null check below mainly
                 // covers a null returned by the link.
-                p = m_wpRefObject.getValidPtr();
+                pRetVal = m_wpRefObject.getValidPtr();
             }
-            if ((p == null))
+            if (pRetVal == null)
             {
-                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", (int)463, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizesProxy::getValidObject"), @"Cannot access disposed object of type ConduitSizeSet.");
+                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", 463, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizesProxy::getValidObject"), @"Cannot access disposed object of type ConduitSizeSet.");
             }
             System.GC.KeepAlive(this);
-            return p;
+            return pRetVal;
         }
 
         unsafe internal global::ConduitSizeSet* getNativeObjectAsConduitSizeSet()
@@ -182,11 +178,11 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         unsafe internal ConduitSizeSettingIteratorProxy(global::ConduitSizeSettingIterator* @object)
         {
             // Create managed object to access unmanaged native object.
-            m_pOwnedObject = (((global::ConduitSizeSettingIterator*)(@object)));
+            m_pOwnedObject = @object;
             // Do not handle throwing an exception in the constructor, because a half-constructed managed object will not be handled.
-            if ((@object == null))
+            if (@object == null)
             {
-                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesElemProxy.cpp", (int)32, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeSettingIteratorProxy::ConduitSizeSettingIteratorProxy"), @"object");
+                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesElemProxy.cpp", 32, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeSettingIteratorProxy::ConduitSizeSettingIteratorProxy"), @"object");
             }
         }
 
@@ -208,38 +204,35 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 
         internal virtual unsafe void ReleaseUnmanagedResources([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            global::ConduitSizeSettingIterator* h = m_pOwnedObject;
-            if ((h != null))
+            global::ConduitSizeSettingIterator* pOwnedObject = m_pOwnedObject;
+            if (pOwnedObject != null)
             {
                 if (disposing)
                 {
                     // Call native destructor directly
-                    global::ConduitSizeSettingIterator* i = h;
-                    global::ConduitSizeSettingIterator.Delete(i);
+                    global::ConduitSizeSettingIterator.Delete(pOwnedObject);
                     // The 32-byte size must match how the iterator was allocated.
-                    Autodesk.Revit.ProxyUtility.delete(((void*)(i)), ((ulong)(32)));
+                    Autodesk.Revit.ProxyUtility.delete(pOwnedObject, 32);
                 }
                 else
                 {
-                    if ((Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null))
+                    if (Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null)
                     {
-                        global::DiscardedObjectsHospice* j = (global::DiscardedObjectsHospice*)(global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext()));
-                        h = m_pOwnedObject;
-                        global::DiscardedObjectsHospice.DiscardConduitSizeSettingIterator(j, h);
+                        global::DiscardedObjectsHospice* hospice = global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext());
+                        pOwnedObject = m_pOwnedObject;
+                        global::DiscardedObjectsHospice.DiscardConduitSizeSettingIterator(hospice, pOwnedObject);
                     }
                     else
                     {
-                        bool k = (Autodesk.Revit.Internal.Globals.IsShuttingDown());
                         // Without a platform context, the native object is freed only during
                         // shutdown; otherwise it is left alone.
-                        if (k)
+                        if (Autodesk.Revit.Internal.Globals.IsShuttingDown())
                         {
-                            global::ConduitSizeSettingIterator* l = m_pOwnedObject;
-                            global::ConduitSizeSettingIterator* m = l;
-                            if (m != null)
+                            pOwnedObject = m_pOwnedObject;
+                            if (pOwnedObject != null)
                             {
-                                global::ConduitSizeSettingIterator.Delete(m);
-                                Autodesk.Revit.ProxyUtility.delete(((void*)(m)), ((ulong)(32)));
+                                global::ConduitSizeSettingIterator.Delete(pOwnedObject);
+                                Autodesk.Revit.ProxyUtility.delete(pOwnedObject, 32);
                             }
                         }
                     }
@@ -250,12 +243,12 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 
         protected unsafe global::ConduitSizeSettingIterator* getValidObject()
         {
-            global::ConduitSizeSettingIterator* p = m_pOwnedObject;
-            if ((p == null))
+            global::ConduitSizeSettingIterator* pRetVal = m_pOwnedObject;
+            if (pRetVal == null)
             {
-                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesElemProxy.cpp", (int)176, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeSettingIteratorProxy::getValidObject"), @"Cannot access disposed object of type ConduitSizeSettingIterator.");
+                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesElemProxy.cpp", 176, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeSettingIteratorProxy::getValidObject"), @"Cannot access disposed object of type ConduitSizeSettingIterator.");
             }
-            return p;
+            return pRetVal;
         }
 
         unsafe internal global::ConduitSizeSettingIterator* getNativeObjectAsConduitSizeSettingIterator()

@@ -15,13 +15,13 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         unsafe internal ConduitSizeProxy(global::ConduitSize* @object)
         {
             // Create managed object to access unmanaged native object.
-            m_pOwnedObject = (((global::ConduitSize*)(@object)));
+            m_pOwnedObject = @object;
             // Do not handle throwing an exception in the constructor, because a half-constructed managed object will not be handled.
-            if ((@object == null))
+            if (@object == null)
             {
                 // The field is assigned before this check, but no object escapes because the
                 // constructor throws.
-                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", (int)26, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeProxy::ConduitSizeProxy"), @"object");
+                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", 26, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeProxy::ConduitSizeProxy"), @"object");
             }
         }
 
@@ -29,7 +29,7 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         {
             // The proxy owns the size it allocates here, so it must be disposed or finalized to
             // release it.
-            m_pOwnedObject = (global::ConduitSize.New(nominalDiameter, innerDiameter, outerDiameter, bendRadius, usedInSizeLists, usedInSizing));
+            m_pOwnedObject = global::ConduitSize.New(nominalDiameter, innerDiameter, outerDiameter, bendRadius, usedInSizeLists, usedInSizing);
             // Keeps the proxy reachable until the native allocation has been stored, so the
             // finalizer cannot run early.
             System.GC.KeepAlive(this);
@@ -57,42 +57,39 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         /// </summary>
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ConduitSize* h = m_pOwnedObject;
-            if ((h != null))
+            global::ConduitSize* pOwnedObject = m_pOwnedObject;
+            if (pOwnedObject != null)
             {
                 if (disposing)
                 {
                     // Call native destructor directly
-                    global::ConduitSize* i = h;
                     // Delete runs the destructor and Free returns the memory; both are needed and
                     // Delete must come first.
-                    global::ConduitSize.Delete(i);
-                    global::ConduitSize.Free(((System.IntPtr)(i)));
+                    global::ConduitSize.Delete(pOwnedObject);
+                    global::ConduitSize.Free((System.IntPtr)pOwnedObject);
                 }
                 else
                 {
                     // On the finalizer thread the native object cannot be destroyed directly;
                     // while a platform context exists it goes to the hospice to be destroyed
                     // later.
-                    if ((Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null))
+                    if (Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null)
                     {
-                        global::DiscardedObjectsHospice* j = (global::DiscardedObjectsHospice*)(global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext()));
-                        h = m_pOwnedObject;
-                        global::DiscardedObjectsHospice.DiscardConduitSize(j, h);
+                        global::DiscardedObjectsHospice* hospice = global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext());
+                        pOwnedObject = m_pOwnedObject;
+                        global::DiscardedObjectsHospice.DiscardConduitSize(hospice, pOwnedObject);
                     }
                     else
                     {
                         // If there is no context and the process is not shutting down, the native
                         // object is neither handed off nor deleted.
-                        bool k = (Autodesk.Revit.Internal.Globals.IsShuttingDown());
-                        if (k)
+                        if (Autodesk.Revit.Internal.Globals.IsShuttingDown())
                         {
-                            global::ConduitSize* l = m_pOwnedObject;
-                            global::ConduitSize* m = l;
-                            if (m != null)
+                            pOwnedObject = m_pOwnedObject;
+                            if (pOwnedObject != null)
                             {
-                                global::ConduitSize.Delete(m);
-                                global::ConduitSize.Free(((System.IntPtr)(m)));
+                                global::ConduitSize.Delete(pOwnedObject);
+                                global::ConduitSize.Free((System.IntPtr)pOwnedObject);
                             }
                         }
                     }
@@ -105,13 +102,13 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 
         protected unsafe global::ConduitSize* getValidObject()
         {
-            global::ConduitSize* p = m_pOwnedObject;
-            if ((p == null))
+            global::ConduitSize* pRetVal = m_pOwnedObject;
+            if (pRetVal == null)
             {
                 // Thrown after Dispose or finalization has cleared the pointer.
-                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", (int)201, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeProxy::getValidObject"), @"Cannot access disposed object of type ConduitSize.");
+                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", 201, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeProxy::getValidObject"), @"Cannot access disposed object of type ConduitSize.");
             }
-            return p;
+            return pRetVal;
         }
 
         unsafe internal global::ConduitSize* getNativeObjectAsConduitSize()
@@ -157,11 +154,11 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         unsafe internal ConduitSizeIteratorProxy(global::ConduitSizeIterator* @object)
         {
             // Create managed object to access unmanaged native object.
-            m_pOwnedObject = (((global::ConduitSizeIterator*)(@object)));
+            m_pOwnedObject = @object;
             // Do not handle throwing an exception in the constructor, because a half-constructed managed object will not be handled.
-            if ((@object == null))
+            if (@object == null)
             {
-                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", (int)217, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeIteratorProxy::ConduitSizeIteratorProxy"), @"object");
+                throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", 217, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeIteratorProxy::ConduitSizeIteratorProxy"), @"object");
             }
         }
 
@@ -183,40 +180,37 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ConduitSizeIterator* h = m_pOwnedObject;
-            if ((h != null))
+            global::ConduitSizeIterator* pOwnedObject = m_pOwnedObject;
+            if (pOwnedObject != null)
             {
                 if (disposing)
                 {
                     // Call native destructor directly
-                    global::ConduitSizeIterator* i = h;
-                    global::ConduitSizeIterator.Delete(i);
+                    global::ConduitSizeIterator.Delete(pOwnedObject);
                     // The 32 passed here must match the allocation size of ConduitSizeIterator,
                     // because the memory is freed with that size.
-                    Autodesk.Revit.ProxyUtility.delete(((void*)(i)), ((ulong)(32)));
+                    Autodesk.Revit.ProxyUtility.delete(pOwnedObject, 32);
                 }
                 else
                 {
-                    if ((Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null))
+                    if (Autodesk.Revit.Internal.Globals.CurrentPlatformContext() != null)
                     {
-                        global::DiscardedObjectsHospice* j = (global::DiscardedObjectsHospice*)(global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext()));
-                        h = m_pOwnedObject;
+                        global::DiscardedObjectsHospice* hospice = global::DiscardedObjectsHospice.GetObjectHospice(Autodesk.Revit.Internal.Globals.CurrentPlatformContext());
+                        pOwnedObject = m_pOwnedObject;
                         // The hospice takes ownership of the iterator and destroys it later,
                         // outside the finalizer thread.
-                        global::DiscardedObjectsHospice.DiscardConduitSizeIterator(j, h);
+                        global::DiscardedObjectsHospice.DiscardConduitSizeIterator(hospice, pOwnedObject);
                     }
                     else
                     {
-                        bool k = (Autodesk.Revit.Internal.Globals.IsShuttingDown());
-                        if (k)
+                        if (Autodesk.Revit.Internal.Globals.IsShuttingDown())
                         {
-                            global::ConduitSizeIterator* l = m_pOwnedObject;
-                            global::ConduitSizeIterator* m = l;
-                            if (m != null)
+                            pOwnedObject = m_pOwnedObject;
+                            if (pOwnedObject != null)
                             {
-                                global::ConduitSizeIterator.Delete(m);
+                                global::ConduitSizeIterator.Delete(pOwnedObject);
                                 // Uses the same size-matched free as the disposing path above.
-                                Autodesk.Revit.ProxyUtility.delete(((void*)(m)), ((ulong)(32)));
+                                Autodesk.Revit.ProxyUtility.delete(pOwnedObject, 32);
                             }
                         }
                     }
@@ -227,12 +221,12 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 
         protected unsafe global::ConduitSizeIterator* getValidObject()
         {
-            global::ConduitSizeIterator* p = m_pOwnedObject;
-            if ((p == null))
+            global::ConduitSizeIterator* pRetVal = m_pOwnedObject;
+            if (pRetVal == null)
             {
-                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", (int)343, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeIteratorProxy::getValidObject"), @"Cannot access disposed object of type ConduitSizeIterator.");
+                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy(@"F:\Ship\2025_px64\Source\BuildingSystems\BuildingSystemsDBAPI\gensrc\APIConduitSizesProxy.cpp", 343, @"Autodesk::Revit::Proxy::DB::Electrical::ConduitSizeIteratorProxy::getValidObject"), @"Cannot access disposed object of type ConduitSizeIterator.");
             }
-            return p;
+            return pRetVal;
         }
 
         unsafe internal global::ConduitSizeIterator* getNativeObjectAsConduitSizeIterator()
