@@ -38,12 +38,12 @@ namespace Autodesk.Revit
         unsafe internal ConduitSizeSet* getValidPtr()
         {
             // Throws if the handle was already released, for example after Dispose.
-            ProxyUtility.validateManagedInstance(((void*)(m_weakPtr)));
-            ConduitSizeSet* h = (ConduitSizeSet*)(ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))));
+            ProxyUtility.validateManagedInstance(m_weakPtr);
+            ConduitSizeSet* pRetVal = (ConduitSizeSet*)ProxyUtility.getObject((ProxyLink*)m_weakPtr);
             // Throws when the native set has been deleted and the link now yields nothing.
-            ProxyUtility.validateNativeInstance(((void*)(h)));
+            ProxyUtility.validateNativeInstance(pRetVal);
             System.GC.KeepAlive(this);
-            return h;
+            return pRetVal;
         }
 
         // Assign a native object to this weak pointer.
@@ -59,21 +59,21 @@ namespace Autodesk.Revit
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         unsafe internal bool isValid()
         {
-            bool h = (m_weakPtr != null) && (ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))) != null);
+            bool retVal = m_weakPtr != null && ProxyUtility.getObject((ProxyLink*)m_weakPtr) != null;
             System.GC.KeepAlive(this);
-            return h;
+            return retVal;
         }
 
         private unsafe void deleteWeakPointer()
         {
             try
             {
-                ConduitSizeSetWeakHandle* h = m_weakPtr;
-                if ((h != null))
+                ConduitSizeSetWeakHandle* weakPtr = m_weakPtr;
+                if (weakPtr != null)
                 {
                     // Releases only the link; the referenced ConduitSizeSet itself is not
                     // destroyed here.
-                    void* i = ProxyUtility.releaseObject(h, 1u);
+                    ProxyUtility.releaseObject(weakPtr, 1u);
                 }
             }
             finally

@@ -38,48 +38,48 @@ namespace Autodesk.Revit
             // Any earlier link is released first, so reassigning never leaks a handle.
             deleteWeakPointer();
             // Allocates the 8-byte link; it is freed with the same size on failure below.
-            ConnectionValidationWeakHandle* h = (ConnectionValidationWeakHandle*)(ProxyUtility.@new(((ulong)(8))));
-            bool i = false;
-            ConnectionValidationWeakHandle* j;
+            ConnectionValidationWeakHandle* allocatedWeakPtr = (ConnectionValidationWeakHandle*)ProxyUtility.@new(8);
+            bool constructed = false;
+            ConnectionValidationWeakHandle* newWeakPtr;
             try
             {
-                if ((h != null))
+                if (allocatedWeakPtr != null)
                 {
-                    ReferenceableClass* k;
-                    if ((pObject != null))
+                    ReferenceableClass* referenceable;
+                    if (pObject != null)
                     {
                         // The link stores the object's ReferenceableClass base, so getValidPtr
                         // later casts back from that base.
-                        k = (ReferenceableClass*)(ReferenceableClass.AsAcDb(((ReferenceableClass*)(pObject))));
+                        referenceable = ReferenceableClass.AsAcDb((ReferenceableClass*)pObject);
                     }
                     else
                     {
-                        k = null;
+                        referenceable = null;
                     }
                     // A null pObject still produces a link, one that points to nothing.
-                    ProxyUtility.setObject(((ProxyLink*)(h)), k);
-                    j = h;
-                    i = true;
+                    ProxyUtility.setObject((ProxyLink*)allocatedWeakPtr, referenceable);
+                    newWeakPtr = allocatedWeakPtr;
+                    constructed = true;
                 }
                 else
                 {
-                    // If allocation returns null, the field ends up null; i is set so the finally
+                    // If allocation returns null, the field ends up null; constructed is set so the finally
                     // block does not free anything.
-                    j = null;
-                    i = true;
+                    newWeakPtr = null;
+                    constructed = true;
                 }
             }
             finally
             {
-                if ((!i))
+                if (!constructed)
                 {
                     // Reached only if setObject or AsAcDb threw, and frees the link that was never
                     // stored.
-                    ProxyUtility.delete(((void*)(h)), ((ulong)(8)));
+                    ProxyUtility.delete(allocatedWeakPtr, 8);
                 }
             }
             // Stored only after setup finishes, so the field never holds a half-built link.
-            m_weakPtr = j;
+            m_weakPtr = newWeakPtr;
             System.GC.KeepAlive(this);
         }
 
@@ -87,12 +87,12 @@ namespace Autodesk.Revit
         // if the native object is no longer valid.
         unsafe internal ConnectionValidationWarning* getValidPtr()
         {
-            ProxyUtility.validateManagedInstance(((void*)(m_weakPtr)));
-            ConnectionValidationWarning* h = (ConnectionValidationWarning*)(ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))));
+            ProxyUtility.validateManagedInstance(m_weakPtr);
+            ConnectionValidationWarning* pRetVal = (ConnectionValidationWarning*)ProxyUtility.getObject((ProxyLink*)m_weakPtr);
             // Throws if the warning has been deleted or the link was assigned a null pointer.
-            ProxyUtility.validateNativeInstance(((void*)(h)));
+            ProxyUtility.validateNativeInstance(pRetVal);
             System.GC.KeepAlive(this);
-            return h;
+            return pRetVal;
         }
 
         // True while a link exists and its target lives; a deleted target reads null, so this
@@ -100,19 +100,19 @@ namespace Autodesk.Revit
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         unsafe internal bool isValid()
         {
-            bool h = (m_weakPtr != null) && (ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))) != null);
+            bool retVal = m_weakPtr != null && ProxyUtility.getObject((ProxyLink*)m_weakPtr) != null;
             System.GC.KeepAlive(this);
-            return h;
+            return retVal;
         }
 
         private unsafe void deleteWeakPointer()
         {
             try
             {
-                ConnectionValidationWeakHandle* h = m_weakPtr;
-                if ((h != null))
+                ConnectionValidationWeakHandle* weakPtr = m_weakPtr;
+                if (weakPtr != null)
                 {
-                    void* i = ProxyUtility.releaseObject(h, 1u);
+                    ProxyUtility.releaseObject(weakPtr, 1u);
                 }
             }
             finally

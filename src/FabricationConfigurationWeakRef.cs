@@ -53,21 +53,21 @@ namespace Autodesk.Revit
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         unsafe internal bool isValid()
         {
-            bool h = (m_weakPtr != null) && (ProxyUtility.getObject(((ProxyLink*)(m_weakPtr))) != null);
+            bool retVal = m_weakPtr != null && ProxyUtility.getObject((ProxyLink*)m_weakPtr) != null;
             System.GC.KeepAlive(this);
-            return h;
+            return retVal;
         }
 
         private unsafe void deleteWeakPointer()
         {
             try
             {
-                FabricationConfigurationWeakHandle* h = m_weakPtr;
-                if ((h != null))
+                FabricationConfigurationWeakHandle* weakPtr = m_weakPtr;
+                if (weakPtr != null)
                 {
                     // Releases the link object only; the configuration it points to remains with
                     // its owner.
-                    void* i = ProxyUtility.releaseObject(h, 1u);
+                    ProxyUtility.releaseObject(weakPtr, 1u);
                 }
             }
             finally

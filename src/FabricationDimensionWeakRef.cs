@@ -85,7 +85,7 @@ namespace Autodesk.Revit
 				DimensionWeakPointer * pWeakPtr = m_weakPtr;
 				if (pWeakPtr != null)
 				{
-					void* retVal = Module1.DeleteDimensionWeakPointer(pWeakPtr, 1);
+					Module1.DeleteDimensionWeakPointer(pWeakPtr, 1);
 				}
 			}
 			finally

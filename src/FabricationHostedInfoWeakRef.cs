@@ -85,7 +85,7 @@ namespace Autodesk.Revit
 				HostedInfoWeakPointer * pWeakPtr = m_weakPtr;
 				if (pWeakPtr != null)
 				{
-					void* retVal = Module1.DeleteHostedInfoWeakPointer(pWeakPtr, 1);
+					Module1.DeleteHostedInfoWeakPointer(pWeakPtr, 1);
 				}
 			}
 			finally

@@ -56,13 +56,13 @@ namespace Autodesk.Revit
 			try
 			{
 				if (pNewWP != null) {
-					ReferenceableClass * tmp;
+					ReferenceableClass * referenceable;
 					if (pObject != null) {
-						tmp = ReferenceableClass.AsAcDb(((ReferenceableClass *)(pObject)));
+						referenceable = ReferenceableClass.AsAcDb(((ReferenceableClass *)(pObject)));
 					} else {
-						tmp = null;
+						referenceable = null;
 					}
-					ProxyUtility.setObject(((ProxyLink *)(pNewWP)), tmp);
+					ProxyUtility.setObject(((ProxyLink *)(pNewWP)), referenceable);
 					m_weakPtr = pNewWP;
 				} else {
 					m_weakPtr = null;
@@ -74,7 +74,7 @@ namespace Autodesk.Revit
 				// If linking throws, the new block is freed here so it is neither leaked nor left
 				// half-set in the field.
 				if (! returnedNormally) {
-					Module1.delete(((void *)(pNewWP)), 8);
+					Module1.delete(pNewWP, 8);
 				} 
 			} 
 
@@ -86,9 +86,9 @@ namespace Autodesk.Revit
 		/// </summary>
 		internal unsafe FabricationNetworkChangeService * getValidPtr()
 		{
-			Module1.validateManagedInstance(((void *)(m_weakPtr)));
+			Module1.validateManagedInstance(m_weakPtr);
 			FabricationNetworkChangeService * pRetVal = ((FabricationNetworkChangeService *)(ProxyUtility.getObject(((ProxyLink *)(m_weakPtr)))));
-			Module1.validateNativeInstance(((void *)(pRetVal)));
+			Module1.validateNativeInstance(pRetVal);
 			GC.KeepAlive(this);
 			return pRetVal;
 		}
@@ -116,7 +116,7 @@ namespace Autodesk.Revit
 				NetworkChangeWeakPointer * pWeakPtr = m_weakPtr;
 				if (pWeakPtr != null)
 				{
-					void* retVal = Module1.DeleteNetworkChangeWeakPointer(pWeakPtr, 1);
+					Module1.DeleteNetworkChangeWeakPointer(pWeakPtr, 1);
 				}
 			}
 			finally

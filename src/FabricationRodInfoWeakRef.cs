@@ -85,7 +85,7 @@ namespace Autodesk.Revit
 				RodInfoWeakPointer * pWeakPtr = m_weakPtr;
 				if (pWeakPtr != null)
 				{
-					void* retVal = Module1.DeleteRodInfoWeakPointer(pWeakPtr, 1);
+					Module1.DeleteRodInfoWeakPointer(pWeakPtr, 1);
 				}
 			}
 			finally

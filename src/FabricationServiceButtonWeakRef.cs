@@ -69,9 +69,9 @@ namespace Autodesk.Revit
 		/// </summary>
 		internal unsafe FabricationServiceButton * getValidPtr()
 		{
-			Module1.validateManagedInstance(((void *)(m_weakPtr)));
+			Module1.validateManagedInstance(m_weakPtr);
 			FabricationServiceButton * pRetVal = ((FabricationServiceButton *)(ProxyUtility.getObject(((ProxyLink *)(m_weakPtr)))));
-			Module1.validateNativeInstance(((void *)(pRetVal)));
+			Module1.validateNativeInstance(pRetVal);
 			GC.KeepAlive(this);
 			return pRetVal;
 		}
@@ -87,7 +87,7 @@ namespace Autodesk.Revit
 				ServiceButtonWeakPointer * pWeakPtr = m_weakPtr;
 				if (pWeakPtr != null)
 				{
-					void* retVal = Module1.DeleteServiceButtonWeakPointer(pWeakPtr, 1);
+					Module1.DeleteServiceButtonWeakPointer(pWeakPtr, 1);
 				}
 			}
 			finally

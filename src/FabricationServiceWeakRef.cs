@@ -58,7 +58,7 @@ namespace Autodesk.Revit
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool isValid()
 		{
-			bool retVal = m_weakPtr != null && ProxyUtility.getObject(((ProxyLink *)(m_weakPtr))) != null;
+			bool retVal = m_weakPtr != null && ProxyUtility.getObject(m_weakPtr) != null;
 			GC.KeepAlive(this);
 			return retVal;
 		}
@@ -87,7 +87,7 @@ namespace Autodesk.Revit
 				{
 					// No link destructor of its own: drop the link, then free the block @new gave.
 					Module1.DestructProxyLink(pWeakPtr);
-					Module1.delete(((void *)(pWeakPtr)), 8);
+					Module1.delete(pWeakPtr, 8);
 				}
 			}
 			finally

@@ -112,7 +112,7 @@ internal unsafe class PipeFittingDataHandle : IDisposable
 		
 			if (thisWeakPtr != null)
 			{
-				void* ptrFromDelete = Module1.DeletePipeFittingDataWeakPointer(thisWeakPtr, 1U);
+				Module1.DeletePipeFittingDataWeakPointer(thisWeakPtr, 1U);
 			}
 		}
 		finally

@@ -20,7 +20,7 @@ internal unsafe class PipeFittingItemHandle : IDisposable
 		
 			if (thisWeakPtr != null)
 			{
-				void* ptrFromDelete = Module1.DeletePipeFittingItemWeakPointer(thisWeakPtr, 1U);
+				Module1.DeletePipeFittingItemWeakPointer(thisWeakPtr, 1U);
 			}
 		}
 		finally

@@ -19,7 +19,7 @@ internal unsafe class PipePlumbingFlowHandle : IDisposable
 		
 			if (thisWeakPtr != null)
 			{
-				void* ptrFromDelete = Module1.DeletePipePlumbingFlowWeakPointer(thisWeakPtr, 1U);
+				Module1.DeletePipePlumbingFlowWeakPointer(thisWeakPtr, 1U);
 			}
 		}
 		finally
