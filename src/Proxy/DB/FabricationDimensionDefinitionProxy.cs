@@ -59,19 +59,17 @@ namespace Autodesk.Revit.Proxy.DB
 				// calling thread.
 				if (disposing)
 				{
-					global::FabricationDim * toDelete_1 = pOwnedObject;
-					Module1.DestructFabricationDim(toDelete_1);
-					Module1.FreeFabricationDim(toDelete_1);
+					Module1.DestructFabricationDim(pOwnedObject);
+					Module1.FreeFabricationDim(pOwnedObject);
 				} else if (ApiUtil.GetApiService() != null) {
 					DiscardedObjectsHospice * hospice = ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService());
 					pOwnedObject = m_pOwnedObject;
 					DiscardedObjectsHospice.DiscardFabricationDim(hospice, pOwnedObject);
 				} else if (ApiUtil.IsInDestructionMode()) {
 					pOwnedObject = m_pOwnedObject;
-					global::FabricationDim * toDelete_2 = pOwnedObject;
-					if (toDelete_2 != null) {
-						Module1.DestructFabricationDim(toDelete_2);
-						Module1.FreeFabricationDim(toDelete_2);
+					if (pOwnedObject != null) {
+						Module1.DestructFabricationDim(pOwnedObject);
+						Module1.FreeFabricationDim(pOwnedObject);
 					}
 				}
 

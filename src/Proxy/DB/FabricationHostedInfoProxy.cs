@@ -59,19 +59,17 @@ namespace Autodesk.Revit.Proxy.DB
 				// calling thread.
 				if (disposing)
 				{
-					global::FabricationHostedInfo * toDelete_1 = pOwnedObject;
-					Module1.DestructFabricationHostedInfo(toDelete_1);
-					Module1.FreeFabricationHostedInfo(toDelete_1);
+					Module1.DestructFabricationHostedInfo(pOwnedObject);
+					Module1.FreeFabricationHostedInfo(pOwnedObject);
 				} else if (ApiUtil.GetApiService() != null) {
 					DiscardedObjectsHospice * hospice = ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService());
 					pOwnedObject = m_pOwnedObject;
 					DiscardedObjectsHospice.DiscardFabricationHostedInfo(hospice, pOwnedObject);
 				} else if (ApiUtil.IsInDestructionMode()) {
 					pOwnedObject = m_pOwnedObject;
-					global::FabricationHostedInfo * toDelete_2 = pOwnedObject;
-					if (toDelete_2 != null) {
-						Module1.DestructFabricationHostedInfo(toDelete_2);
-						Module1.FreeFabricationHostedInfo(toDelete_2);
+					if (pOwnedObject != null) {
+						Module1.DestructFabricationHostedInfo(pOwnedObject);
+						Module1.FreeFabricationHostedInfo(pOwnedObject);
 					}
 				}
 

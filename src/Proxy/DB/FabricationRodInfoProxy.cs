@@ -59,19 +59,17 @@ namespace Autodesk.Revit.Proxy.DB
 				// calling thread.
 				if (disposing)
 				{
-					global::FabricationRodInfo * toDelete_1 = pOwnedObject;
-					Module1.DestructFabricationRodInfo(toDelete_1);
-					Module1.FreeFabricationRodInfo(toDelete_1);
+					Module1.DestructFabricationRodInfo(pOwnedObject);
+					Module1.FreeFabricationRodInfo(pOwnedObject);
 				} else if (ApiUtil.GetApiService() != null) {
 					DiscardedObjectsHospice * hospice = ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService());
 					pOwnedObject = m_pOwnedObject;
 					DiscardedObjectsHospice.DiscardFabricationRodInfo(hospice, pOwnedObject);
 				} else if (ApiUtil.IsInDestructionMode()) {
 					pOwnedObject = m_pOwnedObject;
-					global::FabricationRodInfo * toDelete_2 = pOwnedObject;
-					if (toDelete_2 != null) {
-						Module1.DestructFabricationRodInfo(toDelete_2);
-						Module1.FreeFabricationRodInfo(toDelete_2);
+					if (pOwnedObject != null) {
+						Module1.DestructFabricationRodInfo(pOwnedObject);
+						Module1.FreeFabricationRodInfo(pOwnedObject);
 					}
 				}
 

@@ -70,19 +70,17 @@ namespace Autodesk.Revit.Proxy.DB
 				// calling thread.
 				if (disposing)
 				{
-					global::MEPCalculationServerInfo * toDelete_1 = pOwnedObject;
-					Module1.DestructMEPCalculationServerInfo(toDelete_1);
-					Module1.FreeMEPCalculationServerInfo(toDelete_1);
+					Module1.DestructMEPCalculationServerInfo(pOwnedObject);
+					Module1.FreeMEPCalculationServerInfo(pOwnedObject);
 				} else if (ApiUtil.GetApiService() != null) {
 					DiscardedObjectsHospice * hospice = ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService());
 					pOwnedObject = m_pOwnedObject;
 					DiscardedObjectsHospice.DiscardMEPCalculationServerInfo(hospice, pOwnedObject);
 				} else if (ApiUtil.IsInDestructionMode()) {
 					pOwnedObject = m_pOwnedObject;
-					global::MEPCalculationServerInfo * toDelete_2 = pOwnedObject;
-					if (toDelete_2 != null) {
-						Module1.DestructMEPCalculationServerInfo(toDelete_2);
-						Module1.FreeMEPCalculationServerInfo(toDelete_2);
+					if (pOwnedObject != null) {
+						Module1.DestructMEPCalculationServerInfo(pOwnedObject);
+						Module1.FreeMEPCalculationServerInfo(pOwnedObject);
 					}
 				}
 

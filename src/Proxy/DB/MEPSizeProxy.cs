@@ -49,9 +49,8 @@ namespace Autodesk.Revit.Proxy.DB
 			{
 				if (disposing)
 				{
-					RbsSize* obj = ptr;
-					Module1.DestroyRbsSize(obj);
-					Module1.DeleteRbsSize(obj);
+					Module1.DestroyRbsSize(ptr);
+					Module1.DeleteRbsSize(ptr);
 				}
 				else if (ApiUtil.GetApiService() != null)
 				{
@@ -60,11 +59,10 @@ namespace Autodesk.Revit.Proxy.DB
 				else if (ApiUtil.IsInDestructionMode())
 				{
 					ptr = m_pOwnedObject;
-					RbsSize* ptr2 = ptr;
-					if (ptr2 != null)
+					if (ptr != null)
 					{
-						Module1.DestroyRbsSize(ptr2);
-						Module1.DeleteRbsSize(ptr2);
+						Module1.DestroyRbsSize(ptr);
+						Module1.DeleteRbsSize(ptr);
 					}
 				}
 				// Cleared so later access throws and a second release does nothing.

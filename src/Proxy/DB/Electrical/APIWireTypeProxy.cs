@@ -18,13 +18,11 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         {
             // With owned=true the constructor throws, so this wrapper can only be built as a
             // non-owning view.
-            var pObject = @object;
-            var illegalOwned = true;
-            m_pCorrectionFactor = pObject;
+            m_pCorrectionFactor = @object;
             var constructed = false;
             try
             {
-                if (illegalOwned == owned)
+                if (owned)
                 {
                     throw new InvalidOperationExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\Source\\APIWireTypeProxy.cpp", 181, "Autodesk::Revit::Proxy::DB::Electrical::CorrectionFactorProxy::CorrectionFactorProxy"), "Illegal use of owned=true for the construction of the API object.");
                 }
@@ -45,8 +43,7 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         internal unsafe CorrectionFactorProxy(RbsWireCorrectionFactorInfo* @object) :
             base(0L)
         {
-            var pObject = @object;
-            m_pCorrectionFactor = pObject;
+            m_pCorrectionFactor = @object;
         }
         /// <summary>
         /// Keeps the managed temperature rating wrapper as a field, so the rating stays reachable
@@ -55,10 +52,8 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         internal unsafe CorrectionFactorProxy(TemperatureRatingTypeProxy belongTo, RbsWireCorrectionFactorInfo* pCorrectionFactor) :
             base(0L)
         {
-            var pBelongTo = belongTo;
-            var pCorrectionFactor2 = pCorrectionFactor;
-            m_pTempRatingType = pBelongTo;
-            m_pCorrectionFactor = pCorrectionFactor2;
+            m_pTempRatingType = belongTo;
+            m_pCorrectionFactor = pCorrectionFactor;
         }
         internal unsafe RbsWireCorrectionFactorInfo* getNativeObjectAsRbsWireCorrectionFactorInfo() => m_pCorrectionFactor;
     }
@@ -73,10 +68,8 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         internal unsafe GroundConductorSizeProxy(WireMaterialTypeProxy materialBelongTo, GroundWireSize* pGroundSize) :
             base(0L)
         {
-            var pMaterialBelongTo = materialBelongTo;
-            var pGroundSize2 = pGroundSize;
-            m_pMaterial = pMaterialBelongTo;
-            m_pGroundSize = pGroundSize2;
+            m_pMaterial = materialBelongTo;
+            m_pGroundSize = pGroundSize;
         }
     }
     internal partial class InsulationTypeProxy : Autodesk.Revit.Proxy.DB.ElementTypeProxy

@@ -48,9 +48,8 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 				// storage.
 				if (disposing)
 				{
-					AnalyticalLoadClassificationData* obj = ptr;
-					Module1.DestroyAnalyticalLoadClassificationData(obj);
-					Module1.DeleteAnalyticalLoadClassificationData(obj);
+					Module1.DestroyAnalyticalLoadClassificationData(ptr);
+					Module1.DeleteAnalyticalLoadClassificationData(ptr);
 				}
 				else if (ApiUtil.GetApiService() != null)
 				{
@@ -63,11 +62,10 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 					// With no API service, the object is freed inline only during destruction
 					// mode; otherwise it is dropped without being freed.
 					ptr = m_pOwnedObject;
-					AnalyticalLoadClassificationData* ptr2 = ptr;
-					if (ptr2 != null)
+					if (ptr != null)
 					{
-						Module1.DestroyAnalyticalLoadClassificationData(ptr2);
-						Module1.DeleteAnalyticalLoadClassificationData(ptr2);
+						Module1.DestroyAnalyticalLoadClassificationData(ptr);
+						Module1.DeleteAnalyticalLoadClassificationData(ptr);
 					}
 				}
 				// Cleared in every branch so a second call does nothing.

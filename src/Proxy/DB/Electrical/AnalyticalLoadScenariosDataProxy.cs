@@ -46,9 +46,8 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 			{
 				if (disposing)
 				{
-					AnalyticalLoadCombinationData* obj = ptr;
-					Module1.DestroyAnalyticalLoadCombinationData(obj);
-					Module1.DeleteAnalyticalLoadCombinationData(obj);
+					Module1.DestroyAnalyticalLoadCombinationData(ptr);
+					Module1.DeleteAnalyticalLoadCombinationData(ptr);
 				}
 				else if (ApiUtil.GetApiService() != null)
 				{
@@ -59,11 +58,10 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 					// Reached only from the finalizer when no API service exists; outside
 					// destruction mode the pointer is just forgotten.
 					ptr = m_pOwnedObject;
-					AnalyticalLoadCombinationData* ptr2 = ptr;
-					if (ptr2 != null)
+					if (ptr != null)
 					{
-						Module1.DestroyAnalyticalLoadCombinationData(ptr2);
-						Module1.DeleteAnalyticalLoadCombinationData(ptr2);
+						Module1.DestroyAnalyticalLoadCombinationData(ptr);
+						Module1.DeleteAnalyticalLoadCombinationData(ptr);
 					}
 				}
 				// Cleared so repeated release calls become no-ops.

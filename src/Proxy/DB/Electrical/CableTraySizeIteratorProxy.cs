@@ -41,11 +41,10 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 			{
 				if (disposing)
 				{
-					CableTraySizeIterator* obj = ptr;
-					Module1.DestroyCableTraySizeIterator(obj);
+					Module1.DestroyCableTraySizeIterator(ptr);
 					// Storage is freed with a fixed size of 32 bytes, which must match the native
 					// allocation.
-					Module1.delete(obj, 32uL);
+					Module1.delete(ptr, 32uL);
 				}
 				else if (ApiUtil.GetApiService() != null)
 				{
@@ -54,11 +53,10 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 				else if (ApiUtil.IsInDestructionMode())
 				{
 					ptr = m_pOwnedObject;
-					CableTraySizeIterator* ptr2 = ptr;
-					if (ptr2 != null)
+					if (ptr != null)
 					{
-						Module1.DestroyCableTraySizeIterator(ptr2);
-						Module1.delete(ptr2, 32uL);
+						Module1.DestroyCableTraySizeIterator(ptr);
+						Module1.delete(ptr, 32uL);
 					}
 				}
 				// Cleared so later access throws and a second release does nothing.

@@ -59,9 +59,8 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 			{
 				if (disposing)
 				{
-					ElectricalDemandFactorValue* obj = ptr;
-					Module1.DestroyElectricalDemandFactorValue(obj);
-					Module1.DeleteElectricalDemandFactorValue(obj);
+					Module1.DestroyElectricalDemandFactorValue(ptr);
+					Module1.DeleteElectricalDemandFactorValue(ptr);
 				}
 				else if (ApiUtil.GetApiService() != null)
 				{
@@ -70,11 +69,10 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
 				else if (ApiUtil.IsInDestructionMode())
 				{
 					ptr = m_pOwnedObject;
-					ElectricalDemandFactorValue* ptr2 = ptr;
-					if (ptr2 != null)
+					if (ptr != null)
 					{
-						Module1.DestroyElectricalDemandFactorValue(ptr2);
-						Module1.DeleteElectricalDemandFactorValue(ptr2);
+						Module1.DestroyElectricalDemandFactorValue(ptr);
+						Module1.DeleteElectricalDemandFactorValue(ptr);
 					}
 				}
 				// Cleared so later access throws and a second release does nothing.

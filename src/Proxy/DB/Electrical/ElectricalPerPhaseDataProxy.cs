@@ -60,13 +60,13 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
         /// </summary>
         protected unsafe ElectricalPerPhaseData* getValidObject()
         {
-            var externalService = m_pOwnedObject;
-            if (externalService == null)
+            var pRetVal = m_pOwnedObject;
+            if (pRetVal == null)
             {
                 throw new InvalidObjectExceptionProxy(new FunctionIdProxy("F:\\Ship\\2025_px64\\Source\\BuildingSystems\\BuildingSystemsDBAPI\\gensrc\\APIAnalyticalPowerDistributableNodeDataProxy.cpp", 124, "Autodesk::Revit::Proxy::DB::Electrical::ElectricalPerPhaseDataProxy::getValidObject"), "Cannot access disposed object of type ElectricalPerPhaseData.");
             }
 
-            return externalService;
+            return pRetVal;
         }
 
         internal unsafe ElectricalPerPhaseData* getNativeObjectAsElectricalPerPhaseData() => this.getValidObject();

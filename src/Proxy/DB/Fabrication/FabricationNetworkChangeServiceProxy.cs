@@ -60,19 +60,17 @@ namespace Autodesk.Revit.Proxy.DB.Fabrication
 				// that size must match the native allocation.
 				if (disposing)
 				{
-					global::FabricationNetworkChangeService * toDelete_1 = pOwnedObject;
-					Module1.DestructFabricationNetworkChangeService(toDelete_1);
-					Module1.delete(((void *)(toDelete_1)), 320);
+					Module1.DestructFabricationNetworkChangeService(pOwnedObject);
+					Module1.delete(pOwnedObject, 320);
 				} else if (ApiUtil.GetApiService() != null) {
 					DiscardedObjectsHospice * hospice = ApiUtil.GetDiscardedObjectsHospice(ApiUtil.GetApiService());
 					pOwnedObject = m_pOwnedObject;
 					DiscardedObjectsHospice.DiscardFabricationNetworkChangeService(hospice, pOwnedObject);
 				} else if (ApiUtil.IsInDestructionMode()) {
 					pOwnedObject = m_pOwnedObject;
-					global::FabricationNetworkChangeService * toDelete_2 = pOwnedObject;
-					if (toDelete_2 != null) {
-						Module1.DestructFabricationNetworkChangeService(toDelete_2);
-						Module1.delete(((void *)(toDelete_2)), 320);
+					if (pOwnedObject != null) {
+						Module1.DestructFabricationNetworkChangeService(pOwnedObject);
+						Module1.delete(pOwnedObject, 320);
 					}
 				}
 

@@ -151,12 +151,10 @@ internal unsafe class FluidTemperatureProxy : IDisposable
             {
                 if ( disposing )
                 {
-					global::RbsFluidTemperature* pOwnedObjectToDispose = pOwnedObject;
-					
 					// This type is freed through a different pair of calls from the iterator: the
 					// call on the object first, then the free through the void pointer.
-					Module1.DestructRbsFluidTemperature(pOwnedObjectToDispose);
-					Module1.FreeRbsFluidTemperature(pOwnedObjectToDispose);
+					Module1.DestructRbsFluidTemperature(pOwnedObject);
+					Module1.FreeRbsFluidTemperature(pOwnedObject);
                 }
                 else
                 {
@@ -191,11 +189,10 @@ internal unsafe class FluidTemperatureProxy : IDisposable
                 		if ( ApiUtil.IsInDestructionMode() )
                 		{
 							pOwnedObject = this.m_pOwnedObject;
-							global::RbsFluidTemperature* pOwnedObjectToDispose = pOwnedObject;
-							if ( pOwnedObjectToDispose != null )
+							if ( pOwnedObject != null )
 							{
-								global::Module1.DestructRbsFluidTemperature(pOwnedObjectToDispose);
-								global::Module1.FreeRbsFluidTemperature(pOwnedObjectToDispose);
+								global::Module1.DestructRbsFluidTemperature(pOwnedObject);
+								global::Module1.FreeRbsFluidTemperature(pOwnedObject);
 							}
 						} 
                     }

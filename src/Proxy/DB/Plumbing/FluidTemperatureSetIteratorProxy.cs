@@ -135,12 +135,10 @@ internal unsafe class FluidTemperatureSetIteratorProxy : IDisposable
             {
                 if ( disposing )
                 {
-					global::FluidTemperatureSetIterator* pOwnedObjectToDispose = pOwnedObject;
-					
 					// The call on the object comes before the sized delete of 32 bytes. Keep this
 					// order when changing the native type.
-					Module1.DestructFluidTemperatureSetIterator(pOwnedObjectToDispose);
-					Module1.delete(pOwnedObjectToDispose, 32U);
+					Module1.DestructFluidTemperatureSetIterator(pOwnedObject);
+					Module1.delete(pOwnedObject, 32U);
                 }
                 else
                 {
@@ -176,11 +174,10 @@ internal unsafe class FluidTemperatureSetIteratorProxy : IDisposable
                 		if ( ApiUtil.IsInDestructionMode() )
                 		{
 							pOwnedObject = this.m_pOwnedObject;
-							global::FluidTemperatureSetIterator* pOwnedObjectToDispose = pOwnedObject;
-							if ( pOwnedObjectToDispose != null )
+							if ( pOwnedObject != null )
 							{
-								global::Module1.DestructFluidTemperatureSetIterator(pOwnedObjectToDispose);
-								global::Module1.delete(pOwnedObjectToDispose, 32U);
+								global::Module1.DestructFluidTemperatureSetIterator(pOwnedObject);
+								global::Module1.delete(pOwnedObject, 32U);
 							}
 						} 
                     }

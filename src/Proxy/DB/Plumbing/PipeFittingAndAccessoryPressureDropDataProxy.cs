@@ -74,11 +74,9 @@ internal unsafe class PipeFittingAndAccessoryPressureDropDataProxy : IDisposable
 		{
 			if ( disposing )
 			{ 
-				global::PipeFittingAndAccessoryPressureDropData* pOwnedObjectToDispose = pOwnedObject;
-				
 				// The call on the object comes first, then the sized delete of 56 bytes.
-				Module1.DestructPipeFittingAndAccessoryPressureDropData(pOwnedObjectToDispose);
-				Module1.delete(pOwnedObjectToDispose, 56U);
+				Module1.DestructPipeFittingAndAccessoryPressureDropData(pOwnedObject);
+				Module1.delete(pOwnedObject, 56U);
 			}
 			else
 			{
@@ -111,11 +109,10 @@ internal unsafe class PipeFittingAndAccessoryPressureDropDataProxy : IDisposable
 				    if ( ApiUtil.IsInDestructionMode() )
 				    {
 						pOwnedObject = this.m_pOwnedObject;
-						global::PipeFittingAndAccessoryPressureDropData* pOwnedObjectToDispose = pOwnedObject;
-						if ( pOwnedObjectToDispose != null )
+						if ( pOwnedObject != null )
 						{
-							global::Module1.DestructPipeFittingAndAccessoryPressureDropData(pOwnedObjectToDispose);
-							global::Module1.delete(pOwnedObjectToDispose, 56U);
+							global::Module1.DestructPipeFittingAndAccessoryPressureDropData(pOwnedObject);
+							global::Module1.delete(pOwnedObject, 56U);
 						}
 					} 
 				}

@@ -76,11 +76,9 @@ internal unsafe class PipeFittingAndAccessoryPressureDropItemProxy : IDisposable
 		{
 			if ( disposing )
 			{ 
-				global::PipeFittingAndAccessoryPressureDropItem* pOwnedObjectToDispose = pOwnedObject;
-				
 				// The call on the object comes first, then the sized delete of 40 bytes.
-				Module1.DestructPipeFittingAndAccessoryPressureDropItem(pOwnedObjectToDispose);
-				Module1.delete(pOwnedObjectToDispose, 40U);
+				Module1.DestructPipeFittingAndAccessoryPressureDropItem(pOwnedObject);
+				Module1.delete(pOwnedObject, 40U);
 			}
 			else
 			{
@@ -113,11 +111,10 @@ internal unsafe class PipeFittingAndAccessoryPressureDropItemProxy : IDisposable
 				    if ( ApiUtil.IsInDestructionMode() )
 				    {
 						pOwnedObject = this.m_pOwnedObject;
-						global::PipeFittingAndAccessoryPressureDropItem* pOwnedObjectToDispose = pOwnedObject;
-						if ( pOwnedObjectToDispose != null )
+						if ( pOwnedObject != null )
 						{
-							global::Module1.DestructPipeFittingAndAccessoryPressureDropItem(pOwnedObjectToDispose);
-							global::Module1.delete(pOwnedObjectToDispose, 40U);
+							global::Module1.DestructPipeFittingAndAccessoryPressureDropItem(pOwnedObject);
+							global::Module1.delete(pOwnedObject, 40U);
 						}
 					} 
 				}

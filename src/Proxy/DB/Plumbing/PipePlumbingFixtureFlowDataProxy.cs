@@ -74,11 +74,9 @@ internal unsafe class PipePlumbingFixtureFlowDataProxy : IDisposable
 		{
 			if ( disposing )
 			{ 
-				global::PipePlumbingFixtureFlowData* pOwnedObjectToDispose = pOwnedObject;
-				
 				// The call on the object comes first, then the sized delete of 64 bytes.
-				Module1.DestructPipePlumbingFixtureFlowData(pOwnedObjectToDispose);
-				Module1.delete(pOwnedObjectToDispose, 64U);
+				Module1.DestructPipePlumbingFixtureFlowData(pOwnedObject);
+				Module1.delete(pOwnedObject, 64U);
 			}
 			else
 			{
@@ -111,11 +109,10 @@ internal unsafe class PipePlumbingFixtureFlowDataProxy : IDisposable
 				    if ( ApiUtil.IsInDestructionMode() )
 				    {
 						pOwnedObject = this.m_pOwnedObject;
-						global::PipePlumbingFixtureFlowData* pOwnedObjectToDispose = pOwnedObject;
-						if ( pOwnedObjectToDispose != null )
+						if ( pOwnedObject != null )
 						{
-							global::Module1.DestructPipePlumbingFixtureFlowData(pOwnedObjectToDispose);
-							global::Module1.delete(pOwnedObjectToDispose, 64U);
+							global::Module1.DestructPipePlumbingFixtureFlowData(pOwnedObject);
+							global::Module1.delete(pOwnedObject, 64U);
 						}
 					} 
 				}
