@@ -63,8 +63,8 @@ namespace Autodesk.Revit
                 }
                 else
                 {
-                    // If allocation returns null, the field ends up null; constructed is set so the finally
-                    // block does not free anything.
+                    // If allocation returns null, the field ends up null; constructed is set so the
+                    // finally block does not free anything.
                     newWeakPtr = null;
                     constructed = true;
                 }
